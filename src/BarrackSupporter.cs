@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class BarrackSupporter : Building
+{	
+	public override void OnPointerClick (UnityEngine.EventSystems.PointerEventData eventData)
+	{
+		base.OnPointerClick (eventData);
+
+		// Unbuilt and idle opens the build dialog; while a server command is pending, only the
+		// tracking runs and nothing opens.
+		if (buildingV2.level <= 0 && buildingV2.buildingState == BuildingState.Idle) {
+			if (controller.isSendingCommand2Server ()) {
+				new BuildingSlowMessageTracking().tracking();
+			} else {
+				SupporterGarrisonUpgradeDialogAdapter adapter = new SupporterGarrisonUpgradeDialogAdapter(buildingV2);
+				BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+			}
+		} else {
+			// Assigned after base.OnPointerClick has called unSelectedGameObject, so that call
+			// does not clear this selection.
+			controller.selectedGameObject = this;
+			SelectedBuildingName.getIns ().show (this.gameObject, buildingV2);
+
+			SupporterGarrisonMenuAdapter adapter = new SupporterGarrisonMenuAdapter (buildingV2);
+			MenuSelectedBuilding.static_show (buildingV2.myTransform, adapter, false);
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Display name for the Castle; every language override returns the English text.
+/// </summary>
+public class CastleLanguage : BaseLanguageAdapter
+{
+	/// <summary>
+	/// Single source of the name; editing it changes all ten languages at once.
+	/// </summary>
+	protected override string getEnglishText()
+	{
+		return "Castle";
+	}
+
+	protected override string getSpanishText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getRussianText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getItalianText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getChineseSimpleText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getChineseTradText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getJapaneseText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getGermanText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getFrenchText()
+	{
+		return getEnglishText();
+	}
+
+	protected override string getVietNamText()
+	{
+		return getEnglishText();
+	}
+}

@@ -1,0 +1,14 @@
+using FieldAlert.Language;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Sets the label on every enable so it follows the current language.
+/// </summary>
+[RequireComponent(typeof(Text))]
+[DisallowMultipleComponent]
+public class FireLanguageBinder : MonoBehaviour {
+  private void OnEnable() {
+    GetComponent<Text>().text = new FireLanguage().getText();
+  }
+}

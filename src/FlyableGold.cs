@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class FlyableGold : FlyableObject
+{
+    /// <summary>
+    /// Loaded once on first use and shared by all gold icons.
+    /// </summary>
+    private static GameObject prefab = null;
+    public const string prefabPath = "Prefabs/Buildings/MarketStall/Gold/UI_Gold";
+
+    public static FlyableGold newInstance()
+    {
+        if (prefab == null)
+        {
+            prefab = Resources.Load<GameObject>(prefabPath);
+            // A failed load is only logged before instantiation is attempted.
+            if (prefab == null)
+            {
+                Debug.LogErrorFormat("Cannot load prefab for {0}", prefabPath);
+            }
+        }
+        GameObject instant = GameObject.Instantiate(prefab);
+        return instant.GetComponent<FlyableGold>();
+    }
+
+    protected override void playCompleteSound()
+    {
+        SoundEffectController.spawn0(SoundType.Coin);
+    }
+
+    protected override void onCompleteLogic()
+    {
+    }
+}

@@ -1,0 +1,62 @@
+using UnityEngine;
+
+/// <summary>
+/// Tap menu for food storage.
+/// </summary>
+public class FoodStorageMenuAdapter : BaseMenuAdapter
+{
+	BuildingV2 building;
+    private int diamond;
+
+	public FoodStorageMenuAdapter (BuildingV2 building)
+	{
+		this.building = building;
+	}
+
+	public override string[] getButtonList ()
+	{
+		if (HomeSceneController.instance.isSendingCommand2Server ()) {
+			new BuildingSlowMessageTracking().tracking ();
+			return new string[]{ ButtonMenu.BUTTON_BUILD_INFORMATION_NORAMAL, null, null, null };
+		} else if (building.buildingState == BuildingState.UpgradingBuilding) {			
+			return new string[]{ ButtonMenu.BUTTON_CANCEL_NORMAL, ButtonMenu.BUTTON_BUILD_INSTANT_NORMAL, null, null };
+		} else if (building.buildingState == BuildingState.Normal) {
+			return new string[]{ ButtonMenu.BUTTON_BUILD_INFORMATION_NORAMAL, ButtonMenu.BUTTON_BUILD_UPGRADE_NORAMAL, null, null };
+		} else {
+			return new string[]{ ButtonMenu.BUTTON_BUILD_INFORMATION_NORAMAL, null, null, null };
+		}
+	}
+
+	public override string getText (string buttonType)
+	{
+        if (ButtonMenu.BUTTON_BUILD_INSTANT_NORMAL.Equals(buttonType))
+        {
+            // The cached cost is the one passed to the boost dialog on click.
+            diamond = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000);
+            return diamond.ToString();
+        }
+        else
+        {
+            return string.Empty;
+        }
+	}
+
+	public override void onClickedOn (string buttonType)
+	{
+		if (ButtonMenu.BUTTON_BUILD_UPGRADE_NORAMAL.Equals (buttonType)) {
+			FoodStorageUpgradeDialogAdapter adapter = new FoodStorageUpgradeDialogAdapter (building);
+			BuildingUpgradeDialog.static_Show (adapter, OverlayCanvasController.getIns().transform);
+		} else if (ButtonMenu.BUTTON_BUILD_INFORMATION_NORAMAL.Equals (buttonType)) {
+            FoodStorageInfoDialogAdapter adapter = new FoodStorageInfoDialogAdapter(building);
+            BuildingInfo.static_Show (adapter, OverlayCanvasController.getIns().transform);
+		} else if (ButtonMenu.BUTTON_BUILD_INSTANT_NORMAL.Equals (buttonType)) {
+            // This menu opens the boost dialog without checking the diamond balance first.
+            BuildingBoostDialogAdapter adapter = new BuildingBoostDialogAdapter(building, diamond);
+            InstantDialog.static_Show (adapter, OverlayCanvasController.getIns().transform);
+		} else if (ButtonMenu.BUTTON_CANCEL_NORMAL.Equals (buttonType)) {	
+			BuildingCancelDialogAdapter adapter = new BuildingCancelDialogAdapter (building);
+			InstantDialog.static_Show (adapter, OverlayCanvasController.getIns().transform);
+		}
+        HomeSceneController.instance.unSelectedGameObject();
+	}
+}

@@ -1,0 +1,33 @@
+/// <summary>
+/// Hero altar menu. It has a single button whatever the building state, and no priced action.
+/// </summary>
+public class HeroAltarMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    public HeroAltarMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        return new string[] {
+            "Button-Hero-Normal",
+            null,
+            null,
+            null
+        };
+    }
+
+    public override string getText(string buttonType) {
+        return base.getText(buttonType);
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Hero-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            ShowDialogController.showChooseHeroDialog(this.building);
+        }
+        // Clears the selection even when the button type does not match.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

@@ -1,0 +1,112 @@
+/// <summary>
+/// Menu for a building whose timed job is a hero upgrade (state UpgradingHero). Other states get
+/// Information only.
+/// </summary>
+public class HeroItemMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    /// <summary>
+    /// Price cached by getText and read back on the speed-up click.
+    /// </summary>
+    private int diamond;
+
+    public HeroItemMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        bool flag = this.building.buildingState == BuildingState.UpgradingHero;
+        bool flag2 = flag;
+        string[] array;
+        // While the hero upgrade runs, Cancel, the anvil (forge) dialog and speed-up are offered.
+        if (flag2) {
+            array = new string[] {
+                "Button-Cancel-Normal",
+                "Button-Anvil-Circle-Normal",
+                "Button-Build-Instant-Normal",
+                null
+            };
+        } else {
+            array = new string[] {
+                "Button-Build-Information-Normal",
+                null,
+                null,
+                null
+            };
+        }
+        return array;
+    }
+
+    public override int getShowType() {
+        return base.getShowType();
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // Widened to long before the multiply so the milliseconds value cannot overflow int.
+            // For example, 120 becomes 120000 ms.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = base.getText(buttonType);
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Anvil-Circle-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            ShowDialogController.showForgeEquipmentDialog(this.building);
+        } else {
+            bool flag3 = string.Equals("Button-Build-Instant-Normal", buttonType);
+            bool flag4 = flag3;
+            if (flag4) {
+                // The state is checked again at click time, so a speed-up click has no effect once
+                // the upgrade has finished since the menu opened.
+                bool flag5 = this.building.buildingState == BuildingState.UpgradingHero;
+                bool flag6 = flag5;
+                if (flag6) {
+                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                    bool flag8 = flag7;
+                    if (flag8) {
+                        GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+                    } else {
+                        InstantDialogAdapter adapter = new HeroItemBoostDialogAdapter(this.building, this.diamond);
+                        InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+                    }
+                }
+            } else {
+                // Upgrade is never listed by getButtonList here, so this branch is reached only by
+                // a caller passing that type directly.
+                bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
+                bool flag10 = flag9;
+                if (flag10) {
+                    BuildingUpgradeDialogAdapter adapter2 = new ForgeUpgradeDialogAdapter(this.building);
+                    BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+                } else {
+                    bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
+                    bool flag12 = flag11;
+                    if (flag12) {
+                        BuildingInfoDialogAdapter adapter3 = new ForgeInfoDialogAdapter(this.building);
+                        BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
+                    } else {
+                        // Cancel acts only while the hero upgrade is still running. The building
+                        // is passed on as ForgeV2.
+                        bool flag13 = string.Equals("Button-Cancel-Normal", buttonType) && this.building.buildingState == BuildingState.UpgradingHero;
+                        bool flag14 = flag13;
+                        if (flag14) {
+                            InstantDialogAdapter adapter4 = new HeroItemCancelDialogAdapter(this.building as ForgeV2);
+                            InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
+                        }
+                    }
+                }
+            }
+        }
+        // Clears the selection after any button, matched or not.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

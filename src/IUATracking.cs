@@ -1,0 +1,7 @@
+/// <summary>
+/// Any class can supply tracking just by implementing track.
+/// </summary>
+public interface IUATracking
+{
+    void track();
+}

@@ -1,0 +1,120 @@
+/// <summary>
+/// Market stall menu. It uses the same state rules as the other plain buildings: pending server
+/// command, upgrading, Normal, or other.
+/// </summary>
+public class MarketStallMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    /// <summary>
+    /// Price cached by getText. onClickedOn reads it without recomputing, so getText must run
+    /// first.
+    /// </summary>
+    private int diamond;
+
+    public MarketStallMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        bool flag = HomeSceneController.instance.isSendingCommand2Server();
+        bool flag2 = flag;
+        string[] array;
+        // While a server command is pending, only Information is offered and the slow response is
+        // tracked, so no conflicting request is sent.
+        if (flag2) {
+            new BuildingSlowMessageTracking().tracking();
+            array = new string[] {
+                "Button-Build-Information-Normal",
+                null,
+                null,
+                null
+            };
+        } else {
+            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
+            bool flag4 = flag3;
+            // During an upgrade, Information and Upgrade are replaced by Cancel and speed-up.
+            if (flag4) {
+                array = new string[] {
+                    "Button-Cancel-Normal",
+                    "Button-Build-Instant-Normal",
+                    null,
+                    null
+                };
+            } else {
+                bool flag5 = this.building.buildingState == BuildingState.Normal;
+                bool flag6 = flag5;
+                if (flag6) {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        "Button-Build-Upgrade-Normal",
+                        null,
+                        null
+                    };
+                } else {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        null,
+                        null,
+                        null
+                    };
+                }
+            }
+        }
+        return array;
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // Seconds are widened to long before conversion to ms so the value cannot overflow
+            // int. For example, 3600 becomes 3600000.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = string.Empty;
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Build-Upgrade-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            BuildingUpgradeDialogAdapter adapter = new MarketUpgradeDialogAdapter(this.building);
+            BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+        } else {
+            bool flag3 = string.Equals("Button-Build-Information-Normal", buttonType);
+            bool flag4 = flag3;
+            if (flag4) {
+                BuildingInfoDialogAdapter adapter2 = new MarketStallInfoDialogAdapter(this.building);
+                BuildingInfo.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+            } else {
+                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
+                bool flag6 = flag5;
+                if (flag6) {
+                    // Compares against the cached price. Short funds open the purchase prompt
+                    // instead of the boost dialog.
+                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                    bool flag8 = flag7;
+                    if (flag8) {
+                        GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+                    } else {
+                        InstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
+                    }
+                } else {
+                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
+                    bool flag10 = flag9;
+                    if (flag10) {
+                        InstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
+                        InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
+                    }
+                }
+            }
+        }
+        // Always closes the menu by clearing the selection, whichever branch ran.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Heading for same-platform sync; the provider name comes in through {0}.
+/// </summary>
+public class NoteSamePlatform : BaseLanguageAdapter
+{
+    protected override string getEnglishText()
+    {
+        return string.Format("Sync with a {0} account", (object)"Google");
+    }
+
+    protected override string getVietNamText()
+    {
+        return string.Format("Đồng bộ hóa với tài khoản {0}", (object)"Google");
+    }
+}

@@ -1,0 +1,119 @@
+/// <summary>
+/// Observatory menu. It uses the same state rules and price caching as the other plain buildings.
+/// </summary>
+public class ObservatoryMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    /// <summary>
+    /// Price set by getText and reused by the speed-up click. It stays 0 until getText has run for
+    /// the speed-up button.
+    /// </summary>
+    private int diamond;
+
+    public ObservatoryMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        bool flag = HomeSceneController.instance.isSendingCommand2Server();
+        bool flag2 = flag;
+        string[] array;
+        // While a server command is in flight, only Information is allowed and the delay is
+        // tracked.
+        if (flag2) {
+            new BuildingSlowMessageTracking().tracking();
+            array = new string[] {
+                "Button-Build-Information-Normal",
+                null,
+                null,
+                null
+            };
+        } else {
+            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
+            bool flag4 = flag3;
+            // An upgrading building shows only Cancel and speed-up.
+            if (flag4) {
+                array = new string[] {
+                    "Button-Cancel-Normal",
+                    "Button-Build-Instant-Normal",
+                    null,
+                    null
+                };
+            } else {
+                bool flag5 = this.building.buildingState == BuildingState.Normal;
+                bool flag6 = flag5;
+                if (flag6) {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        "Button-Build-Upgrade-Normal",
+                        null,
+                        null
+                    };
+                } else {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        null,
+                        null,
+                        null
+                    };
+                }
+            }
+        }
+        return array;
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // The long cast comes before the ×1000, so large remaining times do not overflow int.
+            // For example, 86400 s becomes 86400000 ms.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = string.Empty;
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Build-Upgrade-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            BuildingUpgradeDialogAdapter adapter = new ObservatoryUpgradeDialogAdapter(this.building);
+            BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+        } else {
+            bool flag3 = string.Equals("Button-Build-Information-Normal", buttonType);
+            bool flag4 = flag3;
+            if (flag4) {
+                BuildingInfoDialogAdapter adapter2 = new ObservatoryInfoDialogAdapter(this.building);
+                BuildingInfo.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+            } else {
+                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
+                bool flag6 = flag5;
+                if (flag6) {
+                    // The funds check uses the cached price. If it fails, the purchase prompt
+                    // replaces the speed-up dialog.
+                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                    bool flag8 = flag7;
+                    if (flag8) {
+                        GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+                    } else {
+                        InstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
+                    }
+                } else {
+                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
+                    bool flag10 = flag9;
+                    if (flag10) {
+                        InstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
+                        InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
+                    }
+                }
+            }
+        }
+        // Clears the selection after every click, so the menu closes.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

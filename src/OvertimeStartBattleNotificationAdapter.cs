@@ -1,0 +1,95 @@
+using UnityEngine;
+using Language;
+using System;
+/// <summary>
+/// Warning shown when a battle cannot start because time has run out; the player's name fills {0}
+/// in each text.
+/// </summary>
+public class OvertimeStartBattleNotificationAdapter : BaseNotificationAdapter
+{
+    private String myName;
+    /// <summary>
+    /// The name is kept for later formatting; nothing is checked here.
+    /// </summary>
+    public OvertimeStartBattleNotificationAdapter(string myName)
+    {
+        this.myName = myName;
+    }
+
+    /// <summary>
+    /// Each text uses string.Format with one argument, so a literal brace or a second placeholder
+    /// in a translation would throw a FormatException.
+    /// </summary>
+    protected override string getEnglishText()
+    {
+        return string.Format("Sorry {0}, out of time you can't start battle!", myName);
+    }
+
+    /// <summary>
+    /// The Spanish, Russian, Italian, Chinese, Japanese, German and French texts here are word for
+    /// word the same as those of the out-of-turn notice.
+    /// </summary>
+    protected override string getSpanishText()
+    {
+        return string.Format("¡Perdón {0}, ahora estás fuera de turno!", myName);
+    }
+
+    protected override string getRussianText()
+    {
+        return string.Format("Очень жаль, {0}, но у вас закончились ходы!", myName);
+    }
+
+    protected override string getItalianText()
+    {
+        return string.Format("Ci dispiace {0}, sei fuori dal turno!", myName);
+    }
+
+    protected override string getChineseSimpleText()
+    {
+        return string.Format("对不起{0}，你现在轮到了！", myName);
+    }
+
+    protected override string getChineseTradText()
+    {
+        return string.Format("對不起{0} ，你現在輪到了！", myName);
+    }
+
+    protected override string getJapaneseText()
+    {
+        return string.Format("申し訳ありません、{0}さん。現在、あなたのターンではありません！", myName);
+    }
+
+    protected override string getGermanText()
+    {
+        return string.Format("Sorry {0}, Deine Runde ist abgelaufen!", myName);
+    }
+
+    protected override string getFrenchText()
+    {
+        return string.Format("Désolé {0}, vous n'avez plus de tentatives !", myName);
+    }
+
+    protected override string getVietNamText()
+    {
+        return string.Format("Rất tiếc {0}, thời gian bạn đã hết, bạn không thể bắt đầu trận chiến!", myName);
+    }
+
+    protected override string getDutchText()
+    {
+        return string.Format("Sorry {0}, out of time die u strijd niet starten!", myName);
+    }
+
+    protected override string getTurkishText()
+    {
+        return string.Format("Üzgünüm {0}, savaş başlatamıyor zamanın dışında!", myName);
+    }
+
+    /// <summary>
+    /// Marked as a warning.
+    /// </summary>
+    public override NotifyController.NotifyType getNotificationType()
+    {
+        return NotifyController.NotifyType.warning;
+    }
+
+}

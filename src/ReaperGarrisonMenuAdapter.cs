@@ -1,0 +1,126 @@
+/// <summary>
+/// Reaper garrison menu. In Normal state it adds a Defence button that opens unit selection.
+/// </summary>
+public class ReaperGarrisonMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    /// <summary>
+    /// Price cached by getText and used unchanged by the speed-up click.
+    /// </summary>
+    private int diamond;
+
+    public ReaperGarrisonMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        bool flag = HomeSceneController.instance.isSendingCommand2Server();
+        bool flag2 = flag;
+        string[] array;
+        // While a server command is pending, only Information is offered and tracking records the
+        // slow response.
+        if (flag2) {
+            new BuildingSlowMessageTracking().tracking();
+            array = new string[] {
+                "Button-Build-Information-Normal",
+                null,
+                null,
+                null
+            };
+        } else {
+            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
+            bool flag4 = flag3;
+            // While upgrading, Defence and Upgrade are hidden. Only Cancel and speed-up remain.
+            if (flag4) {
+                array = new string[] {
+                    "Button-Cancel-Normal",
+                    "Button-Build-Instant-Normal",
+                    null,
+                    null
+                };
+            } else {
+                bool flag5 = this.building.buildingState == BuildingState.Normal;
+                bool flag6 = flag5;
+                if (flag6) {
+                    // Defence appears only in Normal state.
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        "Button-Build-Upgrade-Normal",
+                        "Button-Defence-Normal",
+                        null
+                    };
+                } else {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        null,
+                        null,
+                        null
+                    };
+                }
+            }
+        }
+        return array;
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // Widened to long before the multiply to keep the milliseconds within range. For
+            // example, 300 s becomes 300000 ms.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = string.Empty;
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        // Defence is tested first. The order of these checks does not matter because each button
+        // type matches only one branch.
+        bool flag = string.Equals("Button-Defence-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            ShowDialogController.showDefCamChooseUnitDialog(this.building);
+        } else {
+            bool flag3 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
+            bool flag4 = flag3;
+            if (flag4) {
+                BuildingUpgradeDialogAdapter adapter = new ReaperGarrisonUpgradeDialogAdapter(this.building);
+                BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+            } else {
+                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
+                bool flag6 = flag5;
+                if (flag6) {
+                    // The cached price decides between the purchase prompt and the boost dialog.
+                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                    bool flag8 = flag7;
+                    if (flag8) {
+                        GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+                    } else {
+                        InstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+                    }
+                } else {
+                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
+                    bool flag10 = flag9;
+                    if (flag10) {
+                        InstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
+                        InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
+                    } else {
+                        bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
+                        bool flag12 = flag11;
+                        if (flag12) {
+                            BuildingInfoDialogAdapter adapter4 = new ReaperGarrisonInfoDialogAdapter(this.building);
+                            BuildingInfo.static_Show(adapter4, OverlayCanvasController.getIns().transform);
+                        }
+                    }
+                }
+            }
+        }
+        // Clears the selection after any button, so the menu closes even for an unmatched type.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

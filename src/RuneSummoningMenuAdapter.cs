@@ -1,0 +1,76 @@
+/// <summary>
+/// Menu for a building that is summoning a rune. It always offers Cancel and speed-up, and acts
+/// only while the state is SummoningRune.
+/// </summary>
+public class RuneSummoningMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    /// <summary>
+    /// Price cached by getText for the speed-up click.
+    /// </summary>
+    private int diamond;
+
+    public RuneSummoningMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        return new string[] {
+            "Button-Cancel-Normal",
+            "Button-Build-Instant-Normal",
+            null,
+            null
+        };
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // Widened to long before ×1000 to avoid int overflow. For example, 45 s becomes 45000
+            // ms.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = base.getText(buttonType);
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            // The buttons are listed in every state, so each action checks SummoningRune itself
+            // and does nothing otherwise.
+            bool flag3 = this.building.buildingState == BuildingState.SummoningRune;
+            bool flag4 = flag3;
+            if (flag4) {
+                bool flag5 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                bool flag6 = flag5;
+                if (flag6) {
+                    // Unlike the other menus, short funds open the diamond tab of the shop instead
+                    // of the purchase prompt.
+                    ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
+                } else {
+                    InstantDialogAdapter adapter = new RuneBoostDialogAdapter(this.diamond, this.building);
+                    InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+                }
+            }
+        } else {
+            bool flag7 = string.Equals("Button-Cancel-Normal", buttonType);
+            bool flag8 = flag7;
+            if (flag8) {
+                bool flag9 = this.building.buildingState == BuildingState.SummoningRune;
+                bool flag10 = flag9;
+                if (flag10) {
+                    InstantDialogAdapter adapter2 = new RuneCancelDialogAdapter(this.building);
+                    InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+                }
+            }
+        }
+        // Clears the selection whether or not an action ran.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

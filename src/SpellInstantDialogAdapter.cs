@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing to BaseInstantDialogAdapter.
+/// </summary>
+public class SpellInstantDialogAdapter : BaseInstantDialogAdapter
+{
+}

@@ -1,0 +1,118 @@
+/// <summary>
+/// Academy menu for spell research. The building is held as AcademyV2.
+/// </summary>
+public class SpellMenuAdapter : BaseMenuAdapter {
+    private AcademyV2 academy;
+    private int diamond;
+
+    public SpellMenuAdapter(BuildingV2 building) {
+        // The as-cast leaves academy null when the building is not an AcademyV2, and every later
+        // member access then throws.
+        this.academy = (building as AcademyV2);
+    }
+
+    public override string[] getButtonList() {
+        bool flag = this.academy.buildingState == BuildingState.UpgradingSpell;
+        bool flag2 = flag;
+        string[] array;
+        // During spell research, Research stays available next to Cancel and speed-up, so the
+        // queue can still be viewed.
+        if (flag2) {
+            array = new string[] {
+                "Button-Cancel-Normal",
+                "Button-Research-Normal",
+                "Button-Build-Instant-Normal",
+                null
+            };
+        } else {
+            bool flag3 = this.academy.buildingState == BuildingState.Normal;
+            bool flag4 = flag3;
+            if (flag4) {
+                array = new string[] {
+                    "Button-Build-Information-Normal",
+                    "Button-Research-Normal",
+                    "Button-Build-Upgrade-Normal",
+                    null
+                };
+            } else {
+                array = new string[] {
+                    "Button-Build-Information-Normal",
+                    null,
+                    null,
+                    null
+                };
+            }
+        }
+        return array;
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // Widened to long before ×1000 so the milliseconds cannot overflow int. For example,
+            // 600 s becomes 600000 ms.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.academy.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = base.getText(buttonType);
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Research-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            ShowDialogController.showAcademyResearchDialog(this.academy);
+        } else {
+            bool flag3 = string.Equals("Button-Build-Instant-Normal", buttonType);
+            bool flag4 = flag3;
+            if (flag4) {
+                // Speed-up acts only while a spell is still being researched at click time.
+                bool flag5 = this.academy.buildingState == BuildingState.UpgradingSpell;
+                bool flag6 = flag5;
+                if (flag6) {
+                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                    bool flag8 = flag7;
+                    if (flag8) {
+                        GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+                    } else {
+                        // The boost also takes the spell type currently held by QueueManager.
+                        InstantDialogAdapter adapter = new SpellBoostDialogAdapter(this.academy, this.diamond, QueueManager.spellType);
+                        InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+                    }
+                }
+            } else {
+                bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
+                bool flag10 = flag9;
+                if (flag10) {
+                    BuildingUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.academy);
+                    BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+                } else {
+                    bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
+                    bool flag12 = flag11;
+                    if (flag12) {
+                        BuildingInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.academy);
+                        BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
+                    } else {
+                        bool flag13 = string.Equals("Button-Cancel-Normal", buttonType);
+                        bool flag14 = flag13;
+                        if (flag14) {
+                            // Cancel is ignored unless spell research is still running.
+                            bool flag15 = this.academy.buildingState == BuildingState.UpgradingSpell;
+                            bool flag16 = flag15;
+                            if (flag16) {
+                                InstantDialogAdapter adapter4 = new SpellCancelDialogAdapter(this.academy);
+                                InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        // Clears the selection after any button.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}

@@ -1,0 +1,128 @@
+/// <summary>
+/// Vault menu. Unlike the other plain buildings, its speed-up and cancel actions check
+/// UpgradingBuilding again at click time.
+/// </summary>
+public class VaultMenuAdapter : BaseMenuAdapter {
+    private BuildingV2 building;
+
+    /// <summary>
+    /// Price cached by getText for the speed-up click.
+    /// </summary>
+    private int diamond;
+
+    public VaultMenuAdapter(BuildingV2 building) {
+        this.building = building;
+    }
+
+    public override string[] getButtonList() {
+        bool flag = HomeSceneController.instance.isSendingCommand2Server();
+        bool flag2 = flag;
+        string[] array;
+        // While a server command is pending, only Information is offered and tracking records the
+        // delay.
+        if (flag2) {
+            new BuildingSlowMessageTracking().tracking();
+            array = new string[] {
+                "Button-Build-Information-Normal",
+                null,
+                null,
+                null
+            };
+        } else {
+            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
+            bool flag4 = flag3;
+            // During an upgrade only Cancel and speed-up are listed.
+            if (flag4) {
+                array = new string[] {
+                    "Button-Cancel-Normal",
+                    "Button-Build-Instant-Normal",
+                    null,
+                    null
+                };
+            } else {
+                bool flag5 = this.building.buildingState == BuildingState.Normal;
+                bool flag6 = flag5;
+                if (flag6) {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        "Button-Build-Upgrade-Normal",
+                        null,
+                        null
+                    };
+                } else {
+                    array = new string[] {
+                        "Button-Build-Information-Normal",
+                        null,
+                        null,
+                        null
+                    };
+                }
+            }
+        }
+        return array;
+    }
+
+    public override string getText(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        string result;
+        if (flag2) {
+            // Widened to long before ×1000 so the milliseconds cannot overflow int. For example,
+            // 900 s becomes 900000 ms.
+            this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
+            result = this.diamond.ToString();
+        } else {
+            result = base.getText(buttonType);
+        }
+        return result;
+    }
+
+    public override void onClickedOn(string buttonType) {
+        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
+        bool flag2 = flag;
+        if (flag2) {
+            // The upgrade may have finished since the menu opened. In that case the speed-up click
+            // does nothing.
+            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
+            bool flag4 = flag3;
+            if (flag4) {
+                bool flag5 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
+                bool flag6 = flag5;
+                if (flag6) {
+                    GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
+                } else {
+                    InstantDialogAdapter adapter = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                    InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
+                }
+            }
+        } else {
+            bool flag7 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
+            bool flag8 = flag7;
+            if (flag8) {
+                BuildingUpgradeDialogAdapter adapter2 = new VaultUpgradeDialogAdapter(this.building);
+                BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
+            } else {
+                bool flag9 = string.Equals("Button-Build-Information-Normal", buttonType);
+                bool flag10 = flag9;
+                if (flag10) {
+                    BuildingInfoDialogAdapter adapter3 = new VaultInfoDialogAdapter(this.building);
+                    BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
+                } else {
+                    bool flag11 = string.Equals("Button-Cancel-Normal", buttonType);
+                    bool flag12 = flag11;
+                    if (flag12) {
+                        // Cancel is ignored once the upgrade is no longer running.
+                        bool flag13 = this.building.buildingState == BuildingState.UpgradingBuilding;
+                        bool flag14 = flag13;
+                        if (flag14) {
+                            InstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
+                            InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
+                        }
+                    }
+                }
+            }
+        }
+        // Clears the selection after any click, so the menu closes.
+        HomeSceneController.instance.unSelectedGameObject();
+    }
+}
