@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using Sfs2X;
 using Sfs2X.Entities.Data;
 using Sfs2X.Requests;
-using DarkTonic.MasterAudio;
 
 
 
@@ -25,7 +24,7 @@ public class AISceneController : RisingMonoBehaviour
 	{
         // Without a server connection this leaves for the splash screen before registering the
         // response handler, so no request is ever sent from here.
-        if (!SmartFoxConnection.isConnected())
+        if (!SmartFoxConnection.isConnected)
         {
             ScreenManager.ShowSplashScene();
             return;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SimpleLanguage;
 using UnityEngine.UI;
 using TMPro;
 using Sfs2X.Entities.Data;

@@ -19,7 +19,7 @@ public class AirshipFood : Transporter
 
     void Start()
     {
-        if (SmartFoxConnection.isConnected())
+        if (SmartFoxConnection.isConnected)
         {
             this.sfs = SmartFoxConnection.getConnection();
             this.sfs.AddEventListener(SFSEvent.USER_VARIABLES_UPDATE, new EventListenerDelegate(OnUserVariablesUpdate));

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Test;
 
 /// <summary>
 /// Singleton that keeps one copy of each sprite atlas prefab, loaded from Resources and held under

@@ -892,7 +892,7 @@ public abstract class BaseBattleAdapter : IBattleAdapter
                     // otherwise its Attack runes.
                     bool isGateExist = (this.rightBuildings.Length > 0);
 
-                    RuneClass rc = isGateExist ? RuneClass.Defence : RuneClass.Attack;
+                    RuneClass rc = isGateExist ? RuneClass.Defense : RuneClass.Attack;
 
                     this.rightRunes = this.getValidRuneOfClass(rc, this._battleData.GetSFSObject("o_runes"));
                 }

@@ -1,23 +1,5 @@
-using DG.Tweening;
-using Assets.Scripts.Model.Effect;
-using Assets.Scripts.Common.utils;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Scripts.View.Battle;
-using Assets.Scripts.Common.Managers;
-using Assets.Scripts.Lib.util;
-using Assets.Scripts.Lib.Prebytes;
-using BansheeGz.BGSpline.Curve;
-using BansheeGz.BGSpline.Components;
-using Assets.Scripts.Database;
-using Assets.Scripts.Model.Effect.Cores;
-using Assets.Scripts.View;
-using Assets.Scripts.View.Common;
-using com.ootii.Helpers;
-using com.ootii.Actors.AnimationControllers;
-using Com.Mansion.UISummon;
-using RunAndGun.common.utils;
-using Assets.Scripts.Common.Constant;
 
 public class BattleStartCoolDownController : MonoBehaviour {
     private const string RED_TEXT = "Battle start in [Time] <color=red>{0}s</color>";

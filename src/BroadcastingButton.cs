@@ -1,4 +1,3 @@
-using DigitalRubyShared;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using DigitalRubyShared;
 using Tacticsoft;
 using UnityEngine;
 using UnityEngine.Events;

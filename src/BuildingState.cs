@@ -21,5 +21,11 @@ public enum BuildingState
     SendingCancelUpgrading,
     ReinforcingUnit,
     SendingCollectFood,
-    SendingCollectGold
+    SendingCollectGold,
+    DestroyingBuilding,
+    // Older names of Normal.
+    Idle = Normal,
+    NORMAL = Normal,
+    Completed = Normal,
+    NormalState = Normal
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Sfs2X.Entities.Data;
-using DG.Tweening;
 
 public class BuyMana : BaseDialog {
 	public Text textDiamon;

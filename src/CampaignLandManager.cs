@@ -33,7 +33,7 @@ public class CampaignLandManager : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        if (SmartFoxConnection.isConnected())
+        if (SmartFoxConnection.isConnected)
         {
             this.sfs = SmartFoxConnection.getConnection();
             // Registered only if a connection exists at Start. OnDestroy removes it so a destroyed
@@ -61,7 +61,7 @@ public class CampaignLandManager : MonoBehaviour
         this.myTransform = this.transform;
         prefab_UnitCampaign = Resources.Load<GameObject>("Prefabs/CampaignMap/SelectedLand/UnitItem");
 
-        if (SmartFoxConnection.isConnected())
+        if (SmartFoxConnection.isConnected)
         {
             updateUI();
         }
@@ -256,9 +256,9 @@ public class CampaignLandManager : MonoBehaviour
         foreach (var key in enemies.GetKeys())
         {
             int unitType = int.Parse(key);
-            switch (UnitManager.getArmyType(unitType))
+            switch ((ArmyType)UnitManager.getArmyType(unitType))
             {
-                case ArmyType.GATE:
+                case ArmyType.Building:
                     int l3 = enemies.GetInt(key);
                     // A gate with value 1000000000 scores a flat 10.
                     if (l3 == 1000000000) // Thanh Chắn
@@ -278,10 +278,10 @@ public class CampaignLandManager : MonoBehaviour
                     break;
                 case ArmyType.DECORATION:
                     break;
-                case ArmyType.INFANTRY:
-                case ArmyType.ARCHER:
-                case ArmyType.CAVALRY:
-                case ArmyType.SIEGE:
+                case ArmyType.Infantry:
+                case ArmyType.Skirmisher:
+                case ArmyType.Cavalry:
+                case ArmyType.Supporter:
                     if (HeroManager.isHero(unitType))
                     {
                         // Each hero adds 4 regardless of its stored value.

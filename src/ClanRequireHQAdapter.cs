@@ -1,4 +1,3 @@
-using Language;
 using UnityEngine;
 
 /// <summary>

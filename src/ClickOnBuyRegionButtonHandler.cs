@@ -1,4 +1,3 @@
-using jsonc;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

@@ -1,4 +1,3 @@
-using FieldAlert.Language;
 
 /// <summary>
 /// Diamond offer for creating an elite unit when a resource is short.

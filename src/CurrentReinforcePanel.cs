@@ -1,4 +1,3 @@
-using Holoville.HOTween.Core;
 using UnityEngine;
 using UnityEngine.UI;
 

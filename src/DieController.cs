@@ -1,6 +1,4 @@
-using DG.Tweening;
 using UnityEngine;
-using com.ootii.Messages;
 
 /// <summary>
 /// Runs a unit's death: sound, animation, controller notice, then hiding after a random delay.

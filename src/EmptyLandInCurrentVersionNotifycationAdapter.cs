@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 using System;
 
 /// <summary>

@@ -93,7 +93,7 @@ public class EndBattleController  {
 			updateReward();
 
 			PreferenceManager.saveLandIdWin(id);
-			if( SmartFoxConnection.isConnected() && !BattleTurnController.getIns().isTutorial)
+			if( SmartFoxConnection.isConnected && !BattleTurnController.getIns().isTutorial)
 			{
 				if(battleType == BattleType.TrainingGround)
 				{

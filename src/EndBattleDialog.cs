@@ -1,7 +1,4 @@
-using DG.Tweening;
 using Sfs2X.Entities.Data;
-using U2.Event;
-using U2.SDK.Common.Json;
 using UnityEngine;
 using UnityEngine.UI;
 

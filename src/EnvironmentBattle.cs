@@ -1,4 +1,3 @@
-using jsonc;
 using System;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TMPro;
-using HotfixInterface;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

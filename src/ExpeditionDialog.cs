@@ -79,7 +79,7 @@ public class ExpeditionDialog : BaseDialog {
 	}
 
 	private void doScout(){
-		GlobalService.battleScout (land.id, (int)BattleType.Expedition);
+		GlobalService.battleScout (land.id, (int)BattleType.ExpeditionPortal);
 		closeDialog ();
 	}
 

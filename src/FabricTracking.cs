@@ -74,7 +74,7 @@ public class FabricTracking {
 		var attributes = new System.Collections.Generic.Dictionary<string, object> ();
 		// playerTag is added only while the SmartFox connection is up; when offline the event is
 		// sent without it.
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -91,7 +91,7 @@ public class FabricTracking {
 			{ "reason", "cancel"}
 		};
 
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -106,7 +106,7 @@ public class FabricTracking {
 			{ "reason", "failure"}
 		};
 
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -119,7 +119,7 @@ public class FabricTracking {
 			{ "type", "wrong_order_id"}
 		};
 
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -132,7 +132,7 @@ public class FabricTracking {
 			{ "type", "empty_purchase_token"}
 		};
 
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -145,7 +145,7 @@ public class FabricTracking {
 			{ "type", "empty_payload"}
 		};
 
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -157,7 +157,7 @@ public class FabricTracking {
 		var attributes = new System.Collections.Generic.Dictionary<string, object> {
 			{ "type", "google"}
 		};
-		if ( SmartFoxConnection.isConnected() ) {
+		if ( SmartFoxConnection.isConnected ) {
 
 			attributes.Add ("playerTag", SmartFoxConnection.playerTag);
 		}

@@ -17,7 +17,7 @@ public class FacebookPurchaseTracking
 
             // Player level, nickname and tag are added only while connected, so offline purchases
             // carry just itemId.
-            if (SmartFoxConnection.isConnected())
+            if (SmartFoxConnection.isConnected)
             {
                 parameters.Add("level", SmartFoxConnection.playerLevel);
                 parameters.Add("name", SmartFoxConnection.nickname);

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 using Sfs2X.Entities;
-using DG.Tweening;
 using System.Collections.Generic;
 
 /// <summary>

@@ -74,7 +74,7 @@ public class ForgeDialogHeroListBehaviour : MonoBehaviour
         heroInfoDialog.showSFSHero(sfsHero);
 
         // The title shows the chosen hero's name while the stats panel is open.
-        titleText.text = HeroNameResolver.resolve(sfsHero.heroId);
+        titleText.text = HeroNameResolver.resolve(sfsHero.heroId).getText();
     }
 
     private void showHeroItemUpgrade(SFSHero sfsHero, int collapseItemId)

@@ -105,9 +105,9 @@ public class GetTipTask  {
             strPath = getSpellPrefab(id);
         } else {
             int type = UnitManager.getArmyType(id);
-            if (type == ArmyType.GATE) {
+            if (type == (int)ArmyType.Building) {
                 strPath = getGatePrefab(id);
-            }else if(type == ArmyType.TOWER) {
+            }else if(type == (int)ArmyType.TOWER) {
                 strPath = getTowerPrefab(id);
             } else {
                 strPath = getUnitPrefab(id, isLeft);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 
 /// <summary>
 /// Warning that gold storage is full; it mirrors the food storage notice.

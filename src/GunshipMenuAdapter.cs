@@ -93,13 +93,13 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
         bool flag = string.Equals("Button-Build-Upgrade-Normal", buttonType);
         bool flag2 = flag;
         if (flag2) {
-            BuildingUpgradeDialogAdapter adapter = new GunShipUpgradeDialogAdapter(this.building);
+            BaseUpgradeDialogAdapter adapter = new GunShipUpgradeDialogAdapter(this.building);
             BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
         } else {
             bool flag3 = string.Equals("Button-Build-Information-Normal", buttonType);
             bool flag4 = flag3;
             if (flag4) {
-                BuildingInfoDialogAdapter adapter2 = new GunshipInfoDialogAdapter(this.building);
+                BaseInfoDialogAdapter adapter2 = new GunshipInfoDialogAdapter(this.building);
                 BuildingInfo.static_Show(adapter2, OverlayCanvasController.getIns().transform);
             } else {
                 bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
@@ -112,14 +112,14 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        BaseInstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     }
                 } else {
                     bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
                     bool flag10 = flag9;
                     if (flag10) {
-                        InstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
+                        BaseInstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                     }
                 }

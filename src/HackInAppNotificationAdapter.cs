@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 
 /// <summary>
 /// Warning shown for a detected in-app purchase hack.

@@ -63,7 +63,7 @@ public class HeroGroup : MonoBehaviour
             heroInfoDialog.gameObject.SetActive(true);
             gameObject.SetActive(false);
 
-            titleText.text = HeroNameResolver.resolve(sfsHero.heroId);
+            titleText.text = HeroNameResolver.resolve(sfsHero.heroId).getText();
         }
         else
         {

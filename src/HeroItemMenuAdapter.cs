@@ -75,7 +75,7 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter = new HeroItemBoostDialogAdapter(this.building, this.diamond);
+                        BaseInstantDialogAdapter adapter = new HeroItemBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                     }
                 }
@@ -85,13 +85,13 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
                 bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
                 bool flag10 = flag9;
                 if (flag10) {
-                    BuildingUpgradeDialogAdapter adapter2 = new ForgeUpgradeDialogAdapter(this.building);
+                    BaseUpgradeDialogAdapter adapter2 = new ForgeUpgradeDialogAdapter(this.building);
                     BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 } else {
                     bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
                     bool flag12 = flag11;
                     if (flag12) {
-                        BuildingInfoDialogAdapter adapter3 = new ForgeInfoDialogAdapter(this.building);
+                        BaseInfoDialogAdapter adapter3 = new ForgeInfoDialogAdapter(this.building);
                         BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         // Cancel acts only while the hero upgrade is still running. The building
@@ -99,7 +99,7 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
                         bool flag13 = string.Equals("Button-Cancel-Normal", buttonType) && this.building.buildingState == BuildingState.UpgradingHero;
                         bool flag14 = flag13;
                         if (flag14) {
-                            InstantDialogAdapter adapter4 = new HeroItemCancelDialogAdapter(this.building as ForgeV2);
+                            BaseInstantDialogAdapter adapter4 = new HeroItemCancelDialogAdapter(this.building as ForgeV2);
                             InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }
                     }

@@ -293,7 +293,7 @@ public class HomeSceneController : MonoBehaviour
     {
         // Without a connection, the scene returns to the splash screen and no listeners are
         // registered. OnDestroy therefore checks sfs for null.
-        if (!SmartFoxConnection.isConnected())
+        if (!SmartFoxConnection.isConnected)
         {
             ScreenManager.ShowSplashScene();
             return;

@@ -1,4 +1,3 @@
-using jsonc;
 using Sfs2X.Entities.Data;
 using System;
 using UnityEngine;

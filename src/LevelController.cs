@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Sfs2X.Core;
 using Sfs2X.Entities;
 using Sfs2X.Entities.Data;
-using DG.Tweening;
 using System.Collections.Generic;
 
 /// <summary>

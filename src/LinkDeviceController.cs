@@ -1,9 +1,7 @@
 using System;
 using Sfs2X.Entities.Data;
-using SimpleJSON;
 using Sfs2X.Requests;
 using UnityEngine;
-using CodeStage.AntiCheat.ObscuredTypes;
 
 public class LinkDeviceController
 {

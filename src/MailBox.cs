@@ -1,5 +1,4 @@
 using System;
-using GameConstant;
 using Sfs2X.Entities.Data;
 using Tacticsoft;
 using UnityEngine;

@@ -82,13 +82,13 @@ public class MarketStallMenuAdapter : BaseMenuAdapter {
         bool flag = string.Equals("Button-Build-Upgrade-Normal", buttonType);
         bool flag2 = flag;
         if (flag2) {
-            BuildingUpgradeDialogAdapter adapter = new MarketUpgradeDialogAdapter(this.building);
+            BaseUpgradeDialogAdapter adapter = new MarketUpgradeDialogAdapter(this.building);
             BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
         } else {
             bool flag3 = string.Equals("Button-Build-Information-Normal", buttonType);
             bool flag4 = flag3;
             if (flag4) {
-                BuildingInfoDialogAdapter adapter2 = new MarketStallInfoDialogAdapter(this.building);
+                BaseInfoDialogAdapter adapter2 = new MarketStallInfoDialogAdapter(this.building);
                 BuildingInfo.static_Show(adapter2, OverlayCanvasController.getIns().transform);
             } else {
                 bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
@@ -101,14 +101,14 @@ public class MarketStallMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        BaseInstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     }
                 } else {
                     bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
                     bool flag10 = flag9;
                     if (flag10) {
-                        InstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
+                        BaseInstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                     }
                 }

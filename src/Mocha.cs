@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Fabric.Answers;
-using I2.Loc;
-using Mocha.Common;
 using Sfs2X.Entities.Data;
 using UnityEngine;
 
@@ -783,7 +781,7 @@ public class NewUserFunnelTracking
 			Dictionary<string, object> attributes = new Dictionary<string, object>();
 			attributes.Add("New_User_InApp", id);			
 			
-			if (SmartFoxConnection.isConnected())
+			if (SmartFoxConnection.isConnected)
 			{
 				var userLevel = UserController.convert2Lv(UserController.getUserXP(SmartFoxConnection.getMe()));
 				var tempLevel = userLevel % 10;
@@ -921,7 +919,7 @@ public class PurcharseSuccessTracking : BaseTrackingAdapter
 	protected override void _tracking()
 	{
 		var attributes = new Dictionary<string, object>();
-		if (SmartFoxConnection.isConnected())
+		if (SmartFoxConnection.isConnected)
 		{
 			attributes.Add("playerTag", SmartFoxConnection.playerTag);
 		}
@@ -965,7 +963,7 @@ public class PurchaseFailTracking : BaseTrackingAdapter
             dic.Add("id", itemId);
             // When connected, the reason is folded into the player tag value as "tag : reason".
             // Otherwise it is sent alone under "reason".
-            if (SmartFoxConnection.isConnected())
+            if (SmartFoxConnection.isConnected)
             {
                 dic.Add("playerTag", SmartFoxConnection.playerTag + " : " + reasonFail);
             }
@@ -993,7 +991,7 @@ public class ReinforceAllTracking : BaseTrackingAdapter
 		get
 		{
 			Dictionary<string, object> dic = new Dictionary<string, object>();
-			if (SmartFoxConnection.isConnected())
+			if (SmartFoxConnection.isConnected)
 			{
 				var userLevel = UserController.convert2Lv(UserController.getUserXP(SmartFoxConnection.getMe()));
 				dic.Add(string.Format("User_Level_{0}", userLevel), count.ToString());
@@ -1110,7 +1108,7 @@ public class Resend_PaymentTracking : BaseTrackingAdapter
 		{
 			Dictionary<string, object> attributes = new Dictionary<string, object>();
 			attributes.Add("type", type);
-			if (SmartFoxConnection.isConnected())
+			if (SmartFoxConnection.isConnected)
 			{
 				attributes.Add("playerTag", SmartFoxConnection.playerTag);
 			}
@@ -1242,7 +1240,7 @@ public class StartBattleFoodTracking : BaseTrackingAdapter
         {
             var dic = new Dictionary<string, object>();
             // keyTracking reads getMe(), so it is built only when connected.
-            if (SmartFoxConnection.isConnected())
+            if (SmartFoxConnection.isConnected)
             {
                 dic.Add(keyTracking, SmartFoxConnection.playerTag);
             }
@@ -1371,7 +1369,7 @@ public class UserLevelUpTracking : BaseTrackingAdapter
 		get
 		{
 			var dic = new Dictionary<string, object>();
-			if (SmartFoxConnection.isConnected())
+			if (SmartFoxConnection.isConnected)
 			{
 				var userLevel = UserController.convert2Lv(UserController.getUserXP(SmartFoxConnection.getMe()));
 				if (userLevel > 0)

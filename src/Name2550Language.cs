@@ -1,4 +1,3 @@
-using FieldAlert.Language;
 
 /// <summary>
 /// Only English text exists; every other language returns the same English string.

@@ -47,7 +47,7 @@ public class NormalBattleAdapter : MyBattleAdapter
     /// </summary>
     public override bool checkSendStartBattle()
     {
-        if (!SmartFoxConnection.isConnected())
+        if (!SmartFoxConnection.isConnected)
             return false;
 
         int playerCost = getPlayerBattleCost();
@@ -157,7 +157,7 @@ public class NormalBattleAdapter : MyBattleAdapter
             // The defender's reward is derived from this side's casualties and the result.
             string reward = new ReplayDefenseRewardJob(myCasualty, isWin).reward;
 
-            ReplayService.saveReplayBattle(ReplayFunction.Worldmap, o.ToJson(), reward, enemyPlayerTag, isWin);
+            ReplayService.saveReplayBattle(ReplayFunction.WORLDMAP, o.ToJson(), reward, enemyPlayerTag, isWin);
         }
     }
     /// <summary>

@@ -1,4 +1,3 @@
-using System.Net.Configuration;
 using System.Security.Cryptography.X509Certificates;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 using System;
 /// <summary>
 /// Warning shown when the player has no turns left; the player's name is filled into every

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 using System;
 /// <summary>
 /// Warning shown when a battle cannot start because time has run out; the player's name fills {0}

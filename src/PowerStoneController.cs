@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Sfs2X.Entities;
-using DG.Tweening;
 using System.Collections.Generic;
 
 /// <summary>

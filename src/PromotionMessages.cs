@@ -1,5 +1,4 @@
 using Sfs2X.Entities.Data;
-using SimpleJSON;
 
 
 public class PromotionMessages

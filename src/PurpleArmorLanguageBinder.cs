@@ -1,4 +1,3 @@
-using FieldAlert.Language;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -88,7 +88,7 @@ public class ReaperGarrisonMenuAdapter : BaseMenuAdapter {
             bool flag3 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
             bool flag4 = flag3;
             if (flag4) {
-                BuildingUpgradeDialogAdapter adapter = new ReaperGarrisonUpgradeDialogAdapter(this.building);
+                BaseUpgradeDialogAdapter adapter = new ReaperGarrisonUpgradeDialogAdapter(this.building);
                 BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
             } else {
                 bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
@@ -100,20 +100,20 @@ public class ReaperGarrisonMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        BaseInstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                     }
                 } else {
                     bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
                     bool flag10 = flag9;
                     if (flag10) {
-                        InstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
+                        BaseInstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
                         bool flag12 = flag11;
                         if (flag12) {
-                            BuildingInfoDialogAdapter adapter4 = new ReaperGarrisonInfoDialogAdapter(this.building);
+                            BaseInfoDialogAdapter adapter4 = new ReaperGarrisonInfoDialogAdapter(this.building);
                             BuildingInfo.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }
                     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DarkTonic.MasterAudio;
 using Sfs2X.Entities.Data;
 using UnityEngine;
 using UnityEngine.UI;

@@ -9,7 +9,6 @@ using Sfs2X.Entities;
 using Sfs2X.Util;
 using Sfs2X.Entities.Data;
 using Sfs2X.Exceptions;
-using DarkTonic.MasterAudio;
 
 /// <summary>
 /// Shows the reinforce-all button only while some casualties are not yet queued.

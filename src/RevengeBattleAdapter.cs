@@ -33,7 +33,7 @@ public class RevengeBattleAdapter : MyBattleAdapter
 
     public override bool checkSendStartBattle()
     {
-        if (!SmartFoxConnection.isConnected())
+        if (!SmartFoxConnection.isConnected)
             return false;
 
         int playerCost = getPlayerBattleCost();
@@ -100,7 +100,7 @@ public class RevengeBattleAdapter : MyBattleAdapter
             o.PutBool("result", isWin);
             o.PutBool("player_side", playerSide == UnitSide.Left ? true : false);
             // Unlike normal attacks, no defender reward is attached; an empty object is sent.
-            ReplayService.saveReplayBattle(ReplayFunction.Worldmap, o.ToJson(), SFSObject.NewInstance().ToJson(), enemyPlayerTag, isWin);
+            ReplayService.saveReplayBattle(ReplayFunction.WORLDMAP, o.ToJson(), SFSObject.NewInstance().ToJson(), enemyPlayerTag, isWin);
         }
     }
     public override void sendEndBattle(System.Collections.Generic.List<UnitV2> leftUnit, System.Collections.Generic.List<UnitV2> rightUnit, UnitSide winSide)

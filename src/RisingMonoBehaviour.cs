@@ -15,7 +15,7 @@ public class RisingMonoBehaviour : MonoBehaviour {
 		get{ return SmartFoxConnection.getConnection();}
 	}
 	public bool isConnected{
-		get{return SmartFoxConnection.isConnected();}
+		get{return SmartFoxConnection.isConnected;}
 	}
 
 	/// <summary>

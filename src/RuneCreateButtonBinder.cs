@@ -1,4 +1,3 @@
-using FieldAlert.Language;
 using Sfs2X.Entities.Data;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using Sfs2X.Entities.Data;
-using SimpleJSON;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

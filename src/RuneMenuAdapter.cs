@@ -71,7 +71,7 @@ public class RuneMenuAdapter : BaseMenuAdapter {
                 bool flag5 = string.Equals("Button-Boots-Normal", buttonType);
                 bool flag6 = flag5;
                 if (flag6) {
-                    InstantDialogAdapter adapter = new RuneReuseDialog(this.rune);
+                    BaseInstantDialogAdapter adapter = new RuneReuseDialog(this.rune);
                     InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                 }
             }

@@ -54,7 +54,7 @@ public class RuneSummoningMenuAdapter : BaseMenuAdapter {
                     // of the purchase prompt.
                     ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
                 } else {
-                    InstantDialogAdapter adapter = new RuneBoostDialogAdapter(this.diamond, this.building);
+                    BaseInstantDialogAdapter adapter = new RuneBoostDialogAdapter(this.diamond, this.building);
                     InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                 }
             }
@@ -65,7 +65,7 @@ public class RuneSummoningMenuAdapter : BaseMenuAdapter {
                 bool flag9 = this.building.buildingState == BuildingState.SummoningRune;
                 bool flag10 = flag9;
                 if (flag10) {
-                    InstantDialogAdapter adapter2 = new RuneCancelDialogAdapter(this.building);
+                    BaseInstantDialogAdapter adapter2 = new RuneCancelDialogAdapter(this.building);
                     InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 }
             }

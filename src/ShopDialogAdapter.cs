@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
-using PopupDialog;
 
 /// <summary>
 /// Base for shop tabs. state: -1 idle, 0 waiting for prefabs, 1 ready to build, 2 built.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Purchasing;
-using PopupDialog;
 using UnityEngine.UI;
 using TMPro;
 using Sfs2X.Entities.Data;

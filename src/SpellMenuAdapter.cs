@@ -80,7 +80,7 @@ public class SpellMenuAdapter : BaseMenuAdapter {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         // The boost also takes the spell type currently held by QueueManager.
-                        InstantDialogAdapter adapter = new SpellBoostDialogAdapter(this.academy, this.diamond, QueueManager.spellType);
+                        BaseInstantDialogAdapter adapter = new SpellBoostDialogAdapter(this.academy, this.diamond, QueueManager.spellType);
                         InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                     }
                 }
@@ -88,13 +88,13 @@ public class SpellMenuAdapter : BaseMenuAdapter {
                 bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
                 bool flag10 = flag9;
                 if (flag10) {
-                    BuildingUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.academy);
+                    BaseUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.academy);
                     BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 } else {
                     bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
                     bool flag12 = flag11;
                     if (flag12) {
-                        BuildingInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.academy);
+                        BaseInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.academy);
                         BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         bool flag13 = string.Equals("Button-Cancel-Normal", buttonType);
@@ -104,7 +104,7 @@ public class SpellMenuAdapter : BaseMenuAdapter {
                             bool flag15 = this.academy.buildingState == BuildingState.UpgradingSpell;
                             bool flag16 = flag15;
                             if (flag16) {
-                                InstantDialogAdapter adapter4 = new SpellCancelDialogAdapter(this.academy);
+                                BaseInstantDialogAdapter adapter4 = new SpellCancelDialogAdapter(this.academy);
                                 InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                             }
                         }

@@ -86,7 +86,7 @@ public class SupporterGarrisonMenuAdapter : BaseMenuAdapter {
             bool flag3 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
             bool flag4 = flag3;
             if (flag4) {
-                BuildingUpgradeDialogAdapter adapter = new SupporterGarrisonUpgradeDialogAdapter(this.building);
+                BaseUpgradeDialogAdapter adapter = new SupporterGarrisonUpgradeDialogAdapter(this.building);
                 BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
             } else {
                 bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
@@ -98,20 +98,20 @@ public class SupporterGarrisonMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        BaseInstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                     }
                 } else {
                     bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
                     bool flag10 = flag9;
                     if (flag10) {
-                        InstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
+                        BaseInstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
                         bool flag12 = flag11;
                         if (flag12) {
-                            BuildingInfoDialogAdapter adapter4 = new SupporterGarrisonInfoDialogAdapter(this.building);
+                            BaseInfoDialogAdapter adapter4 = new SupporterGarrisonInfoDialogAdapter(this.building);
                             BuildingInfo.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }
                     }

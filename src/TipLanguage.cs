@@ -1,5 +1,4 @@
 using UnityEngine;
-using BaseLanguage;
 using System.Collections.Generic;
 
 /// <summary>

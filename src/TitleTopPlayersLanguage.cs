@@ -1,5 +1,4 @@
 using UnityEngine;
-using BaseLanguage;
 
 /// <summary>
 /// Fixed leaderboard heading per language; unlike the tips, the same string is returned on every

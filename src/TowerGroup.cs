@@ -1,4 +1,3 @@
-using FieldAlert.Language;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -57,7 +56,7 @@ public class TowerGroup : MonoBehaviour {
       gameObject.SetActive(false);
 
       // The title is shown on this group's text, even though the group has just been deactivated.
-      textTitle.text = UnitNameResolver.resolve(sfsUnit.unitIdWithLevel0);
+      textTitle.text = UnitNameResolver.resolve(sfsUnit.unitIdWithLevel0).getText();
     }
     else {
       // Sends a change only when the tower is not already in use; the dialog closes either way.

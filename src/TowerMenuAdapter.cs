@@ -93,7 +93,7 @@ public class TowerMenuAdapter : BaseMenuAdapter {
                 int id = this.building.id;
                 switch (id) {
                 case 61:
-                    BuildingUpgradeDialogAdapter adapter = new CannonTowerUpgradeDialogAdapter(this.building);
+                    BaseUpgradeDialogAdapter adapter = new CannonTowerUpgradeDialogAdapter(this.building);
                     BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                     break;
                 case 62:
@@ -119,14 +119,14 @@ public class TowerMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                        BaseInstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                     }
                 } else {
                     bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
                     bool flag10 = flag9;
                     if (flag10) {
-                        InstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
+                        BaseInstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
@@ -137,7 +137,7 @@ public class TowerMenuAdapter : BaseMenuAdapter {
                             int id = this.building.id;
                             switch (id) {
                             case 61:
-                                BuildingInfoDialogAdapter adapter4 = new CannonTowerInfoDialogAdapter(this.building);
+                                BaseInfoDialogAdapter adapter4 = new CannonTowerInfoDialogAdapter(this.building);
                                 BuildingInfo.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                                 break;
                             case 62:

@@ -20,7 +20,7 @@ public class Tower_6400 : Skill
     {
         base.init();
         attackType = AttackType.Ranged;
-        skillType = SkillType.Atk;
+        skillType = SkillType.ATK;
     }
 
     public override void setUnitData(ISFSObject unitData)

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Kit;
 
 /// <summary>
 /// Flags let a flight cut short by deactivation resume on enable.

@@ -1,6 +1,4 @@
-using SmartFoxClientAPI.Data;
 using UnityEngine;
-using SmartFoxClientAPI;
 
 public class TransporterManager {
 

@@ -21,7 +21,7 @@ public class UIHeroNameTextBinder : MonoBehaviour
         set
         {
             // The displayed name comes from the resolver for this hero id.
-            heroNameText.text = HeroNameResolver.resolve(value);
+            heroNameText.text = HeroNameResolver.resolve(value).getText();
         }
     }
 }

@@ -15,7 +15,7 @@ public class UIHeroSkillGroupBinder : MonoBehaviour
     {
         // Skill icons are named "IconSkill" plus the hero id, e.g. hero 3 uses "IconSkill3".
         skillIcon.sprite = AtlasController.instance.iconSkillAtlas.getSpriteByName(string.Format("IconSkill{0}", sfsHero.heroId));
-        skillName.text = HeroTitleSkillResolver.resolve(sfsHero.heroId);
-        skillDescription.text = HeroDesSkillResolver.resolve(sfsHero.heroId);
+        skillName.text = HeroTitleSkillResolver.resolve(sfsHero.heroId).getText();
+        skillDescription.text = HeroDesSkillResolver.resolve(sfsHero.heroId).getText();
     }
 }

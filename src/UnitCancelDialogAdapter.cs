@@ -1,4 +1,3 @@
-using DataType;
 using UnityEngine;
 
 public class UnitCancelDialogAdapter : BaseInstantDialogAdapter

@@ -80,7 +80,7 @@ public class UnitMenuAdapter : BaseMenuAdapter {
                     if (flag8) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
-                        InstantDialogAdapter adapter = new UnitBoostDialogAdapter(this.diamond, this.building);
+                        BaseInstantDialogAdapter adapter = new UnitBoostDialogAdapter(this.diamond, this.building);
                         InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                     }
                 }
@@ -88,13 +88,13 @@ public class UnitMenuAdapter : BaseMenuAdapter {
                 bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
                 bool flag10 = flag9;
                 if (flag10) {
-                    BuildingUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.building);
+                    BaseUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.building);
                     BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 } else {
                     bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
                     bool flag12 = flag11;
                     if (flag12) {
-                        BuildingInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.building);
+                        BaseInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.building);
                         BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         bool flag13 = string.Equals("Button-Cancel-Normal", buttonType);
@@ -105,7 +105,7 @@ public class UnitMenuAdapter : BaseMenuAdapter {
                             bool flag15 = this.building.buildingState == BuildingState.UpgradingUnit;
                             bool flag16 = flag15;
                             if (flag16) {
-                                InstantDialogAdapter adapter4 = new UnitCancelDialogAdapter((AcademyV2)this.building);
+                                BaseInstantDialogAdapter adapter4 = new UnitCancelDialogAdapter((AcademyV2)this.building);
                                 InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                             }
                         }

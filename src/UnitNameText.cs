@@ -13,6 +13,6 @@ public class UnitNameText : MonoBehaviour
     /// <summary>
     /// Names are keyed by the level-0 id, unitType * 100, for example type 12 looks up 1200.
     /// </summary>
-    public int unitType { set { unitNameText.text = UnitNameResolver.resolve(value * 100); } }
+    public int unitType { set { unitNameText.text = UnitNameResolver.resolve(value * 100).getText(); } }
 
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine.UI;
-using Newtonsoft.Json.Linq;
 using UnityEngine;
-using com.ootii.Messages;
 
 public class UnitSort{
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 
 /// <summary>
 /// Warning with a fixed word for an unknown clan; it takes no arguments.

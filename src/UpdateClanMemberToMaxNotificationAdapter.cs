@@ -1,5 +1,4 @@
 using UnityEngine;
-using Language;
 
 /// <summary>
 /// Warning shown when the clan member quota is reached.

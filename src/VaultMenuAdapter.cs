@@ -91,7 +91,7 @@ public class VaultMenuAdapter : BaseMenuAdapter {
                 if (flag6) {
                     GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                 } else {
-                    InstantDialogAdapter adapter = new BuildingBoostDialogAdapter(this.building, this.diamond);
+                    BaseInstantDialogAdapter adapter = new BuildingBoostDialogAdapter(this.building, this.diamond);
                     InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                 }
             }
@@ -99,13 +99,13 @@ public class VaultMenuAdapter : BaseMenuAdapter {
             bool flag7 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
             bool flag8 = flag7;
             if (flag8) {
-                BuildingUpgradeDialogAdapter adapter2 = new VaultUpgradeDialogAdapter(this.building);
+                BaseUpgradeDialogAdapter adapter2 = new VaultUpgradeDialogAdapter(this.building);
                 BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
             } else {
                 bool flag9 = string.Equals("Button-Build-Information-Normal", buttonType);
                 bool flag10 = flag9;
                 if (flag10) {
-                    BuildingInfoDialogAdapter adapter3 = new VaultInfoDialogAdapter(this.building);
+                    BaseInfoDialogAdapter adapter3 = new VaultInfoDialogAdapter(this.building);
                     BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                 } else {
                     bool flag11 = string.Equals("Button-Cancel-Normal", buttonType);
@@ -115,7 +115,7 @@ public class VaultMenuAdapter : BaseMenuAdapter {
                         bool flag13 = this.building.buildingState == BuildingState.UpgradingBuilding;
                         bool flag14 = flag13;
                         if (flag14) {
-                            InstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
+                            BaseInstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
                             InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }
                     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Kit;
 
 public class WeatherController : MonoBehaviour
 {

@@ -44,7 +44,7 @@ public class WorldMapSceneController : MonoBehaviour
         // The instance is set before the connection check, so static access works even when the
         // scene bails out to the splash screen.
         _instance = this;
-        if (!SmartFoxConnection.isConnected())
+        if (!SmartFoxConnection.isConnected)
         {
             ScreenManager.ShowSplashScene();
             // Returning here leaves sfs null and no listeners registered, which is what the null

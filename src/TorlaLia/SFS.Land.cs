@@ -1,4 +1,3 @@
-using SFSDef;
 using Sfs2X.Entities.Data;
 using System;
 using System.Collections.Generic;

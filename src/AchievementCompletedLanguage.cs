@@ -1,0 +1,7 @@
+public class AchievementCompletedLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Completed!";
+	}
+}

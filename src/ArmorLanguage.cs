@@ -1,0 +1,7 @@
+public class ArmorLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Armor";
+	}
+}

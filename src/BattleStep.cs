@@ -1,0 +1,10 @@
+public enum BattleStep
+{
+    Init,
+    UserReview,
+    BeforeStart,
+    UseSpell,
+    InGame,
+    Retreat,
+    End
+}

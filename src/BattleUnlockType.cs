@@ -1,0 +1,8 @@
+public enum BattleUnlockType
+{
+    None,
+    UnlockSpell,
+    UnlockHero,
+    UnlockUnit,
+    UnlockChest
+}

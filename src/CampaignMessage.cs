@@ -1,0 +1,9 @@
+using Sfs2X.Entities.Data;
+
+namespace CampaignMessage.Start
+{
+    public class OutputMessage
+    {
+        public OutputMessage(ISFSObject data) { }
+    }
+}

@@ -1,0 +1,5 @@
+public enum ConversationSide
+{
+    left,
+    right
+}

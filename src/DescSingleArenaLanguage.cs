@@ -1,0 +1,7 @@
+public class DescSingleArenaLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Reward from Single Arena";
+	}
+}

@@ -1,0 +1,13 @@
+public enum FXType
+{
+    Block,
+    Miss,
+    HitDamage,
+    MagicalDamageBarrier,
+    PhysicShield,
+    CurseSmoke,
+    MagicThorn,
+    ExplosionCombo,
+    DefendUp,
+    AtkDown
+}

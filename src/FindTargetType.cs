@@ -1,0 +1,9 @@
+public enum FindTargetType
+{
+    FindRandomTarget,
+    FindRandomLeastHPTarget,
+    FindRandomAOETarget,
+    FindLeastHPTarget,
+    FindBestInitHPTarget,
+    CavalryAttack
+}

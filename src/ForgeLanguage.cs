@@ -1,0 +1,7 @@
+public class ForgeLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Forge";
+	}
+}

@@ -1,0 +1,7 @@
+public class GoldStorageLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Gold Storage";
+	}
+}

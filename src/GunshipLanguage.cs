@@ -1,0 +1,7 @@
+public class GunshipLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Gunship";
+	}
+}

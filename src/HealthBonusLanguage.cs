@@ -1,0 +1,7 @@
+public class HealthBonusLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Health bonus";
+	}
+}

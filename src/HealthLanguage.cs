@@ -1,0 +1,7 @@
+public class HealthLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Health";
+	}
+}

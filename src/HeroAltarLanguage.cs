@@ -1,0 +1,7 @@
+public class HeroAltarLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Hero Altar";
+	}
+}

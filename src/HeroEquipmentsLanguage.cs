@@ -1,0 +1,7 @@
+public class HeroEquipmentsLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Equipments";
+	}
+}

@@ -1,0 +1,7 @@
+public class HeroLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Hero";
+	}
+}

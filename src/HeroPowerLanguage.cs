@@ -1,0 +1,7 @@
+public class HeroPowerLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Hero Power";
+	}
+}

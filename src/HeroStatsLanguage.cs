@@ -1,0 +1,7 @@
+public class HeroStatsLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Stats";
+	}
+}

@@ -1,0 +1,7 @@
+public class LeaderLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Leader";
+	}
+}

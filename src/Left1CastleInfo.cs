@@ -1,0 +1,7 @@
+public class Left1CastleInfo : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Gold capacity";
+	}
+}

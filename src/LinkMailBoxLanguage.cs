@@ -1,0 +1,7 @@
+public class LinkMailBoxLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Link";
+	}
+}

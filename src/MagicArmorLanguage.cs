@@ -1,0 +1,7 @@
+public class MagicArmorLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Magic Armor";
+	}
+}

@@ -1,0 +1,7 @@
+public class MagicGateLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Magic Gate";
+	}
+}

@@ -1,0 +1,7 @@
+public class MarketStallLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Market Stall";
+	}
+}

@@ -1,0 +1,7 @@
+public class MeleeATKLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Melee ATK";
+	}
+}

@@ -1,0 +1,7 @@
+public class MembersTextLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Members";
+	}
+}

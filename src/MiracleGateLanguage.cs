@@ -1,0 +1,7 @@
+public class MiracleGateLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Miracle Gate";
+	}
+}

@@ -1,0 +1,7 @@
+public class NewsMailBoxLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "News";
+	}
+}

@@ -1,0 +1,7 @@
+public class NoteFacebookLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Like our Facebook page for news, events and gifts!";
+	}
+}

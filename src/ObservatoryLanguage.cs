@@ -1,0 +1,7 @@
+public class ObservatoryLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Observatory";
+	}
+}

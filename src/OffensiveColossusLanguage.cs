@@ -1,0 +1,7 @@
+public class OffensiveColossusLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Offensive Colossus";
+	}
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public interface OnGetMember
+{
+    void OnReceiveMember(List<ClanMember> members);
+}

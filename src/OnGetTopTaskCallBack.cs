@@ -1,0 +1,6 @@
+using Sfs2X.Entities.Data;
+
+public interface OnGetTopTaskCallBack
+{
+    void OnGetResult(ISFSObject result, string requestId);
+}

@@ -1,0 +1,6 @@
+public interface OnUserClanCallback
+{
+    void OnJoinClanRoom(string playerTag, bool isItMe);
+
+    void OnLeaveClanRoom(string playerTag, bool isItMe);
+}

@@ -1,0 +1,7 @@
+public enum PaymentMethod
+{
+    IOS_INAPP,
+    GOOGLE_INAPP,
+    DIAMOND,
+    UNKNOW
+}

@@ -1,0 +1,7 @@
+public class PersonalMailBoxLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Personal";
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The names are Animator state names.
+/// </summary>
+public enum ProjectileAnimState
+{
+    hit
+}

@@ -1,0 +1,7 @@
+public class RangedATKLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Ranged ATK";
+	}
+}

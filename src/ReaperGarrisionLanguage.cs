@@ -1,0 +1,7 @@
+public class ReaperGarrisionLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Reaper Garrison";
+	}
+}

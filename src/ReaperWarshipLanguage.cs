@@ -1,0 +1,7 @@
+public class ReaperWarshipLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Reaper Warship";
+	}
+}

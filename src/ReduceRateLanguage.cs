@@ -1,0 +1,7 @@
+public class ReduceRateLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Reduce battle cost";
+	}
+}

@@ -1,0 +1,8 @@
+public enum RegionType
+{
+    none,
+    unlocked,
+    canBuy,
+    nextRada,
+    sending2BuyRegion
+}

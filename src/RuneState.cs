@@ -1,0 +1,7 @@
+public enum RuneState
+{
+    Normal,
+    Expire,
+    SendingReuse,
+    Broken
+}

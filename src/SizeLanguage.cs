@@ -1,0 +1,7 @@
+public class SizeLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Size";
+	}
+}

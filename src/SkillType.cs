@@ -1,0 +1,7 @@
+public enum SkillType
+{
+    ATK,
+    Always,
+    Defense,
+    Fury
+}

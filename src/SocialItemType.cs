@@ -1,0 +1,5 @@
+public enum SocialItemType
+{
+    Facebook,
+    Reddit
+}

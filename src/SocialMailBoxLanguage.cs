@@ -1,0 +1,7 @@
+public class SocialMailBoxLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Social";
+	}
+}

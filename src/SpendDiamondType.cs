@@ -1,0 +1,8 @@
+public enum SpendDiamondType
+{
+    buy_resource,
+    instant,
+    boost,
+    reinforce,
+    buy_cloud
+}

@@ -1,0 +1,7 @@
+public class SteelGateLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Steel Gate";
+	}
+}

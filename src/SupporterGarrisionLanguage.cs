@@ -1,0 +1,7 @@
+public class SupporterGarrisionLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Supporter Garrison";
+	}
+}

@@ -1,0 +1,7 @@
+public class SupporterWarshipLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Supporter Warship";
+	}
+}

@@ -1,0 +1,7 @@
+public class ThornGateLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Thorn Gate";
+	}
+}

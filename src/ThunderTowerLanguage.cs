@@ -1,0 +1,7 @@
+public class ThunderTowerLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Thunder Tower";
+	}
+}

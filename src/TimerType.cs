@@ -1,0 +1,14 @@
+public enum TimerType
+{
+    BuildingTimer,
+    UnitTimer,
+    SpellTimer,
+    HeroTimer,
+    SummonRuneTimer,
+    ShieldTimer,
+    TicketTimer,
+    BuilderTimer,
+    BoostRewardTimer,
+    AutoReinforceUnitTimer,
+    ReinforceUnitTimer
+}

@@ -1,0 +1,7 @@
+public class TitleAcademyDialogLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Academy";
+	}
+}

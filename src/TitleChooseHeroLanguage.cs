@@ -1,0 +1,7 @@
+public class TitleChooseHeroLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Choose Hero";
+	}
+}

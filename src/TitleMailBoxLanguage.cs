@@ -1,0 +1,7 @@
+public class TitleMailBoxLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Mailbox";
+	}
+}

@@ -1,0 +1,7 @@
+public enum TopTaskState
+{
+    normal,
+    sending,
+    remove,
+    outoflist
+}

@@ -1,0 +1,6 @@
+public enum UnitClass
+{
+    Unit,
+    Hero,
+    Building
+}

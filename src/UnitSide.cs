@@ -1,0 +1,5 @@
+public enum UnitSide
+{
+    Left,
+    Right
+}

@@ -1,0 +1,7 @@
+public class VanguardWarshipLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Vanguard Warship";
+	}
+}

@@ -1,0 +1,7 @@
+public class ViceLeaderLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Vice Leader";
+	}
+}

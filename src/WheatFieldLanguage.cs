@@ -1,0 +1,7 @@
+public class WheatFieldLanguage : BaseLanguageAdapter
+{
+	protected override string getEnglishText()
+	{
+		return "Wheat Field";
+	}
+}

@@ -1,0 +1,5 @@
+public enum searchStae
+{
+    normal,
+    sending
+}

@@ -1,0 +1,107 @@
+// Stand-in for the Unity player: a console start that runs the game's scenes on the engine stand-in
+// and reads typed lines: `< cmd {json}`, `login {json}`, `tap PATH`, `wait SECONDS`, `show`, `quit`.
+using System;
+using System.IO;
+using System.Linq;
+using Sfs2X;
+using Sfs2X.Entities.Data;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        Start(args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "game-player"));
+        string line;
+        while ((line = Console.ReadLine()) != null && Execute(line, Console.Out)) { }
+        return 0;
+    }
+
+    /// <summary>Sets the persistent data folder and starts the splash scene.</summary>
+    public static void Start(string dataPath)
+    {
+        Directory.CreateDirectory(dataPath);
+        Application.persistentDataPath = dataPath;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("SplashScene");
+        Engine.Frame();
+    }
+
+    /// <summary>Runs one typed line; false on `quit`.</summary>
+    public static bool Execute(string line, TextWriter output)
+    {
+        line = line.Trim();
+        int space = line.IndexOf(' ');
+        string word = space < 0 ? line : line.Substring(0, space);
+        string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+        switch (word)
+        {
+            case "quit":
+                return false;
+            case "<":
+                int json = rest.IndexOf(' ');
+                string cmd = json < 0 ? rest : rest.Substring(0, json);
+                GameServer.Reply(cmd, SFSObject.NewFromJsonData(json < 0 ? "{}" : rest.Substring(json + 1)));
+                Engine.Frame();
+                break;
+            case "login":
+                GameServer.SetLoginData(SFSObject.NewFromJsonData(rest == "" ? "{}" : rest));
+                break;
+            case "tap":
+                Tap(rest, output);
+                Engine.Frame();
+                break;
+            case "wait":
+                Engine.Run(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture));
+                break;
+            case "show":
+                Show(output);
+                break;
+            case "":
+                break;
+            default:
+                output.WriteLine("? " + line);
+                break;
+        }
+        return true;
+    }
+
+    static void Tap(string path, TextWriter output)
+    {
+        var target = Engine.AllObjects.FirstOrDefault(o => o.activeInHierarchy && Engine.PathOf(o.transform) == path);
+        if (target == null)
+        {
+            output.WriteLine("no object " + path);
+            return;
+        }
+        var button = target.GetComponents<Button>().FirstOrDefault();
+        if (button != null)
+        {
+            button.onClick.Invoke();
+        }
+        foreach (var handler in target.GetComponents<MonoBehaviour>().OfType<IPointerClickHandler>())
+        {
+            handler.OnPointerClick(new PointerEventData(null));
+        }
+    }
+
+    static void Show(TextWriter output)
+    {
+        foreach (var o in Engine.AllObjects.Where(o => o.activeInHierarchy))
+        {
+            foreach (var text in o.GetComponents<Text>())
+            {
+                if (!string.IsNullOrEmpty(text.text)) output.WriteLine(Engine.PathOf(o.transform) + ": " + text.text);
+            }
+            foreach (var text in o.GetComponents<TMPro.TextMeshProUGUI>())
+            {
+                if (!string.IsNullOrEmpty(text.text)) output.WriteLine(Engine.PathOf(o.transform) + ": " + text.text);
+            }
+            foreach (var text in o.GetComponents<TMPro.TextMeshPro>())
+            {
+                if (!string.IsNullOrEmpty(text.text)) output.WriteLine(Engine.PathOf(o.transform) + ": " + text.text);
+            }
+        }
+    }
+}

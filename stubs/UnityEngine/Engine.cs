@@ -1,0 +1,361 @@
+// Stand-in for UnityEngine (Unity engine API): Engine, the player's frame loop (stand-in-only API: Frame, Run, Reset, AllObjects, PathOf).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine
+{
+    public static class Engine
+    {
+        public const float FrameStep = 1f / 30f;
+        internal static readonly List<GameObject> objects = new List<GameObject>();
+        internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal static readonly List<Pending> invokes = new List<Pending>();
+        internal static readonly List<(Object obj, float at)> pendingDestroys = new List<(Object, float)>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static readonly Dictionary<Type, FieldInfo[]> fields = new Dictionary<Type, FieldInfo[]>();
+        static int frame;
+        static float fixedAccum;
+        const int PlaceholderDepth = 3;
+
+        internal class Pending { public MonoBehaviour owner; public string method; public float at, repeat; }
+
+        public static IEnumerable<GameObject> AllObjects => objects.Where(o => o.InScene).ToArray();
+        public static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+
+        public static void Frame()
+        {
+            Time.frameCount = ++frame;
+            if (SceneManager.pending != null) SceneManager.LoadNow();
+            float sdt = FrameStep * Time.timeScale;
+            Time.unscaledDeltaTime = FrameStep;
+            Time.unscaledTime += FrameStep;
+            Time.realtimeSinceStartup += FrameStep;
+            Time.deltaTime = sdt;
+            Time.time += sdt;
+            RunInvokes();
+            foreach (var mb in behaviours.ToArray())
+                if (!mb.destroyed && !mb.started && mb.enableCalled) { mb.started = true; Message(mb, "Start"); }
+            fixedAccum += sdt;
+            for (float fdt = Time.fixedDeltaTime; fdt > 0 && fixedAccum >= fdt; fixedAccum -= fdt)
+            {
+                Time.fixedTime += fdt;
+                Time.deltaTime = fdt;
+                Each("FixedUpdate");
+            }
+            Time.deltaTime = sdt;
+            Each("Update");
+            RunCoroutines(false);
+            Each("LateUpdate");
+            RunCoroutines(true);
+            for (var due = Due(); due.Count > 0; due = Due()) foreach (var d in due) DestroyNow(d.obj);
+            objects.RemoveAll(o => o.destroyed);
+            behaviours.RemoveAll(b => b.destroyed);
+        }
+
+        static List<(Object obj, float at)> Due()
+        {
+            var due = pendingDestroys.Where(d => d.at <= Time.time).ToList();
+            pendingDestroys.RemoveAll(d => d.at <= Time.time);
+            return due;
+        }
+
+        public static void Run(float seconds)
+        {
+            for (int n = (int)Math.Ceiling(seconds / FrameStep - 1e-3); n > 0; n--) Frame();
+        }
+
+        public static void Reset()
+        {
+            foreach (var go in objects.ToArray()) if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
+            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroys.Clear();
+            Resources.cache.Clear();
+            SceneManager.pending = null;
+            frame = 0; fixedAccum = 0;
+            Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = Time.realtimeSinceStartup = Time.fixedTime = 0;
+            Time.frameCount = 0; Time.timeScale = 1; Time.fixedDeltaTime = 0.02f;
+        }
+
+        static void Each(string message)
+        {
+            foreach (var mb in behaviours.ToArray())
+                if (mb.started && mb.enableCalled && !mb.destroyed) Message(mb, message);
+        }
+
+        static void RunInvokes()
+        {
+            foreach (var p in invokes.ToArray())
+            {
+                if (!invokes.Contains(p) || Time.time < p.at) continue;
+                if (p.owner.destroyed || p.repeat < 0) invokes.Remove(p);
+                else p.at += Math.Max(p.repeat, 1e-4f);
+                if (p.owner.destroyed) continue;
+                var m = FindMethod(p.owner.GetType(), p.method, 0);
+                if (m == null) Debug.LogError("Trying to Invoke method: " + p.owner.GetType().Name + "." + p.method + " couldn't be called.");
+                else Call(p.owner, m, null);
+            }
+        }
+
+        // Lifecycle and messages, found by name on the script's own class and its bases.
+        internal static MethodInfo FindMethod(Type type, string name, int args)
+        {
+            if (methods.TryGetValue((type, name, args), out var m)) return m;
+            for (var t = type; m == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                m = t.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                    .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args && !x.IsGenericMethodDefinition);
+            return methods[(type, name, args)] = m;
+        }
+
+        internal static object Call(object target, MethodInfo m, object[] args)
+        {
+            try { return m.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null); }
+            catch (Exception e) { Debug.LogException(e); return null; }
+        }
+
+        internal static void Message(MonoBehaviour mb, string name)
+        {
+            var m = FindMethod(mb.GetType(), name, 0);
+            if (m != null) Call(mb, m, null);
+        }
+
+        internal static bool Send(GameObject go, string name, object value, bool requireReceiver)
+        {
+            bool any = false;
+            foreach (var mb in go.comps.OfType<MonoBehaviour>().ToArray())
+            {
+                var t = mb.GetType();
+                var m = (value != null ? FindMethod(t, name, 1) : null) ?? FindMethod(t, name, 0) ?? FindMethod(t, name, 1);
+                if (m == null || mb.destroyed) continue;
+                any = true;
+                Call(mb, m, m.GetParameters().Length == 1 ? new[] { value } : null);
+            }
+            if (!any && requireReceiver) Debug.LogError("SendMessage " + name + " has no receiver!");
+            return any;
+        }
+
+        // Activation: Awake once, OnEnable/OnDisable as an object enters or leaves the live scene.
+        static List<GameObject> Subtree(GameObject go)
+        {
+            var list = new List<GameObject> { go };
+            for (int i = 0; i < list.Count; i++) list.AddRange(list[i].transform.children.Select(c => c.gameObject));
+            return list;
+        }
+
+        internal static void Change(GameObject go, Action change)
+        {
+            var nodes = Subtree(go);
+            var before = nodes.Select(n => n.Live).ToArray();
+            change();
+            for (int i = 0; i < nodes.Count; i++)
+            {
+                bool now = nodes[i].Live;
+                if (now && !before[i]) foreach (var c in nodes[i].comps.ToArray()) { if (!nodes[i].Live) break; Activate(c); }
+                else if (!now && before[i]) Deactivate(nodes[i]);
+            }
+        }
+
+        internal static void Activate(Component c)
+        {
+            if (!(c is MonoBehaviour mb) || mb.destroyed) return;
+            if (!mb.awoken) { mb.awoken = true; Message(mb, "Awake"); }
+            if (mb._enabled && !mb.enableCalled && !mb.destroyed && mb.go.Live) { mb.enableCalled = true; Message(mb, "OnEnable"); }
+        }
+
+        static void Deactivate(GameObject go)
+        {
+            foreach (var mb in go.comps.OfType<MonoBehaviour>().ToArray()) Disable(mb);
+        }
+
+        static void Disable(MonoBehaviour mb)
+        {
+            foreach (var c in coroutines) if (ReferenceEquals(c.owner, mb)) c.done = true;
+            if (mb.enableCalled) { mb.enableCalled = false; Message(mb, "OnDisable"); }
+        }
+
+        internal static void DestroyNow(Object o)
+        {
+            if (!o) return;
+            if (o is GameObject go)
+            {
+                var nodes = Subtree(go);
+                foreach (var n in nodes) Deactivate(n);
+                foreach (var n in nodes) foreach (var mb in n.comps.OfType<MonoBehaviour>().ToArray()) if (mb.awoken) Message(mb, "OnDestroy");
+                go.transform._parent?.children.Remove(go.transform);
+                foreach (var n in nodes) { n.destroyed = true; foreach (var c in n.comps) c.destroyed = true; }
+                invokes.RemoveAll(p => p.owner.destroyed);
+            }
+            else if (o is Transform) Debug.LogError("Destroying the transform component is not allowed.");
+            else if (o is Component c)
+            {
+                if (c is MonoBehaviour mb) { Disable(mb); if (mb.awoken) Message(mb, "OnDestroy"); invokes.RemoveAll(p => p.owner == (object)mb); }
+                c.go.comps.Remove(c);
+                c.destroyed = true;
+            }
+            else o.destroyed = true;
+        }
+
+        // Coroutines: null waits a frame, WaitForSeconds scaled time, WaitForEndOfFrame the frame's end,
+        // a Coroutine its end; a yielded IEnumerator (WaitUntil too) runs nested.
+        internal static void Step(Coroutine c)
+        {
+            while (!c.done)
+            {
+                if (c.owner.destroyed) { c.done = true; break; }
+                var top = c.stack.Peek();
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception e) { Debug.LogException(e); c.done = true; break; }
+                if (!more) { c.stack.Pop(); c.done = c.stack.Count == 0; continue; }
+                if (top.Current is IEnumerator nested) { c.stack.Push(nested); continue; }
+                c.wait = top.Current;
+                c.readyFrame = frame + 1;
+                c.readyTime = c.wait is WaitForSeconds w ? Time.time + w.seconds : 0;
+                break;
+            }
+        }
+
+        static void RunCoroutines(bool endOfFrame)
+        {
+            foreach (var c in coroutines.ToArray())
+            {
+                if (c.done) continue;
+                bool ready = c.wait is WaitForEndOfFrame ? endOfFrame
+                    : !endOfFrame && frame >= c.readyFrame && Time.time >= c.readyTime && !(c.wait is Coroutine sub && !sub.done);
+                if (ready) Step(c);
+            }
+            coroutines.RemoveAll(c => c.done);
+        }
+
+        // Instantiate: copy the hierarchy and its components, pointing references inside it at the copies.
+        internal static Object Clone(Object original, Transform parent, bool worldPositionStays = false)
+        {
+            if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
+            var src = original as GameObject ?? (original as Component)?.gameObject;
+            if (src == null) { var o = original.CloneRaw(); o.name = original.name + "(Clone)"; return o; }
+            var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
+            var copy = CopyTree(src, map);
+            copy.name = src.name + "(Clone)";
+            foreach (var kv in map.ToArray())
+                if (kv.Key is Component sc && !(sc is Transform))
+                    foreach (var f in SerializedFields(sc.GetType())) f.SetValue(kv.Value, Remap(f.GetValue(sc), map, 0));
+            if (parent != null) copy.transform.SetParent(parent, worldPositionStays);
+            Change(copy, () => copy.isPrefab = false);
+            return original is GameObject ? copy : (Object)map[original];
+        }
+
+        static GameObject CopyTree(GameObject src, Dictionary<object, object> map)
+        {
+            var st = src.transform;
+            var g = new GameObject(src.name, st is RectTransform, true) { self = src.self, phDepth = src.phDepth, layer = src.layer, tag = src.tag };
+            var t = g.transform;
+            t.lp = st.lp; t.lr = st.lr; t.ls = st.ls;
+            if (st is RectTransform sr && t is RectTransform r) { r.anchorMin = sr.anchorMin; r.anchorMax = sr.anchorMax; r.pivot = sr.pivot; r.sizeDelta = sr.sizeDelta; }
+            map[src] = g; map[st] = t;
+            foreach (var c in src.comps)
+            {
+                if (c is Transform) continue;
+                var n = (Component)Activator.CreateInstance(c.GetType(), true);
+                n.go = g;
+                g.comps.Add(n);
+                if (n is MonoBehaviour mb) behaviours.Add(mb);
+                map[c] = n;
+            }
+            foreach (var child in st.children)
+            {
+                var ct = CopyTree(child.gameObject, map).transform;
+                ct._parent = t;
+                t.children.Add(ct);
+            }
+            return g;
+        }
+
+        static object Remap(object v, Dictionary<object, object> map, int depth)
+        {
+            switch (v)
+            {
+                case null: return null;
+                case Object o: return map.TryGetValue(o, out var m) ? m : o;
+                case UnityEventBase e: return Activator.CreateInstance(e.GetType());
+                case string _: return v;
+                case Array a:
+                    var na = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
+                    for (int i = 0; i < a.Length; i++) na.SetValue(Remap(a.GetValue(i), map, depth), i);
+                    return na;
+                case IList l when v.GetType().IsGenericType:
+                    var nl = (IList)Activator.CreateInstance(v.GetType());
+                    foreach (var x in l) nl.Add(Remap(x, map, depth));
+                    return nl;
+            }
+            var type = v.GetType();
+            if (type.IsValueType || depth > 7) return v;
+            var copy = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            foreach (var f in SerializedFields(type)) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
+            return copy;
+        }
+
+        // Fields Unity serializes: public or [SerializeField], not static/readonly/[NonSerialized], of a serializable type.
+        internal static FieldInfo[] SerializedFields(Type type)
+        {
+            if (fields.TryGetValue(type, out var list)) return list;
+            var found = new List<FieldInfo>();
+            for (var t = type; t != null && t != typeof(Component) && t != typeof(object); t = t.BaseType)
+                found.AddRange(t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                    .Where(f => (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsInitOnly && !f.IsNotSerialized && Serializable(f.FieldType)));
+            return fields[type] = found.ToArray();
+        }
+
+        static bool Serializable(Type t)
+        {
+            if (t.IsArray) return t.GetArrayRank() == 1 && Serializable(t.GetElementType());
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Serializable(t.GetGenericArguments()[0]);
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || typeof(UnityEventBase).IsAssignableFrom(t)
+                || (t.IsValueType && t.Namespace == "UnityEngine")
+                || (t.IsDefined(typeof(SerializableAttribute), false) && !t.IsGenericType && !typeof(Delegate).IsAssignableFrom(t) && t.Namespace?.StartsWith("System") != true);
+        }
+
+        // Placeholders stand in for prefab and scene wiring.
+        internal static GameObject NewPlaceholder(string name, Transform parent, int depth, bool prefab = true)
+        {
+            var g = new GameObject(name, true, true) { phDepth = depth };
+            if (parent != null) g.transform.SetParent(parent, false);
+            else if (!prefab) Change(g, () => g.isPrefab = false);
+            return g;
+        }
+
+        internal static void FillFields(Component c)
+        {
+            int depth = c.go.phDepth;
+            foreach (var f in SerializedFields(c.GetType()))
+            {
+                if (f.GetValue(c) != null) continue;
+                var t = f.FieldType;
+                object v = null;
+                if (t == typeof(string)) v = "";
+                else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
+                else if (t.IsGenericType || typeof(UnityEventBase).IsAssignableFrom(t)) v = Activator.CreateInstance(t);
+                else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth)
+                {
+                    if (t == typeof(GameObject)) v = NewPlaceholder(f.Name, c.transform, depth + 1);
+                    else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
+                    else if (typeof(Component).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t);
+                    else if (t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                        v = Blank(t, f.Name);
+                }
+                if (v != null) f.SetValue(c, v);
+            }
+        }
+
+        internal static Object Blank(Type t, string name)
+        {
+            var o = (Object)Activator.CreateInstance(t, true);
+            o.name = name;
+            return o;
+        }
+    }
+}
