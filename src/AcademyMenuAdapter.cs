@@ -8,6 +8,7 @@ public class AcademyMenuAdapter : BaseMenuAdapter
     BuildingV2 building;
     private int diamond;
 
+	public AcademyMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public AcademyMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

@@ -16,6 +16,7 @@ public class AcademyUpgradeDialogAdapter : BaseUpgradeDialogAdapter
     /// Set only by getInstantCost; onClicked uses the last value shown, not a fresh one.
     /// </summary>
     int instantCost;
+    public AcademyUpgradeDialogAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.ACADEMY)) { }
     public AcademyUpgradeDialogAdapter(BuildingV2 b)
     {
         this.b = b;

@@ -15,7 +15,14 @@ public class AirshipFood : Transporter
 {
     public List<Sprite> sprite;
     public Transform effectFly;
+    public FoodBalloonBehaviour foodBalloonBehaviour;
+    public readonly UnityEngine.Events.UnityEvent onClick = new UnityEngine.Events.UnityEvent();
     private SmartFox sfs;
+
+    public void enableBoxCollider(bool enable)
+    {
+        showBoxCollider(enable);
+    }
 
     void Start()
     {

@@ -46,10 +46,24 @@ public abstract class BaseBattleAdapter : IBattleAdapter
     /// initBattleRuneData reads to pick the rune class. Subclass init overrides run from here,
     /// before their own constructor bodies.
     /// </summary>
-    public BaseBattleAdapter(ISFSObject battleData)
+    public BaseBattleAdapter(ISFSObject battleData) : this(battleData, true)
+    {
+    }
+
+    /// <summary>
+    /// The TorlaLia adapters pass false: they set their data wrapper first, then call init().
+    /// </summary>
+    protected BaseBattleAdapter(ISFSObject battleData, bool initNow)
     {
         this._battleData = battleData;
+        if (initNow)
+        {
+            init();
+        }
+    }
 
+    protected void init()
+    {
         initCommonData();
 
         initBattleUnitData();
@@ -1514,6 +1528,7 @@ public abstract class BaseBattleAdapter : IBattleAdapter
 
     public virtual void updateCasualty(ISFSObject myCasualty)
     {
+        casualty = myCasualty;
     }
 
     public virtual void updateCasualtyEveryTurn(ISFSObject myCasualty)
@@ -1522,7 +1537,17 @@ public abstract class BaseBattleAdapter : IBattleAdapter
 
     public virtual void saveReplay(UnitSide winSide)
     {
+        saveReplay(casualty, winSide);
     }
+
+    /// <summary>
+    /// The TorlaLia adapters save with the casualty last given to updateCasualty.
+    /// </summary>
+    public virtual void saveReplay(ISFSObject casualty, UnitSide winSide)
+    {
+    }
+
+    private ISFSObject casualty;
 
     public virtual void continueBattle(ContinueBattleAction continueBattleAction)
     {

@@ -24,4 +24,8 @@ public class BaseDialog : RisingMonoBehaviour {
 		Destroy (go);
 	}
 
+	public void closeDialog(){
+		closeDialog (gameObject);
+	}
+
 }

@@ -120,7 +120,7 @@ public class BattleHistoryView : MonoBehaviour, Tacticsoft.ITableViewDataSource
 		CloudCoverController.show0(CloudCoverController.Anims.cover, null);
 
 		// The adapter is set before the scene switch, so the battle scene replays this record.
-		BattleTurnController.currentBattleAdpater = new ServerReplayBattleAdapter(sfsBattleHistory.battleData);
+		RuntimeCenterData.currentBattleAdpater = new ServerReplayBattleAdapter(sfsBattleHistory.battleData);
 		ScreenManager.ShowBatleScene();
 	}
 

@@ -128,7 +128,7 @@ public class BattleSceneTutorialController : MonoBehaviour {
 		tutorialMaskController.onOverlayButtonClick.RemoveListener(onUserClickOnUnit);
 		// Forwards the tap to the real unit handler, since the overlay button swallows the click
 		// itself.
-		firstUnit.clickOnUnitHandler.OnPointerClick(null);
+		firstUnit.GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
 
 		// Unit id 1201 must be in the menu; a null result throws on the next line.
 		var unitMenuButton = unitMenuController.getUnitMenuButtonByUnitId(1201);
@@ -181,7 +181,7 @@ public class BattleSceneTutorialController : MonoBehaviour {
 		lightingSpellButton.onClick.Invoke();
 
 		// Needs at least three enemy skirmishers; the steps below index 0, 1 and 2 without checks.
-		skirmisherList = battleTurnController.filterOpponentUnitsByArmyType(ArmyType.Skirmisher);
+		skirmisherList = battleTurnController.getOponentUnits().FindAll(u => u.armyType == ArmyType.Skirmisher);
 		moveCameraToFirstSkirmisher();
 	}
 
@@ -202,7 +202,7 @@ public class BattleSceneTutorialController : MonoBehaviour {
 
 	void onUserDestroyFirstSkirmisher(){
 		tutorialMaskController.onOverlayButtonClick.RemoveListener(onUserDestroyFirstSkirmisher);
-		skirmisherList[0].clickOnUnitHandler.OnPointerClick(null);
+		skirmisherList[0].GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
 
 		// Skirmishers 2 and 3 are highlighted without panning the camera, so they must already be
 		// in view after the first pan.
@@ -212,7 +212,7 @@ public class BattleSceneTutorialController : MonoBehaviour {
 
 	void onUserDestroySkirmisher2(){
 		tutorialMaskController.onOverlayButtonClick.RemoveListener(onUserDestroySkirmisher2);
-		skirmisherList[1].clickOnUnitHandler.OnPointerClick(null);
+		skirmisherList[1].GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
 
 		tutorialMaskController.overlayFor(skirmisherList[2].boxCollider2D, tutorialCamera, TutorialMaskController.IndexPosition.Top);
 		tutorialMaskController.onOverlayButtonClick.AddListener(onUserDestroySkirmisher3);
@@ -220,7 +220,7 @@ public class BattleSceneTutorialController : MonoBehaviour {
 
 	void onUserDestroySkirmisher3(){
 		tutorialMaskController.onOverlayButtonClick.RemoveListener(onUserDestroySkirmisher3);
-		skirmisherList[2].clickOnUnitHandler.OnPointerClick(null);
+		skirmisherList[2].GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
 
 		tutorialMaskController.overlayFor(startBattleButton.GetComponent<RectTransform>(), TutorialMaskController.IndexPosition.Top);
 		tutorialMaskController.onOverlayButtonClick.AddListener(onUserClickStartBattle);

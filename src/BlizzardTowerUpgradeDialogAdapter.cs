@@ -6,6 +6,7 @@ using UnityEngine;
 /// </summary>
 public class BlizzardTowerUpgradeDialogAdapter : TowerUpgradeDialogAdapter
 {
+    public BlizzardTowerUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public BlizzardTowerUpgradeDialogAdapter(BuildingV2 b)
     {
         getTower(b);

@@ -193,5 +193,49 @@ public class Building : RisingMonoBehaviour, UnityEngine.EventSystems.IPointerCl
 		// setSelected is virtual, so subclasses play their own selected animation here.
 		setSelected(true);
 		controller.unSelectedGameObject ();
+		onClick.Invoke ();
+	}
+
+	// Tap listeners of the newer home code (the *HomeBehaviour of this building)
+	public UnityEngine.Events.UnityEvent onClick = new UnityEngine.Events.UnityEvent ();
+
+	// Builder timers of the newer home code are added under this anchor
+	public Transform builderAnchor;
+
+	public BoxCollider2D boxCollider2D {
+		get { return GetComponent<BoxCollider2D>(); }
+	}
+
+	public void showUpgradableIcon(bool enable)
+	{
+		if (UpgradePanel != null) {
+			UpgradePanel.gameObject.SetActive (enable);
+		}
+	}
+
+	public void playAnimIdle()
+	{
+		playAnim ("Idle");
+	}
+
+	public void playAnimSelect()
+	{
+		playAnim ("Selecting");
+	}
+
+	public void playAnimUpgradingAndSelecting()
+	{
+		playAnim ("UpgradingNSelecting");
+	}
+
+	public void playAnimPunch()
+	{
+		punch ();
+	}
+
+	// The loading effect after a change is sent; a delay of 0 keeps it on until the reply
+	public void playLoadingAnim(float delay = 1f)
+	{
+		showFXLoading (delay);
 	}
 }

@@ -8,6 +8,9 @@ public class BuildingBoostDialogAdapter : BaseInstantDialogAdapter
 		private BuildingV2 building;
 		private int cost;
 
+		public BuildingBoostDialogAdapter(int buildingId, int cost) : this(HomeSceneController.instance.getById(buildingId), cost) { }
+		public BuildingBoostDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
+		private BuildingBoostDialogAdapter(BuildingV2 b) : this(b, GameUtils.exchangeMiliSecond2Diamond((long)b.remainTime * 1000L)) { }
 		public BuildingBoostDialogAdapter (BuildingV2 building,int cost)
 		{
 				this.building = building;

@@ -8,6 +8,9 @@ public class BuildingBoostOtherDialog : BaseInstantDialogAdapter
 		private int clientCost;
 		private BuildingV2 b_upgrading;
 
+		public BuildingBoostOtherDialog() : this(HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime()) { }
+		public BuildingBoostOtherDialog(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
+		private BuildingBoostOtherDialog(BuildingV2 b) : this(GameUtils.exchangeMiliSecond2Diamond((long)b.remainTime * 1000L), b) { }
 		public BuildingBoostOtherDialog (int cost, BuildingV2 b_upgrading)
 		{
 				clientCost = cost;

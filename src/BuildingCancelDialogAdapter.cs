@@ -8,6 +8,7 @@ public class BuildingCancelDialogAdapter : BaseInstantDialogAdapter
 		private int cost;
 		private BuildingV2 building;
 
+		public BuildingCancelDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 		public BuildingCancelDialogAdapter (BuildingV2 building)
 		{
 				this.building = building;

@@ -7,6 +7,7 @@ public class BuildingInstantDialogAdapter : BaseInstantDialogAdapter
 		private BuildingV2 building;
 		private int cost;
 
+		public BuildingInstantDialogAdapter(int buildingId, int cost) : this(HomeSceneController.instance.getById(buildingId), cost) { }
 		public BuildingInstantDialogAdapter (BuildingV2 building,int cost)
 		{
 				this.building = building;

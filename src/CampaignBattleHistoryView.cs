@@ -107,7 +107,7 @@ public class CampaignBattleHistoryView : MonoBehaviour, ITableViewDataSource
         CloudCoverController.show0(CloudCoverController.Anims.cover);
 
         // The adapter must be set before the scene change, because the battle scene reads it.
-        BattleTurnController.currentBattleAdpater = new TorlaLia.ServerReplayBattleAdapter(sfsBattleHistory.battleData);
+        RuntimeCenterData.currentBattleAdpater = new TorlaLia.ServerReplayBattleAdapter(sfsBattleHistory.battleData);
         ScreenManager.ShowBatleScene();
     }
 

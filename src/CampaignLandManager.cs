@@ -153,7 +153,7 @@ public class CampaignLandManager : MonoBehaviour
                 go_Land.transform.localPosition = Vector3.zero;
                 go_Land.transform.localScale = Vector3.one;
                 this.l = go_Land.GetComponent<CampaignLand>();
-                this.l.setSFSOject(this.data);
+                this.l.setData(this.data);
                 addEventOnLandHandler(go_Land);
                 go_Land.name = this.name;
                 // Fireworks play on every rebuild after a type change, and on the first build only

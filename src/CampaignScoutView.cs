@@ -304,7 +304,7 @@ public class CampaignScoutView : MonoBehaviour
         if (outputMessage.errorCode == CampaignBattleMessage.Scout.OutputMessage.ErrorCode.NONE)
         {
             // The adapter must be set before the scene loads, because the battle scene reads it.
-            BattleTurnController.currentBattleAdpater = new TorlaLia.ServerCampaignBattleDataAdapter(outputMessage);
+            RuntimeCenterData.currentBattleAdpater = new TorlaLia.ServerCampaignBattleDataAdapter(outputMessage);
             ScreenManager.ShowBatleScene();
         }
         else if (outputMessage.errorCode == CampaignBattleMessage.Scout.OutputMessage.ErrorCode.ERROR_EMPTY_ENEMY)

@@ -3,6 +3,11 @@ using UnityEngine.EventSystems;
 
 
 public class CampaignShip : Transporter {
+    public readonly UnityEngine.Events.UnityEvent onClick = new UnityEngine.Events.UnityEvent();
+
+    public void enableBoxCollider (bool enable) {
+        showBoxCollider (enable);
+    }
     
     public override void OnPointerClick (PointerEventData eventData) {
         SoundEffectController.spawn0 (SoundType.Building_Button, false);

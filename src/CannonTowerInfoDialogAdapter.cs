@@ -4,6 +4,7 @@
 /// </summary>
 public class CannonTowerInfoDialogAdapter : TowerInfoDialogAdapter
 {
+    public CannonTowerInfoDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public CannonTowerInfoDialogAdapter(BuildingV2 b)
     {
         getTower(b);

@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 public class CannonTowerUpgradeDialogAdapter : TowerUpgradeDialogAdapter
 {
+    public CannonTowerUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public CannonTowerUpgradeDialogAdapter(BuildingV2 b)
     {
         getTower(b);

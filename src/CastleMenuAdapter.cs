@@ -10,6 +10,7 @@ public class CastleMenuAdapter : BaseMenuAdapter
 	BuildingV2 building;
     private int diamond;
 
+	public CastleMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public CastleMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

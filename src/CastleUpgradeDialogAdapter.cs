@@ -271,7 +271,7 @@ public class CastleUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 // that ends soonest. remainTime is in seconds, hence the ×1000 to get
                 // milliseconds.
                 BuildingV2 bh = HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime();
-                int diamond = GameUtils.exchangeMiliSecond2Diamond(bh.remainTime * 1000L);
+                int diamond = GameUtils.exchangeMiliSecond2Diamond((long)bh.remainTime * 1000L);
                 var buildingBoostOtherDialog = new BuildingBoostOtherDialog(diamond, bh);
                 InstantDialog.static_Show(buildingBoostOtherDialog,
                                           OverlayCanvasController.getIns().transform);
@@ -288,7 +288,7 @@ public class CastleUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(this.b.id);
             }
         }
-        else if (type == Type.InstantUpgrade)
+        else if (type == Type.Instant)
         {
             // The instant path checks only gems, not builders or a pending command, before it
             // opens the confirmation.

@@ -3,6 +3,7 @@
 /// </summary>
 public class CavalryWarshipUpgradeDialogAdapter : WarshipUpgradeDialogController
 {
+	public CavalryWarshipUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public CavalryWarshipUpgradeDialogAdapter(BuildingV2 b){
 		getBuilding (b);
 	}

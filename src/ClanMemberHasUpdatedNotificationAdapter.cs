@@ -15,7 +15,7 @@ public class ClanMemberHasUpdatedNotificationAdapter : BaseNotificationAdapter
 	/// <summary>
 	/// Every language override returns the same English sentence; only the nickname varies.
 	/// </summary>
-	protected override string getChineseText ()
+	protected override string getChineseSimpleText ()
 	{
 		return string.Format("Hi {0}! Total of clan members has updated.", nickname);
 	}
@@ -30,7 +30,7 @@ public class ClanMemberHasUpdatedNotificationAdapter : BaseNotificationAdapter
 		return string.Format("Hi {0}! Total of clan members has updated.", nickname);
 	}
 
-	protected override string getRussinanText ()
+	protected override string getRussianText ()
 	{
 		return string.Format("Hi {0}! Total of clan members has updated.", nickname);
 	}

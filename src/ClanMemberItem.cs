@@ -40,6 +40,27 @@ public class ClanMemberItem : MonoBehaviour, ClanMemberItemCallback
         updateData(clanMember);
     }
 
+    public readonly OnClick onClick = new OnClick();
+
+    public class OnClick : UnityEvent<SFSUser, ClanMemberItem> { }
+
+    private SFSUser sfsUser;
+
+    /// <summary>
+    /// Row of the newer clan info view: a click is reported through onClick.
+    /// </summary>
+    public void setSFSUser(SFSUser sfsUser)
+    {
+        this.sfsUser = sfsUser;
+        text_MemberLv.text = sfsUser.level.ToString();
+        text_MemberName.text = sfsUser.nickname;
+        text_MemberDuty.text = ClanManager.getRoleFromInt(sfsUser.clanRole);
+        text_MemberVP.text = sfsUser.vp.ToString();
+        go_OnlineIcon.SetActive(sfsUser.isOnline);
+        text_MemberLastLoginTime.gameObject.SetActive(!sfsUser.isOnline);
+        text_MemberLastLoginTime.text = GameUtils.formatDateTime((GameUtils.getCurrentTimeJava() - sfsUser.onlineTime) / 1000, false);
+    }
+
     public void updateData(ClanMember mem)
     {
         text_MemberLv.text = UserController.convert2Lv(mem.memberXP).ToString();
@@ -71,7 +92,7 @@ public class ClanMemberItem : MonoBehaviour, ClanMemberItemCallback
      
     void removeListener2ClickOnRow()
     {
-        parent.removeMemberItemCallback(this);
+        if (parent != null) parent.removeMemberItemCallback(this);
         // This removes a new delegate instance, not the one added in addListener2ClickOnRow.
         btnMemberItem.onClick.RemoveListener(delegate {
             onClickRow();
@@ -80,6 +101,7 @@ public class ClanMemberItem : MonoBehaviour, ClanMemberItemCallback
      
     void onClickRow()
     {
+        onClick.Invoke(sfsUser, this);
         if (authenticationPanel == null)
         {
             return;

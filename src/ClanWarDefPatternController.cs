@@ -1,3 +1,4 @@
+using Sfs2X.Entities.Data;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -9,6 +9,7 @@ public class ColossusMenuAdapter : BaseMenuAdapter
 	BuildingV2 building;
     private int diamond;
 
+	public ColossusMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public ColossusMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

@@ -143,7 +143,7 @@ public class ColossusUpgradeDialogAdapter : BaseUpgradeDialogAdapter
             {
                 BuildingV2 bh = HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime();
                 // remainTime is in seconds and the exchange takes milliseconds.
-                int diamond = GameUtils.exchangeMiliSecond2Diamond(bh.remainTime * 1000L);
+                int diamond = GameUtils.exchangeMiliSecond2Diamond((long)bh.remainTime * 1000L);
                 var buildingBoostOtherDialog = new BuildingBoostOtherDialog(diamond, bh);
                 InstantDialog.static_Show(buildingBoostOtherDialog,
                                           OverlayCanvasController.getIns().transform);
@@ -159,7 +159,7 @@ public class ColossusUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(this.b.id);
             }
         }
-        else if (type == Type.InstantUpgrade)
+        else if (type == Type.Instant)
         {
             // Only the gem balance is checked before the instant confirmation.
             if (SmartFoxConnection.isEnoughDiamond(this.instantCost) == false)

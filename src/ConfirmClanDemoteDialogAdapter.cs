@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Events;
 
 /// <summary>
 /// Confirms demoting a clan member; go is hidden when the dialog is confirmed.
@@ -10,6 +11,9 @@ public class ConfirmClanDemoteDialogAdapter : BaseTwoButtonDialogAdapter
     private ClanMember memberDemote;
 
     private int newRole;
+
+    public UnityEvent onChangeRoleAction;
+    public ConfirmClanDemoteDialogAdapter(int newRole) { this.newRole = newRole; onChangeRoleAction = new UnityEvent(); }
 
     public ConfirmClanDemoteDialogAdapter(ClanMember memberDemote, int newRole, GameObject go)
     {
@@ -46,6 +50,7 @@ public class ConfirmClanDemoteDialogAdapter : BaseTwoButtonDialogAdapter
     /// </summary>
     public override void onOkButton()
     {
+        if (onChangeRoleAction != null) { onChangeRoleAction.Invoke(); return; }
         go.SetActive(false);
 
         if (memberDemote.memberRole == 9)

@@ -10,6 +10,9 @@ public class ConfirmClanKickDialogAdapter : BaseTwoButtonDialogAdapter
 
 	private ClanMember memberKicked;
 
+	public UnityEvent onKickAction;
+	public ConfirmClanKickDialogAdapter() { onKickAction = new UnityEvent(); }
+
 	public ConfirmClanKickDialogAdapter(ClanMember memberKicked, GameObject go)
 	{
 		this.go = go;
@@ -38,6 +41,7 @@ public class ConfirmClanKickDialogAdapter : BaseTwoButtonDialogAdapter
 
 	public override void onOkButton()
 	{
+		if (onKickAction != null) { onKickAction.Invoke(); return; }
 		go.SetActive(false);
 
 		// The task is created and never stored, so its constructor is expected to start the work.

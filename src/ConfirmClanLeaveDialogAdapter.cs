@@ -5,6 +5,8 @@ using UnityEngine.Events;
 /// </summary>
 public class ConfirmClanLeaveDialogAdapter : BaseTwoButtonDialogAdapter
 {
+	private UnityEvent _onConfirmLeaveClanEvent;
+	public UnityEvent onConfirmLeaveClanEvent { get { return _onConfirmLeaveClanEvent ?? (_onConfirmLeaveClanEvent = new UnityEvent()); } }
 
 	public override string getTitle()
 	{
@@ -28,6 +30,7 @@ public class ConfirmClanLeaveDialogAdapter : BaseTwoButtonDialogAdapter
 
 	public override void onOkButton()
 	{
+		if (_onConfirmLeaveClanEvent != null) { _onConfirmLeaveClanEvent.Invoke(); return; }
 		ClanManager.instance.clanLeave(SmartFoxConnection.playerTag);
 	}
 

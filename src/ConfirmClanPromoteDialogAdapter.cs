@@ -15,6 +15,9 @@ public class ConfirmClanPromoteDialogAdapter : BaseTwoButtonDialogAdapter
 
     private int newRole;
 
+    public UnityEvent onChangeRoleAction;
+    public ConfirmClanPromoteDialogAdapter(int newRole) { this.newRole = newRole; onChangeRoleAction = new UnityEvent(); }
+
     public ConfirmClanPromoteDialogAdapter(ClanMember memberPromote, ClanMemberItem memberPromoteItem, int newRole, GameObject go)
     {
         this.go = go;
@@ -45,6 +48,7 @@ public class ConfirmClanPromoteDialogAdapter : BaseTwoButtonDialogAdapter
 
     public override void onOkButton()
     {
+        if (onChangeRoleAction != null) { onChangeRoleAction.Invoke(); return; }
         go.SetActive(false);
 
         // The callback redraws memberPromoteItem from the same memberPromote instance, so it

@@ -9,6 +9,9 @@ public class ConFirmJoinClanDialogAdapter : BaseTwoButtonDialogAdapter
 
 	private string clanTag;
 
+	public UnityEvent onUserConfirmJoinClanEvent;
+	public ConFirmJoinClanDialogAdapter() { onUserConfirmJoinClanEvent = new UnityEvent(); }
+
 	public ConFirmJoinClanDialogAdapter(string clanTag, int request)
 	{
 		this.request = request;
@@ -41,6 +44,7 @@ public class ConFirmJoinClanDialogAdapter : BaseTwoButtonDialogAdapter
 	/// </summary>
 	public override void onOkButton()
 	{
+		if (onUserConfirmJoinClanEvent != null) { onUserConfirmJoinClanEvent.Invoke(); return; }
 		if (request < 0)
 		{
 			ClanManager.instance.currentPlayerState = ClanPlayerState.JoiningClan;

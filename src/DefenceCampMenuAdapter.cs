@@ -69,7 +69,7 @@ public class DefenceCampMenuAdapter : BaseMenuAdapter
 			currentTime = GameUtils.getCurrentTimeJava();
 			// remainTime is multiplied by 1000 before conversion, so it is treated as seconds; 90
 			// becomes 90000 ms.
-			diamond = GameUtils.exchangeMiliSecond2Diamond(building.remainTime * 1000L);
+			diamond = GameUtils.exchangeMiliSecond2Diamond((long)building.remainTime * 1000L);
 			return diamond.ToString();
 		}
 		return string.Empty;
@@ -85,7 +85,7 @@ public class DefenceCampMenuAdapter : BaseMenuAdapter
 		{
 			DefenceCampUpgradeDialogAdapter defCampUpgradeDialog = new DefenceCampUpgradeDialogAdapter(building);
 
-			BuildingUpgradeDialog.Show(defCampUpgradeDialog,OverlayCanvasController.getIns().transform);
+			BuildingUpgradeDialog.static_Show(defCampUpgradeDialog,OverlayCanvasController.getIns().transform);
 		}
 		else if ("Button-Build-Instant-Normal".Equals(buttonType)) 
 		{
@@ -102,7 +102,7 @@ public class DefenceCampMenuAdapter : BaseMenuAdapter
 				BuildingBoostDialogAdapter boostDialog = 
 					new BuildingBoostDialogAdapter(building, diamond);
 				
-				InstantDialog.Show(boostDialog, OverlayCanvasController.getIns().transform);
+				InstantDialog.static_Show(boostDialog, OverlayCanvasController.getIns().transform);
 			}
 		}
 		else if ("Button-Cancel-Normal".Equals(buttonType)) 
@@ -110,14 +110,14 @@ public class DefenceCampMenuAdapter : BaseMenuAdapter
 			BuildingCancelDialogAdapter cancelDialog 
 				= new BuildingCancelDialogAdapter(building);
 				
-			InstantDialog.Show(cancelDialog, OverlayCanvasController.getIns().transform);
+			InstantDialog.static_Show(cancelDialog, OverlayCanvasController.getIns().transform);
 		} 
 		else if ("Button-Build-Information-Normal".Equals(buttonType)) 
 		{
 			DefenceCampInfoDialogAdapter infoDialog 
 				= new DefenceCampInfoDialogAdapter(building);
 			
-			BuildingInfo.Show(infoDialog, OverlayCanvasController.getIns().transform);
+			BuildingInfo.static_Show(infoDialog, OverlayCanvasController.getIns().transform);
 		}
 			
 		// Runs after every click, including unmatched button types, so the selection is always

@@ -299,6 +299,7 @@ public class ReaperGarrisonUpgradeDialogAdapter : BaseUpgradeDialogAdapter
     private int upgradeCost;
     private int instantCost;
 
+    public ReaperGarrisonUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public ReaperGarrisonUpgradeDialogAdapter(BuildingV2 b) : base()
     {
         this.b = b as DefCamV2;
@@ -439,7 +440,7 @@ public class ReaperGarrisonUpgradeDialogAdapter : BaseUpgradeDialogAdapter
             {
                 BuildingV2 bh = HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime();
                 // remainTime is in seconds, so ×1000 gives the milliseconds the exchange expects.
-                int diamond = GameUtils.exchangeMiliSecond2Diamond(bh.remainTime * 1000L);
+                int diamond = GameUtils.exchangeMiliSecond2Diamond((long)bh.remainTime * 1000L);
                 var buildingBoostOtherDialog = new BuildingBoostOtherDialog(diamond, bh);
                 InstantDialog.static_Show(buildingBoostOtherDialog,
                                           OverlayCanvasController.getIns().transform);
@@ -455,7 +456,7 @@ public class ReaperGarrisonUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(this.b.id);
             }
         }
-        else if (type == Type.InstantUpgrade)
+        else if (type == Type.Instant)
         {
             // Only gems are checked on this path, with no builder or pending-command check.
             if (SmartFoxConnection.isEnoughDiamond(this.instantCost) == false)

@@ -8,6 +8,7 @@ public class DefenceStatueMenuAdapter : BaseMenuAdapter
 	BuildingV2 building;
     private int diamond;
 
+	public DefenceStatueMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public DefenceStatueMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

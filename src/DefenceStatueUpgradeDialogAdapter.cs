@@ -136,7 +136,7 @@ public class DefenceStatueUpgradeDIalogAdapter : BaseUpgradeDialogAdapter
             {
                 BuildingV2 bh = HomeSceneController.instance.getBuildingUpgradingHaveSmallestRemainTime();
                 // remainTime is in seconds, converted to milliseconds for the gem exchange.
-                int diamond = GameUtils.exchangeMiliSecond2Diamond(bh.remainTime * 1000L);
+                int diamond = GameUtils.exchangeMiliSecond2Diamond((long)bh.remainTime * 1000L);
                 var buildingBoostOtherDialog = new BuildingBoostOtherDialog(diamond, bh);
                 InstantDialog.static_Show(buildingBoostOtherDialog,
                                           OverlayCanvasController.getIns().transform);
@@ -152,7 +152,7 @@ public class DefenceStatueUpgradeDIalogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(this.b.id);
             }
         }
-        else if (type == Type.InstantUpgrade)
+        else if (type == Type.Instant)
         {
             // Only the gem balance gates the instant confirmation.
             if (SmartFoxConnection.isEnoughDiamond(this.instantCost) == false)

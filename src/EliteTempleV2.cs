@@ -5,4 +5,5 @@ using UnityEngine;
 /// </summary>
 public class EliteTempleV2 : BuildingV2
 {
+    public EliteTempleV2(int bId, Transform parent) : base(bId, parent) { }
 }

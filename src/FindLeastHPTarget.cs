@@ -71,9 +71,9 @@ public class FindLeastHPTarget : BaseFindTarget
     }
 
     #region Support Search
-    private int indexOfMe;
-    private List<UnitV2> currentAtkList;
-    private List<UnitV2> currentEnemyList;
+    protected int indexOfMe;
+    protected List<UnitV2> currentAtkList;
+    protected List<UnitV2> currentEnemyList;
     #endregion
     #region FIND METHODS
     /// <summary>

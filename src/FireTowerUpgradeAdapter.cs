@@ -6,6 +6,7 @@ using UnityEngine;
 /// </summary>
 public class FireTowerUpgradeAdapter : TowerUpgradeDialogAdapter
 {
+    public FireTowerUpgradeAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public FireTowerUpgradeAdapter(BuildingV2 b)
     {
         getTower(b);

@@ -8,6 +8,7 @@ public class FoodStorageMenuAdapter : BaseMenuAdapter
 	BuildingV2 building;
     private int diamond;
 
+	public FoodStorageMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public FoodStorageMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

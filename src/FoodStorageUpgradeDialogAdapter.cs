@@ -13,6 +13,7 @@ public class FoodStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	private int instantCost;
 
+	public FoodStorageUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public FoodStorageUpgradeDialogAdapter(BuildingV2 b)
 	{
 		// Yields null when the building is not a FoodStorageV2.

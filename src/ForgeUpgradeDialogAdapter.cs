@@ -13,6 +13,7 @@ public class ForgeUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	private int instantCost;
 
+	public ForgeUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public ForgeUpgradeDialogAdapter(BuildingV2 b)
 	{
 		this.b = b;

@@ -8,6 +8,7 @@ public class GateMenuAdapter : BaseMenuAdapter
 	BuildingV2 building;
     private int diamond;
 
+	public GateMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public GateMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

@@ -8,6 +8,7 @@ public class GoldStorageMenuAdapter : BaseMenuAdapter
 	BuildingV2 building;
     private int diamond;
 
+	public GoldStorageMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public GoldStorageMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;

@@ -12,6 +12,7 @@ public class GoldStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
     private int upgradeCost;
     private int instantCost;
 
+    public GoldStorageUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public GoldStorageUpgradeDialogAdapter(BuildingV2 b)
     {
         // The "as" cast yields null if the building is not a GoldStorageV2, so every later member
@@ -183,7 +184,7 @@ public class GoldStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(b.id);
             }
         }
-        else if (type == Type.InstantBuild)
+        else if (type == Type.Instant)
         {
             if (!SmartFoxConnection.isEnoughDiamond(instantCost))
             {

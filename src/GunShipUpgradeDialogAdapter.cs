@@ -172,7 +172,7 @@ public class GunShipUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(b.id);
             }
         }
-        else if (type == Type.InstantBuild)
+        else if (type == Type.Instant)
         {
             // instantCost is set only by getInstantCost, so that must run first.
             if (!SmartFoxConnection.isEnoughDiamond(instantCost))

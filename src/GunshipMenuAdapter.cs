@@ -11,6 +11,7 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public GunshipMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public GunshipMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

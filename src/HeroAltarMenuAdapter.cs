@@ -4,6 +4,7 @@
 public class HeroAltarMenuAdapter : BaseMenuAdapter {
     private BuildingV2 building;
 
+    public HeroAltarMenuAdapter(int buildingId) : this(HomeSceneController.instance.getAltarById(buildingId)) { }
     public HeroAltarMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

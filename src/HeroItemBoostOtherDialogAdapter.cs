@@ -8,6 +8,8 @@ public class HeroItemBoostOtherDialogAdapter : BaseInstantDialogAdapter
 		private int clientCost;
 		private BuildingV2 b;
 
+		public HeroItemBoostOtherDialogAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.IdForge)) { }
+		private HeroItemBoostOtherDialogAdapter(BuildingV2 b) : this(b, GameUtils.exchangeMiliSecond2Diamond((long)b.remainTime * 1000L)) { }
 		public HeroItemBoostOtherDialogAdapter (BuildingV2 b, int cost)
 		{
 				this.b = b;

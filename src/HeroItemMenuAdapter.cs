@@ -10,6 +10,7 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public HeroItemMenuAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.IdForge)) { }
     public HeroItemMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

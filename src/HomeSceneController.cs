@@ -1969,6 +1969,15 @@ public class HomeSceneController : MonoBehaviour
         }
     }
 
+    // Buys the hero with diamonds for the altar; the server's unlock puts it on an altar (serverUnlockHero).
+    public void clientBuyHero(int heroId, int altarID)
+    {
+        ISFSObject sfso = SFSObject.NewInstance();
+        sfso.PutInt("hi", heroId);
+        sfso.PutInt("bi", altarID);
+        SmartFoxConnection.send("heroBuy", sfso, null);
+    }
+
     public void clientChangeHero(int heroId, int altarID)
     {
         GlobalService.changeHero(altarID, heroId);
@@ -2580,6 +2589,22 @@ public class HomeSceneController : MonoBehaviour
             f.setData(OverlayCanvasController.getIns().transform, fromPosition, fromTransform, LevelController.getIns().icon, isUI, 6.3f);
             f.fly();
         }
+    }
+
+    // The newer home code flies from a building's anchor: its screen point on the main camera.
+    public void showFlyableGold(int gold, Transform fromTransform)
+    {
+        showFlyableGold(gold, MainCamera.getIns().myCam.WorldToScreenPoint(fromTransform.position), fromTransform, false);
+    }
+
+    public void showFlyableFood(int food, Transform fromTransform, bool isUI)
+    {
+        showFlyableFood(food, MainCamera.getIns().myCam.WorldToScreenPoint(fromTransform.position), fromTransform, isUI);
+    }
+
+    public void showFlyableXP(int xp, Transform fromTransform, bool isUI)
+    {
+        showFlyableXP(xp, MainCamera.getIns().myCam.WorldToScreenPoint(fromTransform.position), fromTransform, isUI);
     }
 
     #endregion

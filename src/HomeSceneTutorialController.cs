@@ -123,7 +123,7 @@ public class HomeSceneTutorialController : MonoBehaviour {
 		menuSelectedBuilding.hideFloatingMenu();
 
 		// 601 is passed straight to the adapter for the level 0 warship dialog.
-		WarshipUpgradeDialogController upgradeInfantryWarship0DialogController = new InfantryWarshipUpgradeDialogAdapter(601);
+		WarshipUpgradeDialogController upgradeInfantryWarship0DialogController = new InfantryWarshipUpgradeDialogAdapter(HomeSceneController.instance.getById(601));
 		BuildingUpgradeDialog dialog = BuildingUpgradeDialog.static_Show(upgradeInfantryWarship0DialogController, OverlayCanvasController.getIns().transform);
 		var go_upgradeButton = dialog.go_UpgradeButton.GetComponent<RectTransform>();
 		tutorialMaskController.overlayFor(go_upgradeButton, TutorialMaskController.IndexPosition.Top);

@@ -78,6 +78,14 @@ public class HomeUnit : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Slides from where it stands to a position given in its parent's local space.
+    /// </summary>
+    public void setStandPosition(Vector3 localPosition, bool isDefenseSide)
+    {
+        this.move(this.transform.position, this.transform.parent.TransformPoint(localPosition));
+    }
+
     public void setSortingOrder(int order)
     {
         this.spriteRenderer.sortingOrder = order;

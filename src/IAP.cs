@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.Purchasing;
 using Sfs2X.Entities.Data;
 
@@ -12,6 +13,11 @@ public class IAP : MonoBehaviour, IStoreListener
 	private IStoreController m_Controller;
 	private static IExtensionProvider m_ExtensionProvider;
 	private IAppleExtensions m_AppleExtensions;
+
+	public class IAPPurchaseEvent : UnityEvent<Product> {}
+	// Done fires only once the server has accepted the purchase.
+	public readonly IAPPurchaseEvent onIAPPurchaseDone = new IAPPurchaseEvent ();
+	public readonly IAPPurchaseEvent onIAPPurchaseFail = new IAPPurchaseEvent ();
 	
 	/// <summary>
 	/// Lazily creates a persistent GameObject on first access so the store listener survives scene
@@ -168,7 +174,7 @@ public class IAP : MonoBehaviour, IStoreListener
 
 		// A valid receipt with no payment action in progress, as after a restart, is rebuilt from
 		// the product id and resent to the server.
-		if (_errCode == ReceiptChecker.ErrorCode.no_error) {
+		if (_errCode == ReceiptChecker.ErrorCode.none) {
 			//	success
 			if (LanvonoPaymentController.getIns ().paymentAction == null) {
 				//	tao moi tu resendAction
@@ -217,6 +223,7 @@ public class IAP : MonoBehaviour, IStoreListener
 		foreach (var product in m_Controller.products.all) {
 			if (product.definition.id == id) {
 				m_Controller.ConfirmPendingPurchase (product);
+				onIAPPurchaseDone.Invoke (product);
 
 				if (id.Contains ("subscriptionreinforce")) {
 					// don't need to track
@@ -246,6 +253,7 @@ public class IAP : MonoBehaviour, IStoreListener
 
 	public void OnPurchaseFailed(Product item, PurchaseFailureReason r) {
 		LanvonoPaymentController.getIns().thirdPartyPurchaseFail(r, item.definition.id);
+		onIAPPurchaseFail.Invoke (item);
 	}
 
 	#endregion	//	IStoreListener
@@ -275,6 +283,25 @@ public class IAP : MonoBehaviour, IStoreListener
 
 		}
     }
+
+	/// <summary>
+	/// Null until the store is ready or when it does not sell this id.
+	/// </summary>
+	public Product getProduct(string id) {
+		return IsInitialized () ? m_Controller.products.WithID (id) : null;
+	}
+
+	/// <summary>
+	/// False when the purchase cannot start, as while the store is not ready yet.
+	/// </summary>
+	public bool payFor(string productId) {
+		PaymentProduct pp = LanvonoPaymentController.getIns ().getPaymentProduct (productId);
+		if (pp == null || getProduct (productId) == null) {
+			return false;
+		}
+		new BaseIAPPaymentAction (pp).pay ();
+		return true;
+	}
 
 	/// <summary>
 	/// Only clears the static reference; the persistent GameObject is not destroyed here.

@@ -3,6 +3,7 @@
 /// </summary>
 public class InfantryWarshipUpgradeDialogAdapter : WarshipUpgradeDialogController
 {
+	public InfantryWarshipUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public InfantryWarshipUpgradeDialogAdapter(BuildingV2 b){
 		getBuilding (b);
 	}

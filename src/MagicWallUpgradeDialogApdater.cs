@@ -3,6 +3,7 @@
 /// </summary>
 public class MagicWallUpgradeDialogApdater : WallUpgradeDialogAdapter
 {
+	public MagicWallUpgradeDialogApdater(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public MagicWallUpgradeDialogApdater(BuildingV2 b)
 	{
 		// Must run first, because it sets b and g, which every other member reads.

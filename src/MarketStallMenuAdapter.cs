@@ -11,6 +11,7 @@ public class MarketStallMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public MarketStallMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public MarketStallMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

@@ -12,6 +12,7 @@ public class MarketUpgradeDialogAdapter : BaseUpgradeDialogAdapter
     private int upgradeCost;
     private int instantCost;
 
+    public MarketUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public MarketUpgradeDialogAdapter(BuildingV2 b)
     {
         // The cast yields null if the building is not a MarketStallV2.
@@ -195,7 +196,7 @@ public class MarketUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(b.id);
             }
         }
-        else if (type == Type.InstantBuild)
+        else if (type == Type.Instant)
         {
             if (!SmartFoxConnection.isEnoughDiamond(instantCost))
             {

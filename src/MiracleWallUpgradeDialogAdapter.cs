@@ -3,6 +3,7 @@
 /// </summary>
 public class MiracleWallUpgradeDialogAdapter : WallUpgradeDialogAdapter
 {
+	public MiracleWallUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public MiracleWallUpgradeDialogAdapter(BuildingV2 b)
 	{
 		// Sets b and g before anything reads them.

@@ -10,6 +10,7 @@ public class ObservatoryMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public ObservatoryMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public ObservatoryMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

@@ -12,6 +12,7 @@ public class ObservatoryUpgradeDialogAdapter : BaseUpgradeDialogAdapter
     private int upgradeCost;
     private int instantCost;
 
+    public ObservatoryUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public ObservatoryUpgradeDialogAdapter(BuildingV2 b)
     {
         this.b = b;
@@ -163,7 +164,7 @@ public class ObservatoryUpgradeDialogAdapter : BaseUpgradeDialogAdapter
                 HomeSceneController.instance.clientUpgradeBuilding(b.id);
             }
         }
-        else if (type == Type.InstantBuild)
+        else if (type == Type.Instant)
         {
             if (!SmartFoxConnection.isEnoughDiamond(instantCost))
             {

@@ -9,6 +9,7 @@ public class ReaperGarrisonMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public ReaperGarrisonMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public ReaperGarrisonMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

@@ -433,7 +433,7 @@ public class ReinForceDialog : BaseDialog
         {
             // After charging gold, the calculator is rebuilt so the gold total reflects the
             // casualties that are now queued.
-            reinforcement.reinforceAll ( list, unitPriceCaculator.getTotalGolds () );
+            reinforcement.reinforceAll ( list, unitPriceCaculator.getTotalGolds (), 0 );
             updateUnitPriceCaculator ();
         }
         else

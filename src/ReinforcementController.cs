@@ -426,7 +426,7 @@ public class BaseReinforcement {
 		}
 
 		if (currentReinforcement != null) {
-			remainTime += currentReinforcement.timer.remainTimeInSecond * 1000L;
+			remainTime += (long)(currentReinforcement.timer.remainTimeInSecond * 1000L);
 		}
 		return remainTime; 
 	}
@@ -891,6 +891,47 @@ public class ReinforcementQueueList
 	public void updateAllQueueToServer () {
 		for (int i = 0; i < array.Length; i ++) {
 			array [i].checkSendToServer ();
+		}
+	}
+}
+
+/// <summary>
+/// Owns the four reinforcement queues and the casualties for the whole session: runs the queue
+/// timers every frame and takes the server's reinforcement replies.
+/// </summary>
+public class ReinforcementController : MonoBehaviour {
+	private static ReinforcementController _instance;
+
+	public static ReinforcementController instance {
+		get {
+			if (_instance == null) {
+				GameObject go = new GameObject ("ReinforcementController");
+				DontDestroyOnLoad (go);
+				_instance = go.AddComponent<ReinforcementController> ();
+			}
+			return _instance;
+		}
+	}
+
+	public ReinforcementQueueList reinforceList = new ReinforcementQueueList ();
+	public Casualties casualties = new Casualties ();
+
+	void Update () {
+		reinforceList.updateMe ();
+	}
+
+	/// <summary>
+	/// "update_reinforcement" answers with one army's queue. A reply carrying all four queues or
+	/// all four casualty sets replaces them.
+	/// </summary>
+	public void onExtensionResponse (string cmd, ISFSObject o) {
+		if ("update_reinforcement".Equals (cmd)) {
+			reinforceList.handleUpdateQueue (o);
+		} else if (o.ContainsKey ("current") && o.ContainsKey ("inf") && o.ContainsKey ("sup") && o.ContainsKey ("ski") && o.ContainsKey ("cav")) {
+			reinforceList.handleGetReinforce (o);
+		}
+		if (o.ContainsKey ("inf_ca") && o.ContainsKey ("sup_ca") && o.ContainsKey ("ski_ca") && o.ContainsKey ("cav_ca")) {
+			casualties.handleGetReinforce (o);
 		}
 	}
 }

@@ -114,7 +114,7 @@ public class RewardEventItem : TableViewCell {
         GameObject go = Instantiate(prefab);
         go.transform.SetParent(content, false);
         MaterialEventItem mat = go.GetComponent<MaterialEventItem>();
-        mat.setData(AtlasController.instance.wordAtlas.getSpriteByName(icon),text);
+        mat.setData(WordAtlas.getSprite(icon),text);
     }
 
     void bornItem(bool isEnough, string icon,int row)
@@ -122,7 +122,7 @@ public class RewardEventItem : TableViewCell {
         GameObject go = Instantiate(prefab);
         go.transform.SetParent(content,false);
         MaterialEventItem mat = go.GetComponent<MaterialEventItem>();
-        mat.setData(AtlasController.instance.wordAtlas.getSpriteByName(icon),isEnough);
+        mat.setData(WordAtlas.getSprite(icon),isEnough);
     }
     
 

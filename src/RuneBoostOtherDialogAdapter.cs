@@ -9,6 +9,8 @@ public class RuneBoostOtherDialogAdapter : BaseInstantDialogAdapter
     private BuildingV2 b;
     private int clientCost;
 
+    public RuneBoostOtherDialogAdapter() : this(HomeSceneController.instance.getById(QueueManager.runeClass == 1 ? 102 : 101)) { }
+    private RuneBoostOtherDialogAdapter(BuildingV2 b) : this(b, GameUtils.exchangeMiliSecond2Diamond((long)b.remainTime * 1000L)) { }
     public RuneBoostOtherDialogAdapter(BuildingV2 b, int cost)
     {
         this.b = b;

@@ -10,6 +10,7 @@ public class RuneSummoningMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public RuneSummoningMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public RuneSummoningMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

@@ -1,5 +1,6 @@
 using Sfs2X.Entities.Data;
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Static helpers for copying values between SmartFox objects and reading nested objects with a
@@ -51,6 +52,20 @@ public class SFSObjectUtis
         if (result == null)
         {
             result = defaultValue;
+        }
+
+        return result;
+    }
+
+    /// <summary>
+    /// Reads every key of fromO as an int key with an int value.
+    /// </summary>
+    public static Dictionary<int, int> toDic(ISFSObject fromO)
+    {
+        var result = new Dictionary<int, int>();
+        foreach (string key in fromO.GetKeys())
+        {
+            result[int.Parse(key)] = fromO.GetInt(key);
         }
 
         return result;

@@ -6,7 +6,7 @@ using Sfs2X.Entities.Data;
 /// One row in the clan search list. It fills in the clan's name, member count, description, points
 /// and crest, and wires up its join button.
 /// </summary>
-public class SearchClanItem : MonoBehaviour {
+public class SearchClanItem : Tacticsoft.TableViewCell {
 
 	[Header("Join Button")]
 	public Button button_join;
@@ -100,6 +100,27 @@ public class SearchClanItem : MonoBehaviour {
             ConFirmJoinClanDialogAdapter aa = new ConFirmJoinClanDialogAdapter(clanTag, request);
             TwoButtonDialog.static_Show(aa, OverlayCanvasController.getIns().transform);
         }
+    }
+
+    public readonly OnClick onClick = new OnClick();
+
+    public class OnClick : UnityEngine.Events.UnityEvent<SFSClan> { }
+
+    /// <summary>
+    /// Row of the newer search view: the button reports the clan through onClick.
+    /// </summary>
+    public void setSFSClan(SFSClan sfsClan, int row)
+    {
+        join_text.text = new JoinLanguage().getText();
+        name_text.text = sfsClan.clanName;
+        type_text.text = sfsClan.description;
+        member_text.text = string.Format("{0}/{1}", sfsClan.memberList.Length, sfsClan.quota);
+        point_text.text = "  " + sfsClan.clanPoint;
+        bg.sprite = ClanManager.getLogoBackground(sfsClan.logoBackground);
+        border.sprite = ClanManager.getLogoForeground(sfsClan.logoForground);
+        icon.sprite = ClanManager.getLogoMiddle(sfsClan.logoIcon);
+        button_join.onClick.RemoveAllListeners();
+        button_join.onClick.AddListener(() => onClick.Invoke(sfsClan));
     }
 
     public void showClanInfo()

@@ -83,7 +83,7 @@ public class ShowDialogController
 
 	public static void showTrainingCampDialog(LandV2 land)
 	{
-		show("Prefabs/Dialogs/TrainingCampDialog/TrainingCampDialog");
+		show("Prefabs/Dialogs/TrainingCampDialog/TrainingCampDialog").GetComponent<TrainingCampDialog>().setData(land);
 	}
 
 	public static void showRuinsDialog(LandV2 land)

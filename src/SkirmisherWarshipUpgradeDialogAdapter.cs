@@ -4,6 +4,7 @@
 /// </summary>
 public class SkirmisherWarshipUpgradeDialogAdapter : WarshipUpgradeDialogController
 {
+	public SkirmisherWarshipUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public SkirmisherWarshipUpgradeDialogAdapter(BuildingV2 b){
 		getBuilding (b);
 	}

@@ -427,6 +427,7 @@ public class SmartFoxConnection : MonoBehaviour
         LinkDeviceController.OnExtensionResponse(cmd, o);
         RecommendClanController.onExtensionResponse(cmd, o);
         RuneManager.instance.onExtensionResponse(cmd, o);
+        ReinforcementController.instance.onExtensionResponse(cmd, o);
         ClanWarController.instance.onExtensionResponse(cmd, o);
 
         // A reply to the queued request, or an error, frees the queue.

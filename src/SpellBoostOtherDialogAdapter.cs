@@ -8,6 +8,8 @@ public class SpellBoostOtherDialogAdapter : BaseInstantDialogAdapter
     private int clientCost;
     private AcademyV2 b_upgradingSpell;
 
+    public SpellBoostOtherDialogAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.ACADEMY)) { }
+    private SpellBoostOtherDialogAdapter(BuildingV2 b) : this(GameUtils.exchangeMiliSecond2Diamond((long)b.remainTime * 1000L), b) { }
     public SpellBoostOtherDialogAdapter(int cost, BuildingV2 b_upgradingSpell)
     {
         this.clientCost = cost;

@@ -5,6 +5,7 @@ public class SpellMenuAdapter : BaseMenuAdapter {
     private AcademyV2 academy;
     private int diamond;
 
+    public SpellMenuAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.ACADEMY)) { }
     public SpellMenuAdapter(BuildingV2 building) {
         // The as-cast leaves academy null when the building is not an AcademyV2, and every later
         // member access then throws.

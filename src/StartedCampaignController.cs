@@ -48,6 +48,16 @@ public class StartedCampaignController : MonoBehaviour
         }
     }
 
+    public void reloadCampaignMap()
+    {
+        showMap();
+    }
+
+    public void destroyCampaignMap()
+    {
+        OnDisable();
+    }
+
     public void showMap()
     {
         if (map != null)

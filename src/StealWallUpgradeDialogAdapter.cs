@@ -3,6 +3,7 @@
 /// </summary>
 public class StealWallUpgradeDialogAdapter : WallUpgradeDialogAdapter
 {
+	public StealWallUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public StealWallUpgradeDialogAdapter(BuildingV2 b)
 	{
 		// Sets b and g before anything reads them.

@@ -9,6 +9,7 @@ public class SupporterGarrisonMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public SupporterGarrisonMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public SupporterGarrisonMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

@@ -13,6 +13,7 @@ public class SupporterGarrisonUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	private int instantCost;
 
+	public SupporterGarrisonUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public SupporterGarrisonUpgradeDialogAdapter(BuildingV2 b)
 	{
 		// The "as" cast leaves b null if the building passed in is not a DefCamV2, and every later

@@ -3,6 +3,7 @@
 /// </summary>
 public class SupporterWarshipUpgradeDialogAdapter : WarshipUpgradeDialogController
 {
+	public SupporterWarshipUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public SupporterWarshipUpgradeDialogAdapter(BuildingV2 b){
 		getBuilding (b);
 	}

@@ -3,6 +3,7 @@
 /// </summary>
 public class ThornWallUpgradeDialogAdapter : WallUpgradeDialogAdapter
 {
+	public ThornWallUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public ThornWallUpgradeDialogAdapter(BuildingV2 b)
 	{
 		// Sets b and g before anything reads them.

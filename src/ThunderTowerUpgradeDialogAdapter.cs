@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 public class ThunderTowerUpgradeDialogAdapter : TowerUpgradeDialogAdapter
 {
+    public ThunderTowerUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public ThunderTowerUpgradeDialogAdapter(BuildingV2 b)
     {
 		// Sets both b and the TowerV2 view t; the overrides below read t.

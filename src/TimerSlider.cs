@@ -153,6 +153,14 @@ public class TimerSlider : MonoBehaviour {
 		this.remainTimeText.text = GameUtils.formatDateTime (this.timer.remainTimeInSecond + 1f, false);
 	}
 
+	/// <summary>
+	/// Shows a progress already worked out by the caller; remainTime is in milliseconds.
+	/// </summary>
+	public void setTimer (float percent, long remainTime) {
+		this.slider.normalizedValue = percent;
+		this.remainTimeText.text = GameUtils.formatDateTime (remainTime / 1000f + 1f, false);
+	}
+
 	public void startTimer (long serverEndTime, int buildingId, BuildingV2 building, TimerType timerType) {
 		if (this._isStarted == false) {
 			this._timerType = timerType;

@@ -216,6 +216,7 @@ public class TotalIceShardsInfo : BaseLanguageAdapter {
 }
 
 public class FireTowerInfoDialogAdapter : TowerInfoDialogAdapter {
+    public FireTowerInfoDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public FireTowerInfoDialogAdapter(BuildingV2 b) {
         // getTower must run in the constructor. getTitle reads b, and every adapter builds its
         // title from it, so skipping this call leaves b unset.
@@ -349,6 +350,7 @@ public class TitleFireTowerInfo : BaseLanguageAdapter {
 }
 
 public class BlizzardTowerInfoDialogAdapter : TowerInfoDialogAdapter {
+    public BlizzardTowerInfoDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public BlizzardTowerInfoDialogAdapter(BuildingV2 b) {
         // The title and the line-2 value read b and t, which come from getTower. Calling getTower
         // here must happen before any getter runs.
@@ -580,6 +582,7 @@ public class NoteThunderTowerInfo : BaseLanguageAdapter {
 }
 
 public class ThunderTowerInfoDialogAdapter : TowerInfoDialogAdapter {
+    public ThunderTowerInfoDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public ThunderTowerInfoDialogAdapter(BuildingV2 b) {
         // getTower fills b and t. getTitle and getInfoLine2Right depend on them.
         getTower(b);

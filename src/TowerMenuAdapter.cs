@@ -10,6 +10,7 @@ public class TowerMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public TowerMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public TowerMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

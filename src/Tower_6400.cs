@@ -45,7 +45,7 @@ public class Tower_6400 : Skill
         // ends the skill right away.
         if (turnCount == requireNoTurn) {
             unit.playAnim(UnitV2AnimState.Attack.ToString());
-            FurySkillShowingController.show(unit);
+            FurySkillShowingController.show0(unit, false);
             Invoke("endShow", 1);
         }
         else
@@ -57,7 +57,7 @@ public class Tower_6400 : Skill
 
     void endShow()
     {
-        FurySkillShowingController.endShow(unit);
+        FurySkillShowingController.endShow0(unit);
     }
 
     public List<UnitV2> targetList = new List<UnitV2>();

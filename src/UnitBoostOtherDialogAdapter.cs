@@ -8,6 +8,8 @@ public class UnitBoostOtherDialogAdapter : BaseInstantDialogAdapter
     private int clientCost;
     private AcademyV2 b_upgradingUnit;
 
+    public UnitBoostOtherDialogAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.ACADEMY)) { }
+    private UnitBoostOtherDialogAdapter(BuildingV2 b) : this(GameUtils.exchangeMiliSecond2Diamond((long)b.remainTime * 1000L), b) { }
     public UnitBoostOtherDialogAdapter(int cost, BuildingV2 b_upgradingUnit)
     {
         this.clientCost = cost;

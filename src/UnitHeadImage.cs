@@ -24,19 +24,19 @@ public class UnitHeadImage : MonoBehaviour
             // branch and leave the sprite as it was.
             if (value < 1000)
             {
-                unitHeadImage.sprite = HQUnlockAtlas.getHeroSpriteByHeroId(value);
+                unitHeadImage.sprite = HQUnlockAtlas.getHeadSprite(value);
             }
             else if (value > 1000 && value < 5000)
             {
-                unitHeadImage.sprite = HQUnlockAtlas.getUnitSpriteByUnitId(value);
+                unitHeadImage.sprite = HQUnlockAtlas.getHeadSprite(GameUtils.getUnitType(value));
             }
             else if (value > 5000 && value < 6000)
             {
-                unitHeadImage.sprite = HQUnlockAtlas.getGateSpriteByUnitType(GameUtils.getUnitType(value));
+                unitHeadImage.sprite = HQUnlockAtlas.getGateSprite(GameUtils.getUnitType(value));
             }
             else if (value > 6000 && value < 7000)
             {
-                unitHeadImage.sprite = HQUnlockAtlas.getTowerSpriteByUnitType(GameUtils.getUnitType(value));
+                unitHeadImage.sprite = HQUnlockAtlas.getTowerSprite(GameUtils.getUnitType(value));
             }
 
         }

@@ -9,6 +9,7 @@ public class UnitMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
+    public UnitMenuAdapter() : this(HomeSceneController.instance.getById((int)BuildingId.ACADEMY)) { }
     public UnitMenuAdapter(BuildingV2 building) {
         this.building = building;
     }

@@ -10,6 +10,7 @@ public class UpgradeItemHeroSpendDiamondDialogAdapter : BaseSpendDiamondDialogAd
     private int missingResource;
     private int diamond;
 
+    public UpgradeItemHeroSpendDiamondDialogAdapter(int nextItemID, int missingResource) : this(nextItemID, GameUtils.getHeroItemLevel(nextItemID), missingResource) { }
     public UpgradeItemHeroSpendDiamondDialogAdapter(int nextItemID, int itemLV, int missingResource)
     {
         this.itemID = nextItemID;

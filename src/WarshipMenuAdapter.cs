@@ -11,6 +11,7 @@ public class WarshipMenuAdapter : BaseMenuAdapter
     private int diamond;
     private ArmyType armyType;
 
+    public WarshipMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public WarshipMenuAdapter(BuildingV2 building)
     {
         this.building = building;

@@ -9,6 +9,7 @@ public class WheatFieldMenuAdapter : BaseMenuAdapter
 
     private int diamond;
 
+    public WheatFieldMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public WheatFieldMenuAdapter(BuildingV2 building)
     {
         this.building = building;

@@ -11,6 +11,7 @@ public class WheatFieldUpgradeDialogAdapter : BaseUpgradeDialogAdapter
     int upgradeCost;
     int instantCost;
 
+    public WheatFieldUpgradeDialogAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public WheatFieldUpgradeDialogAdapter(BuildingV2 b)
     {
         // The cast gives null for other building types, and every later access to b would then

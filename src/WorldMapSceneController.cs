@@ -1,4 +1,5 @@
 using UnityEngine;
+using Sfs2X;
 using Sfs2X.Entities.Data;
 using Sfs2X.Entities;
 using Sfs2X.Core;

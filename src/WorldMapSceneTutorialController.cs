@@ -112,7 +112,7 @@ public class WorldMapSceneTutorialController : MonoBehaviour
     {
         nextConversationAction.RemoveListener(showFirstBlackFortressIndicator);
         tutorialCharactorController.hide();
-        tutorialMaskController.overlayFor(firstBlackFortress.land.boxCollider2D, worldMapCamera, TutorialMaskController.IndexPosition.Top);
+        tutorialMaskController.overlayFor(firstBlackFortress.l.GetComponent<BoxCollider2D>(), worldMapCamera, TutorialMaskController.IndexPosition.Top);
         tutorialMaskController.onOverlayButtonClick.AddListener(onUserClickOnFirstBlackFortress);
     }
 
@@ -121,7 +121,7 @@ public class WorldMapSceneTutorialController : MonoBehaviour
         tutorialMaskController.onOverlayButtonClick.RemoveListener(onUserClickOnFirstBlackFortress);
         // Simulates the tap on the fortress so its popup with the raid button opens under the
         // mask.
-        firstBlackFortress.land.OnPointerClick(null);
+        firstBlackFortress.l.OnPointerClick(null);
         // Brings the tutorial above the freshly opened popup so the mask and highlight stay on
         // top.
         transform.SetAsLastSibling();
@@ -175,8 +175,8 @@ public class WorldMapSceneTutorialController : MonoBehaviour
         // Pans the camera linearly over one second to the region; the "oncomplete" string must
         // match the method name because iTween calls it by reflection on this GameObject.
         var tweenArgs = new Hashtable();
-        tweenArgs.Add("x", region23.boxCollider2D.transform.position.x);
-        tweenArgs.Add("y", region23.boxCollider2D.transform.position.y);
+        tweenArgs.Add("x", region23.Buy.GetComponent<BoxCollider2D>().transform.position.x);
+        tweenArgs.Add("y", region23.Buy.GetComponent<BoxCollider2D>().transform.position.y);
         tweenArgs.Add("time", 1f);
         tweenArgs.Add("easetype", iTween.EaseType.linear);
         tweenArgs.Add("oncompletetarget", gameObject);
@@ -186,7 +186,7 @@ public class WorldMapSceneTutorialController : MonoBehaviour
 
     private void showIndicatorOnCloudRegion23()
     {
-        tutorialMaskController.overlayFor(region23.boxCollider2D, worldMapCamera, TutorialMaskController.IndexPosition.Top);
+        tutorialMaskController.overlayFor(region23.Buy.GetComponent<BoxCollider2D>(), worldMapCamera, TutorialMaskController.IndexPosition.Top);
         tutorialMaskController.onOverlayButtonClick.AddListener(onUserClickBuyCloudRegion23);
     }
 
@@ -195,7 +195,7 @@ public class WorldMapSceneTutorialController : MonoBehaviour
         tutorialMaskController.onOverlayButtonClick.RemoveListener(onUserClickBuyCloudRegion23);
         // Simulates tapping the cloud so its buy popup opens, then highlights that popup's explore
         // button.
-        region23.clickOnBuyRegionButtonHandler.OnPointerClick(null);
+        region23.Buy.GetComponent<ClickOnBuyRegionButtonHandler>().OnPointerClick(null);
         tutorialMaskController.overlayFor(region23ExploreButton.GetComponent<RectTransform>(), TutorialMaskController.IndexPosition.Top);
         tutorialMaskController.onOverlayButtonClick.AddListener(onUserClickExplore);
     }

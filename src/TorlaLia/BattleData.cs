@@ -12,7 +12,7 @@ namespace TorlaLia
         public BattleData battleDataWrapper { get; private set; }
 
         public ServerBaseBattleDataAdapter(BattleData battleData)
-            : base(battleData.rawBattleData)
+            : base(battleData.rawBattleData, false)
         {
             this.battleDataWrapper = battleData;
             init();

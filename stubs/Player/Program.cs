@@ -24,7 +24,7 @@ public static class Program
     {
         Directory.CreateDirectory(dataPath);
         Application.persistentDataPath = dataPath;
-        UnityEngine.SceneManagement.SceneManager.LoadScene("SplashScene");
+        ScreenManager.ShowSplashScene();
         Engine.Frame();
     }
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// Addresses of the game's outside services.
+/// </summary>
+public class RWService
+{
+    public const string facebookMessengerUrl = "https://m.me/TalnoDorGame";
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Pans the world map camera from the lands.
+/// </summary>
+public class WorldMapPanCam : PanCamera
+{
+}
