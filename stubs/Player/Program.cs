@@ -25,7 +25,6 @@ public static class Program
         Directory.CreateDirectory(dataPath);
         Application.persistentDataPath = dataPath;
         ScreenManager.ShowSplashScene();
-        Engine.Frame();
     }
 
     /// <summary>Runs one typed line; false on `quit`.</summary>
