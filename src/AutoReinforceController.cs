@@ -1,76 +1,18 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
-/// HUD widget counting down the player's Endless Reserves (instant reinforcement) against server
-/// time, with an info popup on tap.
+/// HUD widget counting down the player's Endless Reserves (instant reinforcement).
 /// </summary>
-public class AutoReinforceController : RisingMonoBehaviour
+public class AutoReinforceController : CountDownIconController
 {
-    public Text textTimerCooldow;
+    protected override long getEndTime() { return UserController.getTimeAtutoReinforce(SmartFoxConnection.getMe()); }
 
-    public TimerCoolDown timer;
+    protected override TimerType getTimerType() { return TimerType.AutoReinforceUnitTimer; }
 
-    [Header("showInfo")]
-    public GameObject prefabInfoPopup;
-    public Transform icon;
-
-    /// <summary>
-    /// Cleared while the popup is open; the popup sets it back when it is destroyed.
-    /// </summary>
-    public bool showInfo = true;
-
-    private bool initTimer = false;
-
-    void Start()
-    {
-        if (isConnected)
-        {
-            addUserVariablesUpdateHandler();
-        }
-    }
-
-    void OnEnable()
-    {
-        if (!initTimer)
-        {
-            initTimer = true;
-            timer.initNetworking();
-        }
-        getAutoReinforceStartTimer();
-    }
-
-    public void getAutoReinforceStartTimer()
-    {
-        timer.cancel();
-        long endTime = UserController.getTimeAtutoReinforce(SmartFoxConnection.getMe());
-        if (endTime > SmartFoxConnection.serverTime)
-        {
-            timer.startTimer(endTime, TimerType.AutoReinforceUnitTimer);
-        }
-        else
-        {
-            textTimerCooldow.gameObject.SetActive(true);
-            textTimerCooldow.text = new NoneLanguage().getText();
-        }
-    }
-
-    public void showInfoPopup()
-    {
-        if (showInfo)
-        {
-            showInfo = false;
-            GameObject popup = (GameObject)Instantiate(prefabInfoPopup, OverlayCanvasController.getIns().transform);
-            SoundEffectController.spawn0(SoundType.Button, false);
-            popup.GetComponent<ReinforceInfoPopup>().setPosition(icon.transform.position, this);
-            popup.transform.GetComponent<RectTransform>().offsetMax = Vector3.zero;
-            popup.transform.GetComponent<RectTransform>().offsetMin = Vector3.zero;
-            popup.transform.localScale = Vector3.one;
-        }
-    }
+    protected override void setPopup(GameObject popup) { popup.GetComponent<ReinforceInfoPopup>().setPosition(icon.transform.position, this); }
 
     protected override void handleUserTimeAutoReinforce(long time)
     {
-        getAutoReinforceStartTimer();
+        startCountDown();
     }
 }
