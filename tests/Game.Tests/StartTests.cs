@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Sfs2X;
 using UnityEngine;
@@ -6,22 +5,10 @@ using Xunit;
 
 public class StartTests
 {
-    static StringWriter Start(params string[] lines)
-    {
-        Engine.Reset();
-        GameServer.Reset();
-        var output = new StringWriter();
-        GameServer.Output = output;
-        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName());
-        Program.Start(dir);
-        foreach (var line in lines) Program.Execute(line, output);
-        return output;
-    }
-
     [Fact]
     public void LoginLoadsThePlayerAndOpensTheHomeScene()
     {
-        var output = Start(
+        var output = PlayerRun.Start(
             "login {\"$FS_NEW_LOGIN_NAME\":\"P1\",\"login_type\":\"quick\",\"new_user\":false}",
             "wait 0.5",
             "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{}}",
@@ -32,8 +19,7 @@ public class StartTests
         Assert.Equal("SplashScene", ScreenManager.currentSceneName);
         Assert.Contains("> bg {}", output.ToString());
 
-        Program.Execute("< server_time {\"gmt\":1700000000000}", output);
-        Program.Execute("wait 1", output);
+        PlayerRun.Run(output, "< server_time {\"gmt\":1700000000000}", "wait 1");
         Assert.Equal("HomeScene", ScreenManager.currentSceneName);
         Assert.Equal("P1", SmartFoxConnection.playerTag);
         Assert.InRange(SmartFoxConnection.serverTime, 1700000000000L, 1700000010000L);
@@ -42,7 +28,7 @@ public class StartTests
     [Fact]
     public void ForceUpdateLoginErrorShowsTheUpdateTexts()
     {
-        var output = Start("login {\"errorCode\":102,\"errorMessage\":\"old\"}", "wait 1", "show");
+        var output = PlayerRun.Start("login {\"errorCode\":102,\"errorMessage\":\"old\"}", "wait 1", "show");
         Assert.Contains(": " + new NoteForceUpdateLanguage().getText(), output.ToString());
         Assert.DoesNotContain("> bg", output.ToString());
     }
@@ -50,7 +36,7 @@ public class StartTests
     [Fact]
     public void AServiceRequestReachesTheServer()
     {
-        Start("login {}", "wait 0.5");
+        PlayerRun.Start("login {}", "wait 0.5");
         GlobalService.changeNickname("Bob");
         var sent = GameServer.Received.Last();
         Assert.Equal("change_nick_name", sent.Key);
