@@ -795,7 +795,7 @@ public class HomeSceneController : MonoBehaviour
 
         if (cmd.Equals("error"))
         {
-            handleExtensionResponseError(cmd);
+            handleExtensionResponseError(o.GetUtfString("errorMessage"));
         }
         else if ("wcg".Equals(cmd))
         {
