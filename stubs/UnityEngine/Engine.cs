@@ -319,7 +319,7 @@ namespace UnityEngine
                 || (t.IsDefined(typeof(SerializableAttribute), false) && !t.IsGenericType && !typeof(Delegate).IsAssignableFrom(t) && t.Namespace?.StartsWith("System") != true);
         }
 
-        // Placeholders stand in for prefab and scene wiring.
+        // Placeholders stand in for prefab and scene wiring; a field hidden from the inspector is left as the designer can't set it.
         internal static GameObject NewPlaceholder(string name, Transform parent, int depth, bool prefab = true)
         {
             var g = new GameObject(name, true, true) { phDepth = depth };
@@ -337,10 +337,12 @@ namespace UnityEngine
                 var t = f.FieldType;
                 object v = null;
                 if (t == typeof(string)) v = "";
+                else if (t == typeof(Color[]) || t == typeof(List<Color>)) v = BlankList(t, typeof(Color), i => Color.white);
+                else if (t == typeof(GameObject[]) || t == typeof(List<GameObject>)) v = BlankList(t, typeof(GameObject), i => NewPlaceholder(f.Name + i, null, 0));
                 else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
                 else if (t.IsGenericType || typeof(UnityEventBase).IsAssignableFrom(t)) v = Activator.CreateInstance(t);
                 else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) v = Activator.CreateInstance(t);
-                else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth)
+                else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
                     if (t == typeof(GameObject)) v = NewPlaceholder(f.Name, c.transform, depth + 1);
                     else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
@@ -350,6 +352,14 @@ namespace UnityEngine
                 }
                 if (v != null) f.SetValue(c, v);
             }
+        }
+
+        // A designer's list of colours or prefabs is art: eight blank entries.
+        static object BlankList(Type t, Type element, Func<int, object> blank)
+        {
+            var items = Array.CreateInstance(element, 8);
+            for (int i = 0; i < 8; i++) items.SetValue(blank(i), i);
+            return t.IsArray ? items : Activator.CreateInstance(t, items);
         }
 
         internal static Object Blank(Type t, string name)

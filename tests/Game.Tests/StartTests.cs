@@ -23,6 +23,7 @@ public class StartTests
         Assert.Equal("HomeScene", ScreenManager.currentSceneName);
         Assert.Equal("P1", SmartFoxConnection.playerTag);
         Assert.InRange(SmartFoxConnection.serverTime, 1700000000000L, 1700000010000L);
+        Assert.Contains("> get_facebook_event", output.ToString());
 
         PlayerRun.Run(output, "< error {\"errorMessage\":\"BUILDING_FINISH_SO_SOON\",\"command\":\"bf\"}", "show");
         Assert.Contains("messageText: " + new BuildingFinishSoSoonNotificationAdapter().getText(), output.ToString());
