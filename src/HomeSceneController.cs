@@ -817,6 +817,28 @@ public class HomeSceneController : MonoBehaviour
         {
             RuntimeCenterData.isSendMapAccount = false;
         }
+        else
+        {
+            handleBuildingResponse(cmd, o);
+        }
+    }
+
+    // The building replies, after SmartFoxConnection has stored their data and queues.
+    void handleBuildingResponse(string cmd, ISFSObject o)
+    {
+        int buildingId = o.GetInt("bi");
+        switch (cmd)
+        {
+            case "bu": serverUpgradeBuilding(buildingId); break;
+            case "bb": serverBoostBuilding(buildingId, o.GetInt("xp")); break;
+            case "bi": serverInstantBuilding(buildingId, o.GetInt("xp")); break;
+            case "bc": serverCancelBuilding(buildingId, o.GetInt("g")); break;
+            case "bf": serverFinishUpgradeBuilding(buildingId, o.GetInt("xp")); break;
+            case "bgc": serverCollectGold(buildingId, o.GetInt("g")); break;
+            case "bfc": serverCollectFood(buildingId, o.GetInt("f")); break;
+            case "gchange": serverChangeGate(o.GetInt("boi"), buildingId); break;
+            case "tchange": serverChangeTower(o.GetInt("boi"), buildingId); break;
+        }
     }
 
     void handleExtensionResponseError(string cmd)

@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: a console start that runs the game's scenes on the engine stand-in
-// and reads typed lines: `< cmd {json}`, `login {json}`, `tap PATH`, `wait SECONDS`, `show`, `quit`.
+// and reads typed lines: `< cmd {json}`, `login {json}`, `vars {json}`, `add PATH SCRIPT`, `tap PATH`, `call PATH METHOD [CHILD]`, `wait SECONDS`, `show`, `quit`.
 using System;
 using System.IO;
 using System.Linq;
@@ -47,6 +47,19 @@ public static class Program
             case "login":
                 GameServer.SetLoginData(SFSObject.NewFromJsonData(rest == "" ? "{}" : rest));
                 break;
+            case "vars":
+                GameServer.SetUserVariables(SFSObject.NewFromJsonData(rest));
+                Engine.Frame();
+                break;
+            case "add":
+                string[] words = rest.Split(' ');
+                if (Engine.Attach(words[0], words[1]) == null) output.WriteLine("cannot add " + rest);
+                Engine.Frame();
+                break;
+            case "call":
+                Call(rest.Split(' '), output);
+                Engine.Frame();
+                break;
             case "tap":
                 Tap(rest, output);
                 Engine.Frame();
@@ -74,15 +87,35 @@ public static class Program
             output.WriteLine("no object " + path);
             return;
         }
-        var button = target.GetComponents<Button>().FirstOrDefault();
-        if (button != null)
+        // Like Unity, an exception in a click handler is logged and the game goes on.
+        try
         {
-            button.onClick.Invoke();
+            var button = target.GetComponents<Button>().FirstOrDefault();
+            if (button != null)
+            {
+                button.onClick.Invoke();
+            }
+            foreach (var handler in target.GetComponents<MonoBehaviour>().OfType<IPointerClickHandler>())
+            {
+                handler.OnPointerClick(new PointerEventData(null));
+            }
         }
-        foreach (var handler in target.GetComponents<MonoBehaviour>().OfType<IPointerClickHandler>())
+        catch (Exception e)
         {
-            handler.OnPointerClick(new PointerEventData(null));
+            Debug.LogException(e);
         }
+    }
+
+    // A prefab's button calls METHOD on the object at PATH, with the button's object (the child CHILD) when given.
+    static void Call(string[] words, TextWriter output)
+    {
+        var target = Engine.AllObjects.FirstOrDefault(o => o.activeInHierarchy && Engine.PathOf(o.transform) == words[0]);
+        if (target == null)
+        {
+            output.WriteLine("no object " + words[0]);
+            return;
+        }
+        target.SendMessage(words[1], words.Length > 2 ? target.transform.Find(words[2])?.gameObject : null);
     }
 
     static void Show(TextWriter output)

@@ -28,7 +28,7 @@ namespace Sfs2X
         /// <summary>The client that connected last.</summary>
         public static SmartFox Client { get; internal set; }
 
-        /// <summary>Queues EXTENSION_RESPONSE {cmd, params, sourceRoom -1} on the connected client (handed out by ProcessEvents).</summary>
+        /// <summary>Queues EXTENSION_RESPONSE {cmd, params, sourceRoom -1, room null} on the connected client (handed out by ProcessEvents).</summary>
         public static void Reply(string cmd, ISFSObject data)
         {
             if (Client == null || !Client.IsConnected)
@@ -36,7 +36,7 @@ namespace Sfs2X
                 Output.WriteLine("(not connected: reply " + cmd + " dropped)");
                 return;
             }
-            Client.Raise(SFSEvent.EXTENSION_RESPONSE, "cmd", cmd, "params", data ?? SFSObject.NewInstance(), "sourceRoom", -1);
+            Client.Raise(SFSEvent.EXTENSION_RESPONSE, "cmd", cmd, "params", data ?? SFSObject.NewInstance(), "sourceRoom", -1, "room", null);
         }
 
         /// <summary>Data of the LOGIN reply from now on (default empty). An int "errorCode" in it makes logins fail with LOGIN_ERROR.</summary>

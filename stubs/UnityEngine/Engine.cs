@@ -65,6 +65,20 @@ namespace UnityEngine
             return due;
         }
 
+        /// <summary>
+        /// Attaches a scene script, as the editor would, on a new blank object at path (its parent must exist);
+        /// its unset fields get placeholders. Null when the parent or the script is not found.
+        /// </summary>
+        public static Component Attach(string path, string scriptName)
+        {
+            int slash = path.LastIndexOf('/');
+            var parent = slash < 0 ? null : AllObjects.FirstOrDefault(o => PathOf(o.transform) == path.Substring(0, slash));
+            var type = SceneManager.FindType(scriptName);
+            if (type == null || (slash >= 0 && parent == null)) return null;
+            var go = NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
+            return go.AddComponent(type);
+        }
+
         public static void Run(float seconds)
         {
             for (int n = (int)Math.Ceiling(seconds / FrameStep - 1e-3); n > 0; n--) Frame();
@@ -344,7 +358,7 @@ namespace UnityEngine
                 else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) v = Activator.CreateInstance(t);
                 else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
-                    if (t == typeof(GameObject)) v = NewPlaceholder(f.Name, c.transform, depth + 1);
+                    if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);
                     else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
                     else if (typeof(Component).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t);
                     else if (t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
@@ -352,6 +366,12 @@ namespace UnityEngine
                 }
                 if (v != null) f.SetValue(c, v);
             }
+        }
+
+        // A GameObject field's object sits in its own blank holder, as prefab parts sit in panels, so hiding its parent hides only it.
+        static GameObject FieldObject(string name, Component c, int depth)
+        {
+            return NewPlaceholder(name, NewPlaceholder("Holder", c.transform, depth + 1).transform, depth + 1);
         }
 
         // A designer's list of colours or prefabs is art: eight blank entries.

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Sfs2X;
 using UnityEngine;
 
@@ -19,5 +21,23 @@ static class PlayerRun
     public static void Run(StringWriter output, params string[] lines)
     {
         foreach (var line in lines) Program.Execute(line, output);
+    }
+
+    /// <summary>Logs in, answers the load requests (a given `&lt; cmd {json}` line replaces that reply) and opens the home scene.</summary>
+    public static StringWriter Home(params string[] replies)
+    {
+        var load = new List<string> {
+            "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{}}",
+            "< bg {\"buildings\":{},\"use\":{},\"queues\":{}}", "< ug {\"units\":{}}", "< sg {\"spells\":{}}",
+            "< heroGet {\"heroes\":{}}", "< wg {\"lands\":{}}", "< ag {\"achievements\":{}}", "< inbox_get {\"arr\":[]}",
+            "< runeGet {\"runes\":{},\"current\":1700000000000}", "< server_time {\"gmt\":1700000000000}" };
+        foreach (var reply in replies)
+        {
+            int i = load.FindIndex(l => l.Split(' ')[1] == reply.Split(' ')[1]);
+            if (i < 0) load.Add(reply); else load[i] = reply;
+        }
+        var output = Start(new[] { "login {\"$FS_NEW_LOGIN_NAME\":\"P1\",\"login_type\":\"quick\",\"new_user\":false}", "wait 0.5" }
+            .Concat(load).Concat(new[] { "wait 1" }).ToArray());
+        return output;
     }
 }

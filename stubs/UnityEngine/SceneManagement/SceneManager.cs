@@ -40,7 +40,7 @@ namespace UnityEngine.SceneManagement
             catch (Exception e) { Debug.LogException(e); }
         }
 
-        static Type FindType(string typeName)
+        internal static Type FindType(string typeName)
         {
             var entry = Assembly.GetEntryAssembly();
             if (entry != null) foreach (var a in entry.GetReferencedAssemblies()) try { Assembly.Load(a); } catch (Exception) { }
