@@ -352,7 +352,7 @@ namespace UnityEngine
                 object v = null;
                 if (t == typeof(string)) v = "";
                 else if (t == typeof(Color[]) || t == typeof(List<Color>)) v = BlankList(t, typeof(Color), i => Color.white);
-                else if (t == typeof(GameObject[]) || t == typeof(List<GameObject>)) v = BlankList(t, typeof(GameObject), i => NewPlaceholder(f.Name + i, null, 0));
+                else if (ArtElement(t) is Type art) v = BlankList(t, art, i => art == typeof(GameObject) ? NewPlaceholder(f.Name + i, null, 0) : Blank(art, f.Name + i));
                 else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
                 else if (t.IsGenericType || typeof(UnityEventBase).IsAssignableFrom(t)) v = Activator.CreateInstance(t);
                 else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) v = Activator.CreateInstance(t);
@@ -374,7 +374,14 @@ namespace UnityEngine
             return NewPlaceholder(name, NewPlaceholder("Holder", c.transform, depth + 1).transform, depth + 1);
         }
 
-        // A designer's list of colours or prefabs is art: eight blank entries.
+        // Prefabs, sprites, clips...: Unity objects that are no component.
+        static Type ArtElement(Type t)
+        {
+            var e = t.IsArray ? t.GetElementType() : t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) ? t.GetGenericArguments()[0] : null;
+            return e != null && typeof(Object).IsAssignableFrom(e) && !typeof(Component).IsAssignableFrom(e) && !e.IsAbstract ? e : null;
+        }
+
+        // A designer's list of colours, prefabs or sprites is art: eight blank entries.
         static object BlankList(Type t, Type element, Func<int, object> blank)
         {
             var items = Array.CreateInstance(element, 8);
