@@ -22,8 +22,13 @@ public class AnswerAskForHelpController : MonoBehaviour, ICallbackPerform
 	{
 		if (AnswerAskForHelpMessage == null)
 		{
-			// These properties have private setters that nothing here assigns, so the message
-			// carries default values.
+			// The question is the one the running help battle was opened for; the answer is the
+			// helper's troops in the question's own format.
+			AskForHelpBattleAdapter adapter = (AskForHelpBattleAdapter)RuntimeCenterData.currentBattleAdpater;
+			playerTag = adapter.playerTag;
+			bucket = adapter.bucket;
+			time = adapter.time;
+			answer = adapter.getAskForHelpBattleData();
 			AnswerAskForHelpMessage = new AskForHelpMessages.AnswerAskForHelpMessage(playerTag, bucket, time, answer, reward);
 			AnswerAskForHelpMessage.addCallback(this).exe();
 		}

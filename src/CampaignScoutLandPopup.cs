@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Sfs2X.Core;
 using Sfs2X.Entities.Data;
 using UnityEngine;
 using UnityEngine.UI;
@@ -81,7 +82,34 @@ public class CampaignScoutLandPopup : MonoBehaviour
         }
         else
         {
+            CloudCoverController.show0(CloudCoverController.Anims.cover);
+            SmartFoxConnection.AddEventListener(SFSEvent.EXTENSION_RESPONSE, handleWarScout);
             GlobalService.warScout(landId);
+        }
+    }
+
+    /// <summary>
+    /// The war scout reply is the battle data (type 12) with the same error codes as the campaign
+    /// scout; as on the world map, the player's own troops join it.
+    /// </summary>
+    private void handleWarScout(BaseEvent e)
+    {
+        if (!"war_scout_battle".Equals(e.Params["cmd"]))
+        {
+            return;
+        }
+        SmartFoxConnection.RemoveEventListener(SFSEvent.EXTENSION_RESPONSE, handleWarScout);
+        ISFSObject data = (ISFSObject)e.Params["params"];
+        CampaignBattleMessage.Scout.OutputMessage outputMessage = new CampaignBattleMessage.Scout.OutputMessage(data);
+        if (outputMessage.errorCode == CampaignBattleMessage.Scout.OutputMessage.ErrorCode.NONE)
+        {
+            RuntimeCenterData.addMyTroops2BattleData(data);
+            RuntimeCenterData.currentBattleAdpater = BattleAdapterResolver.resolve(data);
+            ScreenManager.ShowBatleScene();
+        }
+        else
+        {
+            showScoutError(outputMessage);
         }
     }
 
@@ -95,15 +123,20 @@ public class CampaignScoutLandPopup : MonoBehaviour
         }
         else
         {
-            if (outputMessage.errorCode == CampaignBattleMessage.Scout.OutputMessage.ErrorCode.ERROR_EMPTY_ENEMY)
-            {
-                new EmptyUnitEnemyLandClanWarNotify().show();
-            }
-            else
-            {
-                new OvertimeStartBattleNotificationAdapter(SmartFoxConnection.getIns().userVariableController.nickName).show();
-            }
-            CloudCoverController.getIns().hide();
+            showScoutError(outputMessage);
         }
+    }
+
+    private void showScoutError(CampaignBattleMessage.Scout.OutputMessage outputMessage)
+    {
+        if (outputMessage.errorCode == CampaignBattleMessage.Scout.OutputMessage.ErrorCode.ERROR_EMPTY_ENEMY)
+        {
+            new EmptyUnitEnemyLandClanWarNotify().show();
+        }
+        else
+        {
+            new OvertimeStartBattleNotificationAdapter(SmartFoxConnection.getIns().userVariableController.nickName).show();
+        }
+        CloudCoverController.getIns().hide();
     }
 }

@@ -131,9 +131,11 @@ public class ReplaySystemController
                 CloudCoverController.getIns().hide();
                 return;
             }
-            // As a world map scout: own troops join the data and the unit counts stay fixed.
+            // As a world map scout: own troops join the data, the unit counts stay fixed, and
+            // with no land to take it from the scenery is drawn at random.
             RuntimeCenterData.addMyTroops2BattleData(param);
             param.PutBool("changeQtiUnit", false);
+            param.PutSFSObject("environment", RuntimeCenterData.createEnvironment());
             RuntimeCenterData.currentBattleAdpater = new RevengeBattleAdapter(param, revengeTag, revengeReplayData);
             ScreenManager.ShowBatleScene();
         }

@@ -1,0 +1,334 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Sfs2X;
+using Sfs2X.Entities.Data;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class BattleModeTests
+{
+    const string Master = "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"buildlimit\":{\"1\":{}}," +
+        "\"defense_rewards\":{\"1\":{\"kill_1\":0,\"reward_1\":5,\"kill_2\":9,\"kill_3\":99}}," +
+        "\"puzzlelist\":{\"1\":{\"id\":1,\"name\":\"Camp\",\"puzzle_id\":[1001],\"land_id\":181,\"hq_training\":1}}," +
+        "\"trainingpuzzle\":{\"1001\":{\"unlock_units\":{},\"tips_id\":[7]},\"1002\":{\"unlock_units\":{}}}}";
+    const string Foe = "\"name\":\"Foe\",\"lv\":3,\"start_cost\":0,\"start_cost_type\":\"food\",\"reward\":{},\"o_unit\":{},\"o_hero\":{},\"o_buildings\":[]";
+
+    static System.IO.StringWriter Home()
+    {
+        return PlayerRun.Home(Master, "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"71\":{\"bi\":71,\"bl\":1}},\"use\":{\"unitsuse\":{},\"herosuse\":{},\"defbuse\":{}},\"queues\":{}}",
+            "< wg {\"lands\":{\"111\":{\"type\":2,\"lv\":3,\"i\":111},\"181\":{\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1001}}}}");
+    }
+
+    // The map's land tiles are scene content: the test places the one it needs (the list also held
+    // the blank land standing in for the controller's unset selectedLand field).
+    static LandV2 PlaceLand(int id)
+    {
+        var map = WorldMapSceneController.instance;
+        ((List<LandV2>)typeof(WorldMapSceneController).GetField("listLand", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map)).Clear();
+        var go = new GameObject(id.ToString());
+        go.SetActive(false);
+        go.transform.SetParent(map.transform);
+        var land = go.AddComponent<LandV2>();
+        land.myTransform = go.transform;
+        land.env = go.AddComponent<EnvironmentLand>();
+        land.env.envLand = new List<EnvironmentBattle> { new EnvironmentBattle { place = BattlePlace.Desert } };
+        go.SetActive(true);
+        return land;
+    }
+
+    static LandV2 WorldMap(System.IO.StringWriter output, int landId)
+    {
+        ScreenManager.ShowWorldMapScene();
+        PlayerRun.Run(output, "wait 0.1");
+        var land = PlaceLand(landId);
+        PlayerRun.Run(output, "wait 0.1");
+        return land;
+    }
+
+    static ISFSObject Sent(string cmd) => GameServer.Received.Last(r => r.Key == cmd).Value;
+    static bool WasSent(string cmd) => GameServer.Received.Any(r => r.Key == cmd);
+
+    [Fact]
+    public void RaidScoutsAWorldLandStartsAndEndsTheBattle()
+    {
+        var output = Home();
+        WorldMap(output, 111);
+        GlobalService.battleScout(111, 2); // as RaidButton does for the selected land
+        PlayerRun.Run(output, "< battleScout {\"i\":111,\"type\":2,\"online\":false,\"e_tag\":\"E1\",\"back\":\"world\"," + Foe + "}", "wait 0.5");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<NormalBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+        Assert.Equal("Desert", adapter.battleData.GetSFSObject("environment").GetUtfString("place"));
+
+        adapter.sendStartBattle(new StartBattleAction(null));
+        PlayerRun.Run(output, "< battleStart {\"online\":false}", "wait 0.1");
+        adapter.clientEndBattle(null, null, UnitSide.Left);
+        adapter.sendEndBattle(null, null, UnitSide.Left);
+        adapter.updateCasualty(SFSObject.NewInstance());
+        adapter.saveReplay(UnitSide.Left);
+        PlayerRun.Run(output, "< battleEnd {\"type\":1,\"lv\":4,\"i\":111}", "wait 0.1");
+
+        Assert.Equal(2, Sent("battleStart").GetInt("type"));
+        Assert.True(Sent("battleEnd").GetBool("is_win"));
+        Assert.True(WasSent("battle_end_change_vars"));
+        Assert.Equal("E1", Sent("unlock_enemy_online").GetUtfString("e_tag"));
+        Assert.Equal("{\"d\":5}", Sent("save_replay").GetUtfString("reward"));
+        Assert.Equal(4, RuntimeCenterData.lands.GetSFSObject("111").GetInt("lv"));
+        Assert.Equal(111, PreferenceManager.getLandIdWin());
+    }
+
+    [Fact]
+    public void ChangeEnemyAsksTheServerAndTheLandTakesTheNewEnemy()
+    {
+        var output = Home();
+        var land = WorldMap(output, 111);
+        var map = WorldMapSceneController.instance;
+        map.btnChangeEnemy.setData(land);
+        map.btnChangeEnemy.clickOn();
+        Assert.Equal(111, Sent("enemychange").GetInt("i"));
+        PlayerRun.Run(output, "< enemychange {\"i\":111,\"111\":{\"type\":2,\"lv\":7,\"i\":111}}", "wait 0.1");
+        Assert.Equal(7, land.level);
+        Assert.Equal(LandState.Normal, land.landState);
+    }
+
+    // A log entry as "get_replay" lists it: the attacker's saved battle under "rep".
+    static string Replay(long date, string reward) =>
+        "{\"u\":\"P1\",\"f\":0,\"v\":0,\"b\":1967,\"revenge\":0,\"d\":" + date + ",\"reward\":\"" + reward + "\",\"rep\":\"" +
+        ("{\"i\":111,\"type\":2,\"e_tag\":\"E1\",\"back\":\"world\",\"result\":true,\"player_side\":false,\"environment\":{\"place\":\"Swamp\",\"condition\":\"Rain\"}," + Foe +
+         ",\"random_data\":{\"i\":[3],\"f\":[]},\"user_action_data\":[]}").Replace("\"", "\\\"") + "\"}";
+
+    static T AddTo<T>(string prefab) where T : Component =>
+        ((GameObject)Object.Instantiate(Resources.Load(prefab))).AddComponent<T>();
+
+    [Fact]
+    public void ReplayLogListsAttacksPlaysOneBackAndClaimsTheDefenceReward()
+    {
+        var output = Home();
+        var dialog = AddTo<WorldMapActivityDialog>("Prefabs/Dialogs/WorldMapActivityDialog");
+        Assert.Equal(20, Sent("get_replay").GetInt("limit"));
+        PlayerRun.Run(output, "< get_replay {\"arr\":[" + Replay(1699999000000, "") + "," + Replay(1699999500000, "{\\\"d\\\":3}") + "]}", "wait 0.1");
+        var items = dialog.go_Content.GetComponentsInChildren<ReplayItem>();
+        Assert.Equal(2, items.Length);
+        Assert.Equal("Foe", items[0].name_text.text);
+        Assert.True(items[0].revenge_panel.activeSelf);
+
+        AddTo<DiamondController>("Prefabs/HUD/Diamond"); // the scene's diamond counter, where the diamonds fly
+        items[1].btnClaimDefReward.onClick.Invoke();
+        Assert.Equal(3, SFSObject.NewFromJsonData(Sent("claim_replay_reward").GetSFSObject("replay_data").GetUtfString("reward")).GetInt("d"));
+        Assert.True(items[1].buttonReplay.gameObject.activeSelf);
+
+        items[0].replay();
+        PlayerRun.Run(output, "wait 1");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<ReplayBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+        Assert.True(adapter.isReplayBattle);
+        Assert.Equal(BattleCondition.Rain, adapter.battleCondition);
+        Assert.Equal(3, adapter.randomAdapter.random(0, 10));
+    }
+
+    [Fact]
+    public void RevengeScoutsTheAttackerAttacksAndEnds()
+    {
+        var output = Home();
+        var item = AddTo<ReplayItem>("Prefabs/WorldMap/ReplayItem");
+        var entry = new WorldMapReplayData(SFSObject.NewFromJsonData(Replay(1699999000000, "")));
+        item.setdataWorldMapRevenge(entry);
+        item.scoutRevenge();
+        Assert.Equal("E1", Sent("scout_revenge").GetUtfString("e_tag"));
+        PlayerRun.Run(output, "< scout_revenge {\"online\":false,\"i\":0,\"type\":2,\"e_tag\":\"E1\",\"back\":\"world\"," + Foe + "}", "wait 0.5");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<RevengeBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+
+        adapter.sendStartBattle(new StartBattleAction(null));
+        Assert.Equal(1699999000000, Sent("atk_revenge").GetLong("d"));
+        PlayerRun.Run(output, "< atk_revenge {\"online\":false}", "wait 0.1");
+        adapter.sendEndBattle(null, null, UnitSide.Left);
+        Assert.True(Sent("end_revenge").GetBool("is_win"));
+        PlayerRun.Run(output, "< end_revenge {}", "wait 0.1");
+        Assert.Equal(1, entry.revenge);
+    }
+
+    // The campaign map's scout popup is scene content; the test places it over land 5.
+    static CampaignScoutLandPopup ScoutPopup(string prefix)
+    {
+        var popup = AddTo<CampaignScoutLandPopup>("Prefabs/Campaign/CampaignScoutLandPopup");
+        popup.setFollowTransform(new GameObject("5").transform, new GameObject("Map").transform, true);
+        popup.setRoadList(new List<string> { "5" });
+        popup.show(5, prefix, 1, SFSObject.NewInstance());
+        return popup;
+    }
+
+    [Fact]
+    public void ClanCampaignBattleScoutsStartsAndEndsWithTheRemainingEnemy()
+    {
+        var output = Home();
+        GameServer.SetUserVariables(SFSObject.NewFromJsonData("{\"mturn\":2,\"ts\":\"C1\"}"));
+        ScoutPopup("land").btn_Scout.onClick.Invoke();
+        Assert.Equal(5, Sent("camp_scout_battle").GetInt("land_id"));
+        PlayerRun.Run(output, "< camp_scout_battle {\"i\":5,\"type\":10,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
+            ",\"o_unit\":{\"1101\":3},\"land_data\":{\"land_id\":5,\"land_type\":2,\"fighting_end\":1700000100000}}", "wait 0.5");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<TorlaLia.ServerCampaignBattleDataAdapter>(RuntimeCenterData.currentBattleAdpater);
+        Assert.True(adapter.checkSendStartBattle());
+
+        adapter.sendStartBattle(new StartBattleAction(null));
+        Assert.True(WasSent("camp_start_battle"));
+        PlayerRun.Run(output, "< camp_start_battle {}", "wait 0.1");
+        adapter.sendEndBattle(new List<UnitV2>(), new List<UnitV2>(), UnitSide.Left);
+        adapter.updateCasualty(SFSObject.NewInstance());
+        adapter.saveReplay(UnitSide.Left);
+        Assert.True(WasSent("camp_end_battle"));
+        Assert.True(WasSent("save_campaign_replay"));
+    }
+
+    [Fact]
+    public void ClanWarBattleScoutsStartsAndEndsWithTheRemainingEnemy()
+    {
+        var output = Home();
+        GameServer.SetUserVariables(SFSObject.NewFromJsonData("{\"war_t\":1,\"ts\":\"C1\"}"));
+        ScoutPopup("atkland").btn_Scout.onClick.Invoke();
+        Assert.Equal(5, Sent("war_scout_battle").GetInt("land_id"));
+        PlayerRun.Run(output, "< war_scout_battle {\"i\":5,\"type\":12,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
+            ",\"land_data\":{\"land_id\":5,\"fighting_end\":1700000100000,\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":3},\\\"building\\\":{\\\"5101\\\":900}}\"}}", "wait 0.5");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<ClanWarBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+
+        adapter.sendStartBattle(new StartBattleAction(null));
+        Assert.Equal(1700000100000, Sent("war_start_battle").GetLong("fighting_end"));
+        PlayerRun.Run(output, "< war_start_battle {}", "wait 0.1");
+        adapter.sendEndBattle(new List<UnitV2>(), new List<UnitV2>(), UnitSide.Left);
+        adapter.saveReplay(UnitSide.Left);
+        Assert.Equal("{}", Sent("war_end_battle").GetUtfString("enemy"));
+        Assert.True(WasSent("save_campaign_replay"));
+    }
+
+    const string Arena = "{\"i\":0,\"type\":11,\"difficult\":2,\"back\":\"home\",\"environment\":{\"place\":\"Winter\"}," + Foe +
+        ",\"unit\":{\"infantry\":{\"1101\":5}},\"hero\":{\"infantry\":{\"1\":[1,2]}}}";
+
+    [Fact]
+    public void SingleArenaFightsEndsWithTheDifficultyAndContinuesToTheNextFight()
+    {
+        var output = Home();
+        var top = AddTo<TopSingleArenaDialog>("Prefabs/Dialogs/TopSingleArenaDialog/TopSingleArenaDialog");
+        PlayerRun.Run(output, "wait 0.1", "< as_leaderboard {\"arr\":[{\"sa_playertag\":\"P2\",\"sa_nickname\":\"Ann\",\"sa_point\":90}]," +
+            "\"sa_point\":40,\"sa_turn\":3,\"is_start\":true,\"remain_time\":600}", "wait 0.1");
+        Assert.Equal("3", top.turn.text);
+        Assert.Equal("Ann", SingleArenaController.instance.topPlayerList[0].nickname);
+        AddTo<BattleSingleArenaButton>("Prefabs/Dialogs/TopSingleArenaDialog/BattleButton").clickOn();
+        PlayerRun.Run(output, "wait 1");
+        Assert.True(WasSent("arena_single"));
+        PlayerRun.Run(output, "< arena_single " + Arena, "wait 0.5");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<ArenaSingleBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+        Assert.Equal(5, adapter.playerInfantry.GetInt("1101"));
+
+        adapter.sendStartBattle(new StartBattleAction(null));
+        PlayerRun.Run(output, "< battleStart {\"has_time\":true,\"has_turn\":false}", "wait 0.1");
+        Assert.Equal(eCanStartBattle.out_of_turn, adapter.canStartBattle);
+        adapter.sendEndBattle(null, null, UnitSide.Left);
+        Assert.Equal(2, Sent("battleEnd").GetInt("difficult"));
+
+        adapter.continueBattle(new ContinueBattleAction(null));
+        Assert.True(WasSent("arena_single_continue"));
+        PlayerRun.Run(output, "< arena_single_continue " + Arena, "wait 0.1");
+    }
+
+    [Fact]
+    public void TrainingCampDialogScoutsTheStagesNextPuzzleAndEndsIt()
+    {
+        var output = Home();
+        var land = WorldMap(output, 181);
+        WorldMapSceneController.instance.clickOn(land);
+        PlayerRun.Run(output, "wait 0.1");
+        var dialog = Object.FindObjectOfType<TrainingCampDialog>();
+        dialog.fightBehaviour.GetComponentInChildren<Button>().onClick.Invoke();
+        Assert.Equal(8, Sent("battleScout").GetInt("type"));
+        PlayerRun.Run(output, "< battleScout {\"i\":181,\"type\":8,\"back\":\"world\"," + Foe + "}", "wait 0.5");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<TrainingGroundBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+        Assert.Equal(1002, adapter.trainingId);
+
+        adapter.sendStartBattle(new StartBattleAction(null));
+        Assert.Equal(181, Sent("battleStart").GetInt("i"));
+        adapter.sendEndBattle(null, null, UnitSide.Left);
+        Assert.Equal(1002, Sent("battleEnd").GetInt("puzzle_id"));
+        PlayerRun.Run(output, "< battleEnd {\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1002}}", "wait 0.1");
+        Assert.Equal(1002, RuntimeCenterData.lands.GetSFSObject("181").GetSFSObject("stageo").GetInt("1"));
+    }
+
+    [Fact]
+    public void AskForHelpListsOwnQuestionsAndAnotherPlayersQuestionIsFoughtAndAnswered()
+    {
+        var output = Home();
+        var list = AddTo<UserAskForHelpListController>("Prefabs/Dialogs/AskForHelp/UserAskForHelpDialog/ListHelpPanel");
+        PlayerRun.Run(output, "wait 0.1");
+        Assert.Equal(1967, Sent("get_user_ask_for_help_list").GetInt("b"));
+        PlayerRun.Run(output, "< get_user_ask_for_help_list {\"arr\":[{\"u\":\"P1\",\"t\":1699999000000,\"state\":1,\"bd\":\"{\\\"name\\\":\\\"Foe\\\"}\"}]}", "wait 0.1");
+        Assert.Equal(1966, Sent("get_user_ask_for_help_list").GetInt("b"));
+        var row = list.m_tableView.GetComponentInChildren<AskForHelpItem>();
+        Assert.Equal("Foe", row.name_text.text);
+
+        var getter = AddTo<GetAskForHelpController>("Prefabs/Dialogs/AskForHelp/FindQuestion");
+        getter.getNewQuestion();
+        Assert.True(WasSent("get_a_ask_for_help"));
+        string bd = ("{\"i\":0,\"type\":2,\"back\":\"home\",\"environment\":{\"place\":\"Forest\"}," + Foe + ",\"infantry\":{\"1101\":4}}").Replace("\"", "\\\"");
+        PlayerRun.Run(output, "< get_a_ask_for_help {\"u\":\"Q1\",\"b\":1967,\"t\":1699999000000,\"bd\":\"" + bd + "\"}", "wait 0.1");
+        Assert.True(getter.button_answer.activeSelf);
+        getter.tryToAnswer();
+        PlayerRun.Run(output, "wait 2");
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        var adapter = Assert.IsType<AskForHelpBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+        Assert.Equal(4, adapter.playerUnits.GetInt("1101"));
+
+        AddTo<AnswerAskForHelpController>("Prefabs/Battle/AnswerButton").answer1();
+        Assert.Equal("Q1", Sent("answer_ask_for_help").GetUtfString("u"));
+        Assert.Equal(4, SFSObject.NewFromJsonData(Sent("answer_ask_for_help").GetUtfString("answer")).GetSFSObject("infantry").GetInt("1101"));
+        AddTo<ReleaseAskForHelpController>("Prefabs/Dialogs/AskForHelp/FindQuestion").releaseQuestion();
+        Assert.True(WasSent("release_question"));
+    }
+
+    [Fact]
+    public void AnOnlineEnemyBlocksTheRaidAndALossReleasesTheLand()
+    {
+        var output = Home();
+        WorldMap(output, 111);
+        GlobalService.battleScout(111, 2);
+        PlayerRun.Run(output, "< battleScout {\"i\":111,\"type\":2,\"online\":true}", "wait 0.5", "show");
+        Assert.Contains(": " + new EnemyIsOnlineNotifycationAdapter().getText(), output.ToString());
+        Assert.Equal("WorldMapScene", ScreenManager.currentSceneName);
+
+        PlayerRun.Run(output, "< battleScout {\"i\":111,\"type\":2,\"online\":false,\"e_tag\":\"E1\",\"back\":\"world\"," + Foe + "}", "wait 0.5");
+        var adapter = RuntimeCenterData.currentBattleAdpater;
+        adapter.sendStartBattle(new StartBattleAction(null));
+        PlayerRun.Run(output, "< battleStart {\"online\":true}", "wait 0.1");
+        Assert.Equal(eCanStartBattle.oponent_online, adapter.canStartBattle);
+        Assert.False(adapter.checkSendStartBattle());
+
+        adapter.clientEndBattle(null, null, UnitSide.Right);
+        adapter.sendEndBattle(null, null, UnitSide.Right);
+        Assert.False(Sent("battleEnd").GetBool("is_win"));
+        Assert.Equal(0, PreferenceManager.getLandIdWin());
+    }
+
+    [Fact]
+    public void ClanBattleErrorsShowTheirNoticeAndStartNothing()
+    {
+        var output = Home();
+        GameServer.SetUserVariables(SFSObject.NewFromJsonData("{\"war_t\":1,\"ts\":\"C1\"}"));
+        ScoutPopup("land").btn_Scout.onClick.Invoke();
+        PlayerRun.Run(output, "< camp_scout_battle {\"errorCode\":1}", "wait 0.5", "show");
+        Assert.Contains(": " + new EmptyUnitEnemyLandClanWarNotify().getText(), output.ToString());
+        Assert.Equal("HomeScene", ScreenManager.currentSceneName);
+
+        ScoutPopup("atkland").btn_Scout.onClick.Invoke();
+        PlayerRun.Run(output, "< war_scout_battle {\"i\":5,\"type\":12,\"back\":\"campaign\",\"environment\":{}," + Foe +
+            ",\"land_data\":{\"land_id\":5,\"fighting_end\":1,\"enemy\":\"{}\"}}", "wait 0.5");
+        var adapter = RuntimeCenterData.currentBattleAdpater;
+        var action = new StartBattleAction(null);
+        adapter.sendStartBattle(action);
+        PlayerRun.Run(output, "< war_start_battle {\"errorCode\":4}", "wait 0.1", "show");
+        Assert.Contains(": " + new OvertimeStartBattleNotificationAdapter("Unknown").getText(), output.ToString());
+        Assert.Null(typeof(BaseBattleAdapter).GetField("startBattleAction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adapter));
+    }
+}
