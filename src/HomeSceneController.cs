@@ -823,7 +823,7 @@ public class HomeSceneController : MonoBehaviour
         }
     }
 
-    // The building replies, after SmartFoxConnection has stored their data and queues.
+    // The replies of the buildings' jobs (academy units and spells too), after SmartFoxConnection has stored their data and queues.
     void handleBuildingResponse(string cmd, ISFSObject o)
     {
         int buildingId = o.GetInt("bi");
@@ -838,6 +838,16 @@ public class HomeSceneController : MonoBehaviour
             case "bfc": serverCollectFood(buildingId, o.GetInt("f")); break;
             case "gchange": serverChangeGate(o.GetInt("boi"), buildingId); break;
             case "tchange": serverChangeTower(o.GetInt("boi"), buildingId); break;
+            case "uu": serverUpgradeUnit(o.GetInt("uti")); break;
+            case "ub": serverBoostUnit(o.GetInt("uti"), o.GetInt("xp")); break;
+            case "ui": serverInstantUnit(o.GetInt("uti"), o.GetInt("xp")); break;
+            case "uc": serverCancelUnit(o.GetInt("uti"), o.GetInt("g")); break;
+            case "uf": serverFinishUpgradeUnit(o.GetInt("uti"), o.GetInt("xp")); break;
+            case "su": serverUpgradeSpell(o.GetInt("sti")); break;
+            case "sb": serverBoostSpell(o.GetInt("sti"), o.GetInt("xp")); break;
+            case "si": serverInstantSpell(o.GetInt("sti"), o.GetInt("xp")); break;
+            case "sc": serverCancelSpell(o.GetInt("sti"), o.GetInt("g")); break;
+            case "sf": serverFinishUpgradeSpell(o.GetInt("sti"), o.GetInt("xp")); break;
         }
     }
 

@@ -15,12 +15,16 @@ public class ShowDialogController
 
 	public static void showAcademyResearchDialog(BuildingV2 building)
 	{
-		show("Prefabs/Dialogs/AcademyDialog/AcademyDialog").GetComponent<AcademyDialog>().setData();
+		AcademyDialog dialog = show("Prefabs/Dialogs/AcademyDialog/AcademyDialog").GetComponent<AcademyDialog>();
+		dialog.b = building;
+		dialog.setData();
 	}
 
 	public static void showForgeEquipmentDialog(BuildingV2 building)
 	{
-		show("Prefabs/Dialogs/ForgeDialog/ForgeDialog").GetComponent<ForgeDialog>().setData();
+		ForgeDialog dialog = show("Prefabs/Dialogs/ForgeDialog/ForgeDialog").GetComponent<ForgeDialog>();
+		dialog.b = building;
+		dialog.setData();
 	}
 
 	public static void showChooseHeroDialog(BuildingV2 building)

@@ -1,0 +1,81 @@
+using System.IO;
+using Xunit;
+
+/// <summary>Home academy and forge jobs: from the tap on the building to the reply and what the player sees.</summary>
+public class AcademyTests
+{
+    const string Menu = "HomeScene/Menu/myTransform/";
+    const string Item = "OverlayCanvas/AcademyDialog(Clone)/contentTransform/prefab_AcademyItem(Clone)/";
+
+    static StringWriter Academy(string queues = "{}", string spells = "{}")
+    {
+        var output = PlayerRun.Home(
+            "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
+            + "\"buildlimit\":{\"1\":{\"11\":1,\"81\":1}},\"academy\":{\"1\":{\"lv\":1}},\"troopupgrade\":{\"1\":{\"t11\":3,\"t3\":3}},\"spell\":{\"301\":{\"id\":301},\"302\":{\"id\":302,\"up_cost\":40,\"up_time\":60000}},"
+            + "\"infantry\":{\"1101\":{\"id\":1101,\"up_cost\":0},\"1102\":{\"id\":1102,\"up_cost\":100,\"up_time\":60000}},\"skirmisher\":{},\"supporter\":{},\"cavalry\":{}}",
+            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"81\":{\"bi\":81,\"bl\":1}},\"use\":{},\"queues\":" + queues + "}",
+            "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1}}}", "< sg {\"spells\":" + spells + "}");
+        PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Level LevelController", "add HomeScene/Gold GoldController",
+            "vars {\"g\":1000,\"gq\":1000,\"d\":100,\"xp\":10}");
+        return output;
+    }
+
+    static AcademyV2 AcademyV2() => (AcademyV2)HomeSceneController.instance.getById(81);
+
+    [Fact]
+    public void ResearchAUnitAtTheAcademyUntilItFinishes()
+    {
+        var output = Academy();
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal", "show");
+        Assert.Contains(Item + "GoldCostText: 100", output.ToString());
+        PlayerRun.Run(output, "tap " + Item + "btnChooseUnit",
+            "tap OverlayCanvas/AcademyDialog(Clone)/Holder/ParentPanel/TroopUpgradeItem/btnUpgrade",
+            "< uu {\"uti\":11,\"queues\":{\"uti\":11,\"uli\":2,\"uftl\":1700000060000}}");
+        Assert.Contains("> uu {\"uti\":11}", output.ToString());
+        PlayerRun.Run(output, "< get_remain_time {\"remain_time\":60000,\"request_id\":\"81\"}");
+        Assert.Equal(BuildingState.UpgradingUnit, AcademyV2().buildingState);
+
+        PlayerRun.Run(output, "< uf {\"uti\":11,\"uli\":2,\"xp\":3,\"queues\":{}}", "wait 0.5");
+        Assert.Equal(BuildingState.Normal, AcademyV2().buildingState);
+        Assert.Equal(2, SmartFoxConnection.getIns().userUnits[11].unitLevel);
+    }
+
+    [Fact]
+    public void AUnitResearchIsBoostedOrCancelledFromTheAcademyMenu()
+    {
+        const string Queue = "{\"uti\":11,\"uli\":2,\"uftl\":1700000060000}";
+        var output = Academy(Queue);
+        PlayerRun.Run(output, "< get_remain_time {\"remain_time\":60000,\"request_id\":\"81\"}", "tap HomeScene/buildingParentTransform/Academy_81",
+            "tap " + Menu + "Button-Build-Instant-Normal", "call OverlayCanvas/InstantUpgradePanel(Clone) clickOn OkButton",
+            "< ub {\"uti\":11,\"uli\":2,\"xp\":3,\"queues\":{}}");
+        Assert.Contains("> ub {\"client_cost\":", output.ToString());
+        Assert.Equal(BuildingState.Normal, AcademyV2().buildingState);
+        Assert.Equal(2, SmartFoxConnection.getIns().userUnits[11].unitLevel);
+
+        output = Academy(Queue);
+        PlayerRun.Run(output, "< get_remain_time {\"remain_time\":60000,\"request_id\":\"81\"}", "tap HomeScene/buildingParentTransform/Academy_81",
+            "tap " + Menu + "Button-Cancel-Normal", "call OverlayCanvas/InstantUpgradePanel(Clone) clickOn OkButton", "< uc {\"uti\":11,\"g\":50,\"queues\":{}}");
+        Assert.Contains("> uc {}", output.ToString());
+        Assert.Equal(BuildingState.Normal, AcademyV2().buildingState);
+        Assert.Equal(1, SmartFoxConnection.getIns().userUnits[11].unitLevel);
+    }
+
+    [Fact]
+    public void ResearchASpellAndBuyMana()
+    {
+        var output = Academy(spells: "{\"3\":{\"sti\":3,\"sli\":1}}");
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal");
+        var spellItem = System.Array.Find(UnityEngine.Object.FindObjectsOfType<AcademyDialogItem>(), i => i.GetComponentInChildren<TMPro.TextMeshProUGUI>().text == "40");
+        spellItem.btnChooseUnit.onClick.Invoke();
+        PlayerRun.Run(output, "tap OverlayCanvas/AcademyDialog(Clone)/Holder/ParentPanel/TroopUpgradeItem/btnUpgrade",
+            "< su {\"sti\":3,\"queues\":{\"sti\":3,\"sli\":2,\"sftl\":1700000060000}}", "< get_remain_time {\"remain_time\":60000,\"request_id\":\"81\"}");
+        Assert.Contains("> su {\"sti\":3}", output.ToString());
+        Assert.Equal(BuildingState.UpgradingSpell, AcademyV2().buildingState);
+        PlayerRun.Run(output, "< sf {\"sti\":3,\"sli\":2,\"xp\":3,\"queues\":{}}", "wait 0.5");
+        Assert.Equal(BuildingState.Normal, AcademyV2().buildingState);
+        Assert.Equal(2, RuntimeCenterData.myspellData.GetInt("3"));
+
+        PlayerRun.Run(output, "add OverlayCanvas/BuyMana BuyMana", "call OverlayCanvas/BuyMana clickBuy");
+        Assert.Contains("> buymana {}", output.ToString());
+    }
+}
