@@ -848,7 +848,24 @@ public class HomeSceneController : MonoBehaviour
             case "si": serverInstantSpell(o.GetInt("sti"), o.GetInt("xp")); break;
             case "sc": serverCancelSpell(o.GetInt("sti"), o.GetInt("g")); break;
             case "sf": serverFinishUpgradeSpell(o.GetInt("sti"), o.GetInt("xp")); break;
+            case "heroUp": onForgeLoaded(forge); break;
+            case "heroFinish":
+            case "heroBoost":
+            case "heroInstant": handleHeroItemResponse(cmd, o); break;
+            case "heroCancel": serverCancelHero(o.GetInt("ps")); break;
+            case "heroChange": serverChangeHero(o.GetInt("hi"), buildingId); break;
+            case "heroBuy": serverUnlockHero(o); break;
         }
+    }
+
+    // The reply is the hero record with the item type that moved on.
+    void handleHeroItemResponse(string cmd, ISFSObject o)
+    {
+        string itemId = new SFSHero(o).collapseItemIdMap[o.GetInt("itemID")].ToString();
+        int heroId = HeroManager.getHeroID(itemId), rare = HeroManager.getItemRare(itemId), level = HeroManager.getItemLevel(itemId);
+        if (cmd == "heroFinish") serverFinishUpgradeHero(heroId, int.Parse(itemId), rare, level, o.GetInt("xp"));
+        else if (cmd == "heroBoost") serverBoostHero(heroId, int.Parse(itemId), rare, level, o.GetInt("xp"));
+        else serverInstantHero(heroId, int.Parse(itemId), rare, level, o.GetInt("xp"));
     }
 
     void handleExtensionResponseError(string cmd)

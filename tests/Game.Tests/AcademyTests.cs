@@ -78,4 +78,29 @@ public class AcademyTests
         PlayerRun.Run(output, "add OverlayCanvas/BuyMana BuyMana", "call OverlayCanvas/BuyMana clickBuy");
         Assert.Contains("> buymana {}", output.ToString());
     }
+
+    [Fact]
+    public void ForgeAHeroItemUntilItFinishes()
+    {
+        var output = PlayerRun.Home(
+            "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"buildlimit\":{\"1\":{\"11\":1,\"91\":1}},"
+            + "\"forge\":{\"1\":{\"lv\":1}},\"weapon_infantry\":{\"101111\":{\"id\":101111,\"res_id\":1,\"material\":{}},"
+            + "\"101112\":{\"id\":101112,\"res_id\":1,\"evolTime\":60000,\"upStone\":10,\"material\":{}}}}",
+            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"91\":{\"bi\":91,\"bl\":1}},\"use\":{},\"queues\":{}}",
+            "< heroGet {\"heroes\":{\"101\":{\"hi\":101,\"hir\":{\"1\":1},\"hil\":{\"1\":1}}}}");
+        PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Atlas AtlasController",
+            "add HomeScene/Level LevelController", "vars {\"ps\":100,\"xp\":10}", "tap HomeScene/buildingParentTransform/Forge_91",
+            "tap " + Menu + "Button-Anvil-Circle-Normal",
+            "tap OverlayCanvas/ForgeDialog(Clone)/Holder/content/prefab_ListHeroItem(Clone)/Panel/prefab_EquipmentItem(Clone)/Icon",
+            "tap OverlayCanvas/ForgeDialog(Clone)/Holder/ParentPanel/UpgradeHeroItem/btnUpgrade",
+            "< heroUp {\"queues\":{\"hi\":101,\"hit\":1,\"hir\":1,\"hil\":2,\"hftl\":1700000060000}}");
+        Assert.Contains("> heroUp {\"itemID\":101112,\"hi\":101}", output.ToString());
+        var forge = (ForgeV2)HomeSceneController.instance.getById(91);
+        Assert.Equal(101, forge.heroId);
+
+        PlayerRun.Run(output, "< heroFinish {\"hi\":101,\"hir\":{\"1\":1},\"hil\":{\"1\":2},\"itemID\":1,\"xp\":3,\"queues\":{}}", "wait 0.5");
+        Assert.Equal(0, forge.heroId);
+        Assert.Equal(BuildingState.Normal, forge.buildingState);
+        Assert.Equal(new[] { 101112 }, RuntimeCenterData.myheroesData.GetIntArray("101"));
+    }
 }

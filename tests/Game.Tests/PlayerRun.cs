@@ -11,6 +11,9 @@ static class PlayerRun
     {
         Engine.Reset();
         GameServer.Reset();
+        // A new process: the merged item and unit tables are built again from the next master data.
+        foreach (var name in new[] { "_items", "_units" })
+            typeof(RuntimeCenterData).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         var output = new StringWriter();
         GameServer.Output = output;
         Program.Start(Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName()));
