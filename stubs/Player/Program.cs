@@ -90,11 +90,6 @@ public static class Program
         // Like Unity, an exception in a click handler is logged and the game goes on.
         try
         {
-            var button = target.GetComponents<Button>().FirstOrDefault();
-            if (button != null)
-            {
-                button.onClick.Invoke();
-            }
             foreach (var handler in target.GetComponents<MonoBehaviour>().OfType<IPointerClickHandler>())
             {
                 handler.OnPointerClick(new PointerEventData(null));

@@ -9,13 +9,17 @@ namespace Tacticsoft
         readonly List<TableViewCell> visible = new List<TableViewCell>();
         readonly Dictionary<string, List<TableViewCell>> reusable = new Dictionary<string, List<TableViewCell>>();
 
-        public ITableViewDataSource dataSource { get; set; }
+        ITableViewDataSource source;
+        bool requiresReload;
+        public ITableViewDataSource dataSource { get => source; set { source = value; requiresReload = true; } }
         public bool isAwake { get; private set; }
 
         void Awake() { isAwake = true; }
+        void Update() { if (requiresReload) ReloadData(); }
 
         public void ReloadData()
         {
+            requiresReload = false;
             foreach (var cell in visible)
             {
                 if (cell == null) continue;

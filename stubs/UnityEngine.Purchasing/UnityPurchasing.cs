@@ -41,7 +41,7 @@ namespace UnityEngine.Purchasing
         public void RegisterPurchaseDeferredListener(Action<Product> callback) { } // no purchase is ever deferred
         public T GetExtension<T>() where T : IStoreExtension => (T)(object)this;
 
-        public void InitiatePurchase(Product product) => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+        public void InitiatePurchase(Product product) => Engine.nextFrame.Add(() => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined));
 
         public void ConfirmPendingPurchase(Product product) { pending.Remove(product); }
 

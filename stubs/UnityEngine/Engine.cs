@@ -16,6 +16,7 @@ namespace UnityEngine
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Pending> invokes = new List<Pending>();
+        internal static readonly List<Action> nextFrame = new List<Action>();
         internal static readonly List<(Object obj, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static readonly Dictionary<Type, FieldInfo[]> fields = new Dictionary<Type, FieldInfo[]>();
@@ -39,6 +40,7 @@ namespace UnityEngine
             Time.deltaTime = sdt;
             Time.time += sdt;
             RunInvokes();
+            foreach (var a in nextFrame.ToArray()) { nextFrame.Remove(a); a(); }
             foreach (var mb in behaviours.ToArray())
                 if (!mb.destroyed && !mb.started && mb.enableCalled) { mb.started = true; Message(mb, "Start"); }
             fixedAccum += sdt;
@@ -86,8 +88,10 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (var go in objects.ToArray()) if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
-            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroys.Clear();
+            // OnDisable/OnDestroy may create new objects (a lazy singleton); those go too.
+            for (var live = objects.Where(o => !o.destroyed && o.transform.parent == null).ToArray(); live.Length > 0; live = objects.Where(o => !o.destroyed && o.transform.parent == null).ToArray())
+                foreach (var go in live) if (!go.destroyed) DestroyNow(go);
+            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroys.Clear(); nextFrame.Clear();
             Resources.cache.Clear();
             SceneManager.pending = null;
             frame = 0; fixedAccum = 0;
