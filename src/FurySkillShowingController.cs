@@ -32,12 +32,15 @@ public class FurySkillShowingController : MonoBehaviour
 
     /// <summary>
     /// With autoHide the cut-in closes itself after 1.2 s; otherwise the caster calls endShow0.
+    /// A hero shows its skill icon, a building (the tower's volley) its unit icon.
     /// </summary>
     public static void show0(UnitV2 unit, bool autoHide)
     {
         FurySkillShowingController controller = getIns();
         controller.showingUnit = unit;
-        controller.skillImage.sprite = BattleResourceController.instance.getIconSkillHero(unit.unitId);
+        controller.skillImage.sprite = unit.isHero()
+            ? BattleResourceController.instance.getIconSkillHero(unit.unitId)
+            : BattleResourceController.instance.getUnitIcon(unit.unitId);
         controller.panel.SetActive(true);
         if (autoHide)
         {

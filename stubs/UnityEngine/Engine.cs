@@ -13,6 +13,8 @@ namespace UnityEngine
     {
         public const float FrameStep = 1f / 30f;
         internal static readonly List<GameObject> objects = new List<GameObject>();
+        internal static Type attaching;
+        internal static readonly List<Component> sceneScripts = new List<Component>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Pending> invokes = new List<Pending>();
@@ -78,6 +80,7 @@ namespace UnityEngine
             var type = SceneManager.FindType(scriptName);
             if (type == null || (slash >= 0 && parent == null)) return null;
             var go = NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
+            attaching = type;
             return go.AddComponent(type);
         }
 
@@ -91,7 +94,7 @@ namespace UnityEngine
             // OnDisable/OnDestroy may create new objects (a lazy singleton); those go too.
             for (var live = objects.Where(o => !o.destroyed && o.transform.parent == null).ToArray(); live.Length > 0; live = objects.Where(o => !o.destroyed && o.transform.parent == null).ToArray())
                 foreach (var go in live) if (!go.destroyed) DestroyNow(go);
-            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroys.Clear(); nextFrame.Clear();
+            objects.Clear(); sceneScripts.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); pendingDestroys.Clear(); nextFrame.Clear();
             Resources.cache.Clear();
             SceneManager.pending = null;
             frame = 0; fixedAccum = 0;
@@ -360,11 +363,12 @@ namespace UnityEngine
                 else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
                 else if (t.IsGenericType || typeof(UnityEventBase).IsAssignableFrom(t)) v = Activator.CreateInstance(t);
                 else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) v = Activator.CreateInstance(t);
+                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract && t.Namespace == null) v = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
                 else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
                     if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);
                     else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
-                    else if (typeof(Component).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t);
+                    else if (typeof(Component).IsAssignableFrom(t)) v = (object)sceneScripts.FirstOrDefault(x => x && x.GetType() == t && x.go.InScene) ?? NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t);
                     else if (t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
                         v = Blank(t, f.Name);
                 }

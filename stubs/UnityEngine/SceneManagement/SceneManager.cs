@@ -35,7 +35,7 @@ namespace UnityEngine.SceneManagement
             }
             var root = Engine.NewPlaceholder(name, null, 0, false);
             var type = FindType(name + "Controller");
-            if (type != null) root.AddComponent(type);
+            if (type != null) { Engine.attaching = type; root.AddComponent(type); }
             try { sceneLoaded?.Invoke(new Scene { name = name }, LoadSceneMode.Single); }
             catch (Exception e) { Debug.LogException(e); }
         }
