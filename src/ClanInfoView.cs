@@ -182,6 +182,8 @@ public class ClanInfoView : MonoBehaviour
 
             var clanMemberActionView = clanMemberActionObj.GetComponent<ClanMemberActionView>();
             clanMemberActionView.setSFSUser(sfsUser);
+            clanMemberActionView.onKickAction.AddListener((user) => SmartFoxConnection.getIns().sendRealMessage("clanLeave", ClanMessage.Leave.InputMessage.builder().withPlayerTag(user.playerTag).build(), false));
+            clanMemberActionView.onChangeRoleAction.AddListener((user, role) => SmartFoxConnection.getIns().sendRealMessage("clanPromote", ClanMessage.ChangeRole.InputMessage.builder().withPlayerTag(user.playerTag).withRole((int)role).build(), false));
             clanMemberActionView.followTransform(clanMemberItem.anchor2ShowAuthorizationPopup);
         }
     }

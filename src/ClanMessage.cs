@@ -190,6 +190,22 @@ namespace ClanMessage.Leave
 
 namespace ClanMessage.ChangeRole
 {
+    // Keys of GlobalService.getClanPromoteMember.
+    public class InputMessage : IInputMessage
+    {
+        private ISFSObject o = SFSObject.NewInstance();
+        public ISFSObject toSFSObject() { return o; }
+        public static Builder builder() { return new Builder(); }
+
+        public class Builder
+        {
+            private InputMessage m = new InputMessage();
+            public Builder withPlayerTag(string playerTag) { m.o.PutUtfString(SFSUser.Params.KEY_PLAYER_TAG_STRING, playerTag); return this; }
+            public Builder withRole(int role) { m.o.PutInt("role", role); return this; }
+            public InputMessage build() { return m; }
+        }
+    }
+
     public class OutputMessage
     {
         public OutputMessage(ISFSObject data) { }

@@ -104,6 +104,8 @@ public class MailBox : BaseDialog, ITableViewDataSource
 		}
 		else if ("PersonalButton".Equals(go.name))
 		{
+			selectedGameObject = go;
+			updatePersonalUI();
 		}
 		else if ("NewsButton".Equals(go.name))
 		{

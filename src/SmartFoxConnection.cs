@@ -267,6 +267,7 @@ public class SmartFoxConnection : MonoBehaviour
     public SFSClanGetListHandler sfsClanGetListHandler = new SFSClanGetListHandler();
     public SFSClanLeaderBoardGetHandler sfsClanLeaderBoardGetHandler = new SFSClanLeaderBoardGetHandler();
     public SFSClanSusgestionGetHandler sfsClanSusgestionGetHandler = new SFSClanSusgestionGetHandler();
+    public SFSClanMemberRoleChangedHandler sfsClanMemberRoleChangedHandler = new SFSClanMemberRoleChangedHandler();
     public SFSGlobalChatChatHandler sfsGlobalChatChatHandler = new SFSGlobalChatChatHandler();
     public SFSGlobalChatGetHandler sfsGlobalChatGetHandler = new SFSGlobalChatGetHandler();
     public SFSClanChatChatHandler sfsClanChatChatHandler = new SFSClanChatChatHandler();
@@ -380,6 +381,7 @@ public class SmartFoxConnection : MonoBehaviour
         User user = (User)e.Params["user"];
         List<string> changedVars = (List<string>)e.Params["changedVars"];
         ClanWarController.instance.onUserVariableChanged(changedVars, user);
+        ClanCampaignManager.instance.handleUserVariablesUpdate(changedVars, user);
         if (user.IsItMe)
         {
             sfsMyUserVariableChangedHandler.Invoke(UserVariableController.get(user), changedVars);
@@ -391,6 +393,7 @@ public class SmartFoxConnection : MonoBehaviour
         Room room = (Room)e.Params["room"];
         List<string> changedVars = (List<string>)e.Params["changedVars"];
         ClanWarController.instance.onRoomVariableChanged(changedVars, room);
+        ClanCampaignManager.instance.handleRoomVariablesUpdate(changedVars, room);
         if ("clan".Equals(room.GroupId))
         {
             sfsClanRoomVariableChangedHandler.Invoke(ClanRoomVariableController.get(room), changedVars);
@@ -400,11 +403,13 @@ public class SmartFoxConnection : MonoBehaviour
     void onRoomJoin(BaseEvent e)
     {
         ClanWarController.instance.onJoinRoom(getMe(), (Room)e.Params["room"]);
+        ClanCampaignManager.instance.handleRoomJoin(e);
     }
 
     void onUserExitRoom(BaseEvent e)
     {
         ClanWarController.instance.onLeaveRoom((User)e.Params["user"], (Room)e.Params["room"]);
+        ClanCampaignManager.instance.handleRoomExit(e);
     }
     #endregion
 
@@ -640,6 +645,7 @@ public class SmartFoxConnection : MonoBehaviour
             case "clanProfileEdit": sfsClanEditHandler.Invoke(new ClanMessage.Create.OutputMessage(o)); break;
             case "clanJoin": sfsClanJoinHandler.Invoke(new ClanMessage.Join.OutputMessage(o)); break;
             case "clanLeave": sfsClanLeaveHandler.Invoke(new ClanMessage.Leave.OutputMessage(o)); break;
+            case "clanPromote": sfsClanMemberRoleChangedHandler.Invoke(new ClanMessage.ChangeRole.OutputMessage(o)); break;
             case "cs": sfsClanSearchHandler.Invoke(new ClanMessage.Search.OutputMessage(o)); break;
             case "clan_get_info": sfsClanGetListHandler.Invoke(new ClanMessage.GetList.OutputMessage(o)); break;
             case "lcg": sfsClanLeaderBoardGetHandler.Invoke(new ClanMessage.LeaderBoard.OutputMessage(o)); break;

@@ -103,8 +103,8 @@ public class SplashSceneController : MonoBehaviour
     }
 
     /// <summary>
-    /// Asks for everything the home and world map scenes read, waits for every reply (SmartFoxConnection
-    /// stores them), then goes home.
+    /// Asks for everything the home and world map scenes read and loads the sprite atlases, waits for every
+    /// reply (SmartFoxConnection stores them) and atlas, then goes home.
     /// </summary>
     IEnumerator loadPlayer(SFSLoginData loginData)
     {
@@ -119,9 +119,10 @@ public class SplashSceneController : MonoBehaviour
         GlobalService.getInbox();
         RuneManager.instance.requestRuneGet();
         GlobalService.joinRoomGlobal();
+        AtlasController.instance.preload();
         bool serverTimeKnown = false;
         new GetCurrentServerTimeTask("server_time", () => serverTimeKnown = true);
-        yield return new WaitUntil(() => serverTimeKnown && pendingReplies.Count == 0);
+        yield return new WaitUntil(() => serverTimeKnown && pendingReplies.Count == 0 && AtlasController.instance.isAllResourceLoaded);
 
         // The level tracking reads the login count that LoginTracking saves, so it runs after it.
         new UALoginTracking(loginData.loginType).track();

@@ -1,0 +1,216 @@
+using System.Linq;
+using Sfs2X;
+using Sfs2X.Entities.Data;
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+public class WorldTests : System.IDisposable
+{
+    // Views unsubscribe from the connection in OnDestroy: end them while the connection lives.
+    public void Dispose()
+    {
+        foreach (var go in Engine.AllObjects.Where(o => o.transform.parent == null && o.name != "SmartFoxConnection").ToList()) Object.DestroyImmediate(go);
+        Engine.Frame();
+    }
+
+    static T Open<T>(string prefab) where T : Component
+    {
+        var view = Object.Instantiate(Resources.Load<GameObject>(prefab)).GetComponent<T>();
+        PlayerRun.Run(new System.IO.StringWriter(), "wait 0.1");
+        return view;
+    }
+
+    [Fact]
+    public void PlayerLeaderboardsRankTheTopPlayers()
+    {
+        var output = PlayerRun.Home();
+        Open<TopUserVPBinder>("Prefabs/Dialogs/TopPlayerDialog/TopVP");
+        Assert.Equal(100, GameServer.Received.Last(r => r.Key == "top50").Value.GetInt("page_size"));
+        PlayerRun.Run(output, "< top50 {\"ps\":[{\"m\":\"A\",\"score\":10},{\"m\":\"B\",\"score\":30}]}");
+        var ask = GameServer.Received.Last().Value;
+        Assert.Equal("B", ask.GetSFSArray("player_tag_arr").GetUtfString(1));
+        PlayerRun.Run(output, "< get_user_data {\"request_id\":\"" + ask.GetUtfString("request_id") + "\",\"arr\":[{\"u\":\"A\",\"n\":\"Ann\",\"vp\":10},{\"u\":\"B\",\"n\":\"Bob\",\"vp\":30}]}");
+        var rows = Object.FindObjectsOfType<TopPlayerItem>().Select(i => string.Join(" ", i.GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text))).ToList();
+        Assert.Contains("1 Bob 1  30", rows);
+        Assert.Contains("2 Ann 1  10", rows);
+
+        Object.Destroy(Object.FindObjectOfType<TopUserVPBinder>().gameObject);
+        Open<TopUserXPBinder>("Prefabs/Dialogs/TopPlayerDialog/TopXP");
+        Assert.Equal("top_lv", GameServer.Received.Last().Key);
+        PlayerRun.Run(output, "< top_lv {\"ps\":[{\"m\":\"C\",\"score\":900}]}");
+        Assert.Equal("C", GameServer.Received.Last(r => r.Key == "get_user_data").Value.GetSFSArray("player_tag_arr").GetUtfString(0));
+    }
+
+    [Fact]
+    public void ClanLeaderboardListsTheTopClans()
+    {
+        var output = PlayerRun.Home();
+        AtlasController.instance.preload();
+        Open<ClanLeaderBoardView>("Prefabs/Clan/LeaderBoard/ClanLeaderBoard");
+        Assert.Equal("lcg", GameServer.Received.Last().Key);
+        PlayerRun.Run(output, "< lcg {\"ps\":[{\"m\":\"C1\",\"score\":500}]}");
+        Assert.Equal("C1", GameServer.Received.Last(r => r.Key == "clan_get_info").Value.GetSFSArray("clan_tag_arr").GetUtfString(0));
+        PlayerRun.Run(output, "< clan_get_info {\"request_id\":\"kaka\",\"arr\":[{\"ts\":\"C1\",\"ns\":\"Lions\",\"quota\":50,\"members\":{\"A\":100,\"B\":250}}]}");
+        var shown = Shown(output);
+        Assert.Contains("Item(Clone)/clanNameValueText: Lions", shown);
+        Assert.Contains("Item(Clone)/clanMemberValueText: 2/50", shown);
+        Assert.Contains("Item(Clone)/clanPointValueText: 350", shown);
+    }
+
+    static string Shown(System.IO.StringWriter output)
+    {
+        var start = output.ToString().Length;
+        PlayerRun.Run(output, "show");
+        return output.ToString().Substring(start);
+    }
+
+    [Fact]
+    public void MailShowsAPersonalRewardThatThePlayerClaims()
+    {
+        var output = PlayerRun.Home("< inbox_get {\"arr\":[{\"up_time\":1699990000000,\"desc\":1,\"reward\":{\"ticket\":2}}]}");
+        AtlasController.instance.preload();
+        var mail = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Dialogs/MailBox/MailBox")).GetComponent<MailBox>();
+        mail.button_social.name = "SocialButton";
+        mail.button_social.onClick.AddListener(() => mail.clickOn(mail.button_social.gameObject));
+        PlayerRun.Run(output, "wait 0.1");
+        mail.clickOn(new GameObject("PersonalButton"));
+        PlayerRun.Run(output, "wait 0.1");
+        Assert.Contains(new DescSingleArenaLanguage().getText(), Shown(output));
+
+        Object.FindObjectsOfType<MailPersonalItem>().Single(i => i.name.EndsWith("(Clone)")).click();
+        var claim = GameServer.Received.Last();
+        Assert.Equal("inbox_reward_receive", claim.Key);
+        Assert.Equal(1699990000000L, claim.Value.GetLong("up_time"));
+        Assert.Contains(new ReclaimLanguage().getText(), Shown(output));
+    }
+
+    [Fact]
+    public void GlobalChatSendsAMessageAndShowsTheReply()
+    {
+        var output = PlayerRun.Home();
+        Assert.Contains(SmartFoxConnection.getConnection().JoinedRooms, r => r.Name == "lobby");
+        var chat = Open<GlobalChatBinder>("Prefabs/Dialogs/ChatDialog/ChatDialog");
+        var last = Open<NewGlobalMessageChatBinder>("Prefabs/Home/LastGlobalMessage");
+        PlayerRun.Run(output, "wait 0.2");
+        chat.transform.Find("chatInputField").GetComponent<UnityEngine.UI.InputField>().text = " hello ";
+        PlayerRun.Run(output, "tap ChatDialog(Clone)/chatButton");
+        Assert.Equal("hello", GameServer.Received.Last(r => r.Key == "global_chat").Value.GetUtfString("m"));
+        PlayerRun.Run(output, "< global_chat {\"mid\":1,\"m\":\"hello\",\"t\":1700000001000,\"u\":\"P1\",\"n\":\"Me\"}");
+        var shown = Shown(output);
+        Assert.Contains("ChatItem(Clone)", shown);
+        Assert.Contains("LastGlobalMessage(Clone): hello", shown);
+    }
+
+    // Scene content of the world map: radar ring 1 holds region 11 (cloud 0, locked) and land 111.
+    static (EnvironmentLand, LandV2) WorldMap(System.IO.StringWriter output, string lands, int gold)
+    {
+        PlayerRun.Run(output, "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"unlockcloud\":{\"0\":{\"price\":500}}}",
+            "< bg {\"buildings\":{\"71\":{\"bi\":71,\"bl\":1}},\"use\":{},\"queues\":{}}", "< wg {\"lands\":" + lands + "}");
+        var vars = SFSObject.NewInstance();
+        vars.PutInt("g", gold);
+        GameServer.SetUserVariables(vars);
+        AtlasController.instance.preload();
+        ScreenManager.ShowWorldMapScene();
+        PlayerRun.Run(output, "wait 0.5");
+        // The stand-in fills the controller's unset selection fields with blank lands that register themselves.
+        foreach (var name in new[] { "listLand", "listRegion" })
+        {
+            var list = (System.Collections.IList)typeof(WorldMapSceneController).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(WorldMapSceneController.instance);
+            list.Clear();
+        }
+        var ring = new GameObject("1");
+        ring.SetActive(false);
+        var region = new GameObject("11").AddComponent<EnvironmentLand>();
+        region.transform.SetParent(ring.transform);
+        region.myTransform = region.transform;
+        region.Buy = new GameObject("Buy").transform;
+        region.Clouds = new GameObject("Clouds").transform;
+        region.Money = new GameObject("Money").AddComponent<TextMeshPro>();
+        region.Info = new GameObject("Info").AddComponent<TextMeshPro>();
+        region.RegionClouds = new List<RegionClouds>();
+        region.removedRegionClouds = new List<RegionClouds>();
+        var land = new GameObject("111").AddComponent<LandV2>();
+        land.transform.SetParent(ring.transform);
+        land.myTransform = land.transform;
+        land.env = region;
+        ring.SetActive(true);
+        PlayerRun.Run(output, "wait 0.5");
+        return (region, land);
+    }
+
+    [Fact]
+    public void ExploringBuysTheCloudAndItsLandAppears()
+    {
+        var output = PlayerRun.Home();
+        var (region, land) = WorldMap(output, "{}", 800);
+        Assert.Equal(RegionType.canBuy, region.regionType);
+        Assert.Equal("500", region.Money.text);
+        WorldMapSceneController.instance.showBtnExplore(region);
+        WorldMapSceneController.instance.btnExplore.clickOn();
+        var buy = GameServer.Received.Last();
+        Assert.Equal("cloudbuy", buy.Key);
+        Assert.Equal(11, buy.Value.GetInt("cloud_id"));
+        Assert.Null(land.landData);
+
+        PlayerRun.Run(output, "< cloudbuy {\"cloud_id\":11,\"lands\":{\"111\":{\"i\":111,\"type\":1,\"lv\":3,\"cloud_id\":11}}}", "wait 0.5");
+        Assert.Equal(RegionType.unlocked, region.regionType);
+        Assert.Equal(3, land.level);
+        Assert.NotNull(land.l);
+    }
+
+    [Fact]
+    public void PickingALandShowsItsButtons()
+    {
+        var output = PlayerRun.Home();
+        var (region, land) = WorldMap(output, "{\"111\":{\"i\":111,\"type\":1,\"lv\":3,\"cloud_id\":11}}", 0);
+        Assert.Equal(RegionType.unlocked, region.regionType);
+        land.l.OnPointerClick(null);
+        Assert.Same(land, WorldMapSceneController.instance.selectedLand);
+        Assert.True(WorldMapSceneController.instance.btnRaid.content.gameObject.activeSelf);
+        Assert.False(WorldMapSceneController.instance.btnExplore.content.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ExploringShortOfGoldPaysTheRestInDiamondsWhenThePlayerHasThem()
+    {
+        var output = PlayerRun.Home();
+        var (region, land) = WorldMap(output, "{}", 100);
+        WorldMapSceneController.instance.showBtnExplore(region);
+        WorldMapSceneController.instance.btnExplore.clickOn();
+        PlayerRun.Run(output, "wait 0.1");
+        Assert.Contains("resourceMissing: 400", Shown(output));
+        Object.FindObjectOfType<SpendDiamondDialog>().clickOn(new GameObject("UpgradeButton"));
+        Assert.DoesNotContain(GameServer.Received, r => r.Key == "cloudbuy");
+
+        var vars = SFSObject.NewInstance();
+        vars.PutInt("d", 1000);
+        GameServer.SetUserVariables(vars);
+        PlayerRun.Run(output, "wait 0.1");
+        WorldMapSceneController.instance.showBtnExplore(region);
+        WorldMapSceneController.instance.btnExplore.clickOn();
+        PlayerRun.Run(output, "wait 0.1");
+        Object.FindObjectsOfType<SpendDiamondDialog>().Last().clickOn(new GameObject("UpgradeButton"));
+        Assert.Equal("cloudbuy", GameServer.Received.Last().Key);
+        Assert.Equal(RegionType.sending2BuyRegion, region.regionType);
+    }
+
+    [Fact]
+    public void WorldActivityAsksForTheRaidsOnThePlayerAndListsThem()
+    {
+        var output = PlayerRun.Home("< server_time {\"gmt\":1800000000000}");
+        AtlasController.instance.preload();
+        var dialog = Open<WorldMapActivityDialog>("Prefabs/Dialogs/WorldMapActivityDialog/WorldMapActivityDialog");
+        var raidRes = new GameObject("raidRes");
+        raidRes.transform.SetParent(dialog.transform);
+        dialog.raidResPanel.SetParent(raidRes.transform);
+        var ask = GameServer.Received.Last();
+        Assert.Equal("get_replay", ask.Key);
+        Assert.Equal(20, ask.Value.GetInt("limit"));
+        PlayerRun.Run(output, "< get_replay {\"arr\":[{\"u\":\"P1\",\"f\":1,\"d\":1799999000000,\"revenge\":0,\"rep\":\"{\\\"name\\\":\\\"Raider\\\",\\\"lv\\\":4,\\\"e_tag\\\":\\\"E1\\\"}\"}]}");
+        var shown = Shown(output);
+        Assert.Contains("name_text: Raider", shown);
+        Assert.Contains("time_text: ", shown);
+    }
+}
