@@ -343,7 +343,7 @@ namespace UnityEngine
         // Placeholders stand in for prefab and scene wiring; a field hidden from the inspector is left as the designer can't set it.
         internal static GameObject NewPlaceholder(string name, Transform parent, int depth, bool prefab = true)
         {
-            var g = new GameObject(name, true, true) { phDepth = depth };
+            var g = new GameObject(name, true, true) { phDepth = depth, sceneMade = parent != null ? parent.go.sceneMade : !prefab };
             if (parent != null) g.transform.SetParent(parent, false);
             else if (!prefab) Change(g, () => g.isPrefab = false);
             return g;

@@ -10,6 +10,7 @@ namespace UnityEngine
         internal readonly List<Component> comps = new List<Component>();
         internal bool self = true, isPrefab, ddol;
         internal int phDepth = -1;   // placeholder depth, -1 for an ordinary object
+        internal bool sceneMade;     // a placeholder of the scene itself: its children are only those made (Find gives no blank ones)
         Transform _transform;
 
         public int layer;

@@ -11,9 +11,9 @@ static class PlayerRun
     {
         Engine.Reset();
         GameServer.Reset();
-        // A new process: the merged item and unit tables are built again from the next master data.
-        foreach (var name in new[] { "_items", "_units" })
-            typeof(RuntimeCenterData).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        // A new process: the merged item and unit tables are built again from the next master data, the replay list asked again.
+        foreach (var (type, name) in new[] { (typeof(RuntimeCenterData), "_items"), (typeof(RuntimeCenterData), "_units"), (typeof(ReplaySystemController), "_instance") })
+            type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         var output = new StringWriter();
         GameServer.Output = output;
         Program.Start(Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName()));
