@@ -838,6 +838,7 @@ public class HomeSceneController : MonoBehaviour
             case "bfc": serverCollectFood(buildingId, o.GetInt("f")); break;
             case "gchange": serverChangeGate(o.GetInt("boi"), buildingId); break;
             case "tchange": serverChangeTower(o.GetInt("boi"), buildingId); break;
+            case "uchange": serverChangeUnit(0, UnitManager.instance.getUsingUnitID(buildingId), buildingId); break;
             case "uu": serverUpgradeUnit(o.GetInt("uti")); break;
             case "ub": serverBoostUnit(o.GetInt("uti"), o.GetInt("xp")); break;
             case "ui": serverInstantUnit(o.GetInt("uti"), o.GetInt("xp")); break;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.IO;
 using Xunit;
 
@@ -102,5 +103,45 @@ public class AcademyTests
         Assert.Equal(0, forge.heroId);
         Assert.Equal(BuildingState.Normal, forge.buildingState);
         Assert.Equal(new[] { 101112 }, RuntimeCenterData.myheroesData.GetIntArray("101"));
+    }
+
+    // The four warships and the infantry altar, infantry 11 on board (12 owned too) and hero 101 on the altar (102 owned too).
+    static StringWriter Harbour()
+    {
+        var heroItems = string.Join(",", System.Linq.Enumerable.Range(101, 5).SelectMany(h => System.Linq.Enumerable.Range(1, 4).Select(t => "\"" + (h * 1000 + t * 100 + 11) + "\":{\"id\":" + (h * 1000 + t * 100 + 11) + "}")));
+        var output = PlayerRun.Home(
+            "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
+            + "\"buildlimit\":{\"1\":{\"11\":1,\"131\":1,\"601\":1,\"602\":1,\"603\":1,\"604\":1}},\"barrack\":{\"1\":{\"lv\":1,\"capacity\":20}},\"weapon_infantry\":{" + heroItems + "},"
+            + "\"infantry\":{\"1101\":{\"id\":1101,\"unit_size\":2},\"1201\":{\"id\":1201,\"unit_size\":4}},\"skirmisher\":{},\"supporter\":{},\"cavalry\":{}}",
+            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"131\":{\"bi\":131,\"bl\":1},\"601\":{\"bi\":601,\"bl\":1},\"602\":{\"bi\":602,\"bl\":1},\"603\":{\"bi\":603,\"bl\":1},\"604\":{\"bi\":604,\"bl\":1}},"
+            + "\"use\":{\"herosuse\":{\"131\":101},\"unitsuse\":{\"601\":11},\"defbuse\":{}},\"queues\":{}}",
+            "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1},\"12\":{\"uti\":12,\"uli\":1}}}",
+            "< heroGet {\"heroes\":{\"101\":{\"u\":\"P1\",\"hi\":101,\"hir\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1},\"hil\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1}},\"102\":{\"u\":\"P1\",\"hi\":102,\"hir\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1},\"hil\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1}}}}");
+        PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName");
+        return output;
+    }
+
+    [Fact]
+    public void PutAnotherHeroOnTheAltar()
+    {
+        var output = Harbour();
+        PlayerRun.Run(output, "tap HomeScene/unitParentTransform/HeroAltar_131", "tap " + Menu + "Button-Hero-Normal", "wait 0.1");
+        var items = UnityEngine.Object.FindObjectsOfType<UIChooseHeroDialogItemBinder>();
+        items[1].GetComponentsInChildren<UnityEngine.UI.Button>()[0].onClick.Invoke();
+        PlayerRun.Run(output, "< heroChange {\"hi\":102,\"bi\":131}", "wait 0.5");
+        Assert.Contains("> heroChange {\"hi\":102,\"bi\":131}", output.ToString());
+        Assert.Equal(102, RuntimeCenterData.myUse.GetSFSObject(SFSUse.Params.heroesUse).GetInt("131"));
+        Assert.Equal(102, HomeSceneController.instance.heroInfantry.heroId);
+    }
+
+    [Fact]
+    public void ChooseTheTroopOfAWarship()
+    {
+        var output = Harbour();
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Warship_601", "tap " + Menu + "Button-Training-Normal");
+        UnityEngine.Object.FindObjectsOfType<TroopItem>()[1].btnChoice.onClick.Invoke();
+        PlayerRun.Run(output, "< uchange {\"bi\":601,\"uti\":12}", "wait 0.5");
+        Assert.Contains("> uchange {\"uti\":12,\"bi\":601}", output.ToString());
+        Assert.Equal(1201, ((WarshipV2)HomeSceneController.instance.getById(601)).unitType);
     }
 }
