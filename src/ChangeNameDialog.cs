@@ -123,7 +123,7 @@ public class ChangeNameDialog : RisingMonoBehaviour {
     }
 
     IEnumerator close() {
-        new WelcomeNotifycationAdapter(UserController.getUserNickname(SmartFoxConnection.getMe()));
+        new WelcomeNotifycationAdapter(UserController.getUserNickname(SmartFoxConnection.getMe())).show();
         yield return new WaitForSeconds(0.5f);
         gameObject.SetActive(false);
         Destroy(this.gameObject);

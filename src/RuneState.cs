@@ -3,5 +3,6 @@ public enum RuneState
     Normal,
     Expire,
     SendingReuse,
-    Broken
+    // The menu's name of an expired rune.
+    Broken = Expire
 }

@@ -354,8 +354,10 @@ namespace UnityEngine
             int depth = c.go.phDepth;
             foreach (var f in SerializedFields(c.GetType()))
             {
-                if (f.GetValue(c) != null) continue;
                 var t = f.FieldType;
+                if (f.GetValue(c) is Array parts && typeof(Component).IsAssignableFrom(t.GetElementType()) && depth < PlaceholderDepth)
+                    for (int i = 0; i < parts.Length; i++) if (parts.GetValue(i) == null) parts.SetValue(NewPlaceholder(f.Name + i, c.transform, depth + 1).GetComponent(t.GetElementType()), i);
+                if (f.GetValue(c) != null) continue;
                 object v = null;
                 if (t == typeof(string)) v = "";
                 else if (t == typeof(Color[]) || t == typeof(List<Color>)) v = BlankList(t, typeof(Color), i => Color.white);
