@@ -52,7 +52,7 @@ public class ShowDialogController
 
 	public static void showWallChooseGateDialog(BuildingV2 building)
 	{
-		show("Prefabs/Dialogs/GateDialog/GateDialog");
+		show("Prefabs/Dialogs/GateDialog/GateDialog").GetComponent<GateDialog>().setData(building.id);
 	}
 
 	public static void showEnterShopDialog()

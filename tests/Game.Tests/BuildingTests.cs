@@ -170,4 +170,18 @@ public class BuildingTests
         Assert.Contains("> bb {\"bi\":21", output.ToString());
         Assert.DoesNotContain("> bu", output.ToString());
     }
+
+    [Fact]
+    public void ChangeTheWallsGateThroughTheGateChooser()
+    {
+        var output = PlayerRun.Home(
+            "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
+            + "\"buildlimit\":{\"1\":{\"11\":1,\"51\":1,\"52\":1}},\"gate\":{\"5101\":{\"hp\":5},\"5201\":{\"hp\":7}}}",
+            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"51\":{\"bi\":51,\"bl\":1},\"52\":{\"bi\":52,\"bl\":1}},\"use\":{\"defbuse\":{}},\"queues\":{}}");
+        PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName",
+            "tap HomeScene/buildingParentTransform/Gate_51", "tap " + Menu + "Button-Defence-Normal", "tap OverlayCanvas/GateDialog(Clone)/contentTransform/Gate_52",
+            "< gchange {\"boi\":51,\"bi\":52}", "wait 0.5");
+        Assert.Contains("> gchange {\"boi\":51,\"bi\":52,\"bl\":1}", output.ToString());
+        Assert.IsType<GateV2>(Building(52));
+    }
 }
