@@ -81,7 +81,7 @@ public static class Program
 
     static void Tap(string path, TextWriter output)
     {
-        var target = Engine.AllObjects.FirstOrDefault(o => o.activeInHierarchy && Engine.PathOf(o.transform) == path);
+        var target = Find(path);
         if (target == null)
         {
             output.WriteLine("no object " + path);
@@ -104,13 +104,22 @@ public static class Program
     // A prefab's button calls METHOD on the object at PATH, with the button's object (the child CHILD) when given.
     static void Call(string[] words, TextWriter output)
     {
-        var target = Engine.AllObjects.FirstOrDefault(o => o.activeInHierarchy && Engine.PathOf(o.transform) == words[0]);
+        var target = Find(words[0]);
         if (target == null)
         {
             output.WriteLine("no object " + words[0]);
             return;
         }
         target.SendMessage(words[1], words.Length > 2 ? target.transform.Find(words[2])?.gameObject : null);
+    }
+
+    // The active object at PATH; PATH#N is the N-th of several with that path (list items made from one prefab).
+    static GameObject Find(string path)
+    {
+        int hash = path.LastIndexOf('#');
+        int n = hash < 0 ? 1 : int.Parse(path.Substring(hash + 1));
+        if (hash >= 0) path = path.Substring(0, hash);
+        return Engine.AllObjects.Where(o => o.activeInHierarchy && Engine.PathOf(o.transform) == path).Skip(n - 1).FirstOrDefault();
     }
 
     static void Show(TextWriter output)

@@ -65,10 +65,9 @@ public class AcademyTests
     public void ResearchASpellAndBuyMana()
     {
         var output = Academy(spells: "{\"3\":{\"sti\":3,\"sli\":1}}");
-        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal");
-        var spellItem = System.Array.Find(UnityEngine.Object.FindObjectsOfType<AcademyDialogItem>(), i => i.GetComponentInChildren<TMPro.TextMeshProUGUI>().text == "40");
-        spellItem.btnChooseUnit.onClick.Invoke();
-        PlayerRun.Run(output, "tap OverlayCanvas/AcademyDialog(Clone)/Holder/ParentPanel/TroopUpgradeItem/btnUpgrade",
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal", "show");
+        Assert.Contains(Item + "GoldCostText: 40", output.ToString());
+        PlayerRun.Run(output, "tap " + Item + "btnChooseUnit#1", "tap OverlayCanvas/AcademyDialog(Clone)/Holder/ParentPanel/TroopUpgradeItem/btnUpgrade",
             "< su {\"sti\":3,\"queues\":{\"sti\":3,\"sli\":2,\"sftl\":1700000060000}}", "< get_remain_time {\"remain_time\":60000,\"request_id\":\"81\"}");
         Assert.Contains("> su {\"sti\":3}", output.ToString());
         Assert.Equal(BuildingState.UpgradingSpell, AcademyV2().buildingState);
@@ -125,10 +124,8 @@ public class AcademyTests
     public void PutAnotherHeroOnTheAltar()
     {
         var output = Harbour();
-        PlayerRun.Run(output, "tap HomeScene/unitParentTransform/HeroAltar_131", "tap " + Menu + "Button-Hero-Normal", "wait 0.1");
-        var items = UnityEngine.Object.FindObjectsOfType<UIChooseHeroDialogItemBinder>();
-        items[1].GetComponentsInChildren<UnityEngine.UI.Button>()[0].onClick.Invoke();
-        PlayerRun.Run(output, "< heroChange {\"hi\":102,\"bi\":131}", "wait 0.5");
+        PlayerRun.Run(output, "tap HomeScene/unitParentTransform/HeroAltar_131", "tap " + Menu + "Button-Hero-Normal", "wait 0.1",
+            "tap OverlayCanvas/HeroAltarDialog(Clone)/content/ChooseHeroItem(Clone)/btn_Choice#2", "< heroChange {\"hi\":102,\"bi\":131}", "wait 0.5");
         Assert.Contains("> heroChange {\"hi\":102,\"bi\":131}", output.ToString());
         Assert.Equal(102, RuntimeCenterData.myUse.GetSFSObject(SFSUse.Params.heroesUse).GetInt("131"));
         Assert.Equal(102, HomeSceneController.instance.heroInfantry.heroId);
@@ -138,9 +135,8 @@ public class AcademyTests
     public void ChooseTheTroopOfAWarship()
     {
         var output = Harbour();
-        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Warship_601", "tap " + Menu + "Button-Training-Normal");
-        UnityEngine.Object.FindObjectsOfType<TroopItem>()[1].btnChoice.onClick.Invoke();
-        PlayerRun.Run(output, "< uchange {\"bi\":601,\"uti\":12}", "wait 0.5");
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Warship_601", "tap " + Menu + "Button-Training-Normal",
+            "tap OverlayCanvas/ChooseTroopDialog(Clone)/contentTransform/ChooseTroopItem(Clone)/btnChoice#2", "< uchange {\"bi\":601,\"uti\":12}", "wait 0.5");
         Assert.Contains("> uchange {\"uti\":12,\"bi\":601}", output.ToString());
         Assert.Equal(1201, ((WarshipV2)HomeSceneController.instance.getById(601)).unitType);
     }

@@ -156,8 +156,7 @@ public class BuildingTests
             "tap HomeScene/buildingParentTransform/Tower_61", "tap " + Menu + "Button-Defence-Normal", "show");
         Assert.Contains("OverlayCanvas/TowerDialog(Clone)/textTitle: " + new TitleChooseTower().getText(), output.ToString());
 
-        UnityEngine.Object.FindObjectsOfType<TowerItem>()[1].btnChoice.onClick.Invoke();
-        PlayerRun.Run(output, "< tchange {\"boi\":61,\"bi\":62}", "wait 0.5");
+        PlayerRun.Run(output, "tap OverlayCanvas/TowerDialog(Clone)/contentTransform/prefab_ChooseTowerItem(Clone)/btnChoice#2", "< tchange {\"boi\":61,\"bi\":62}", "wait 0.5");
         Assert.Contains("> tchange {\"boi\":61,\"bi\":62,\"bl\":1}", output.ToString());
         Assert.IsType<TowerV2>(Building(62));
     }
