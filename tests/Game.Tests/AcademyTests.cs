@@ -79,29 +79,71 @@ public class AcademyTests
         Assert.Contains("> buymana {}", output.ToString());
     }
 
-    [Fact]
-    public void ForgeAHeroItemUntilItFinishes()
+    // A forge, hero 101 with its weapon at rare 1 level 1, and the next level's cost.
+    static StringWriter Forge(string queues = "{}", string material = "{}")
     {
         var output = PlayerRun.Home(
             "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"buildlimit\":{\"1\":{\"11\":1,\"91\":1}},"
             + "\"forge\":{\"1\":{\"lv\":1}},\"weapon_infantry\":{\"101111\":{\"id\":101111,\"res_id\":1,\"material\":{}},"
-            + "\"101112\":{\"id\":101112,\"res_id\":1,\"evolTime\":60000,\"upStone\":10,\"material\":{}}}}",
-            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"91\":{\"bi\":91,\"bl\":1}},\"use\":{},\"queues\":{}}",
+            + "\"101112\":{\"id\":101112,\"res_id\":1,\"evolTime\":60000,\"upStone\":10,\"material\":" + material + "}}}",
+            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"91\":{\"bi\":91,\"bl\":1}},\"use\":{},\"queues\":" + queues + "}",
             "< heroGet {\"heroes\":{\"101\":{\"hi\":101,\"hir\":{\"1\":1},\"hil\":{\"1\":1}}}}");
         PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Atlas AtlasController",
-            "add HomeScene/Level LevelController", "vars {\"ps\":100,\"xp\":10}", "tap HomeScene/buildingParentTransform/Forge_91",
-            "tap " + Menu + "Button-Anvil-Circle-Normal",
-            "tap OverlayCanvas/ForgeDialog(Clone)/Holder/content/prefab_ListHeroItem(Clone)/Panel/prefab_EquipmentItem(Clone)/Icon",
+            "add HomeScene/Level LevelController", "vars {\"ps\":100,\"xp\":10,\"d\":100}");
+        return output;
+    }
+
+    static ForgeV2 ForgeV2() => (ForgeV2)HomeSceneController.instance.getById(91);
+
+    const string Anvil = "HomeScene/buildingParentTransform/Forge_91";
+    const string Weapon = "OverlayCanvas/ForgeDialog(Clone)/Holder/content/prefab_ListHeroItem(Clone)/Panel/prefab_EquipmentItem(Clone)/Icon";
+
+    [Fact]
+    public void ForgeAHeroItemUntilItFinishes()
+    {
+        var output = Forge();
+        PlayerRun.Run(output, "tap " + Anvil, "tap " + Menu + "Button-Anvil-Circle-Normal", "tap " + Weapon,
             "tap OverlayCanvas/ForgeDialog(Clone)/Holder/ParentPanel/UpgradeHeroItem/btnUpgrade",
             "< heroUp {\"queues\":{\"hi\":101,\"hit\":1,\"hir\":1,\"hil\":2,\"hftl\":1700000060000}}");
         Assert.Contains("> heroUp {\"itemID\":101112,\"hi\":101}", output.ToString());
-        var forge = (ForgeV2)HomeSceneController.instance.getById(91);
-        Assert.Equal(101, forge.heroId);
+        Assert.Equal(101, ForgeV2().heroId);
 
         PlayerRun.Run(output, "< heroFinish {\"hi\":101,\"hir\":{\"1\":1},\"hil\":{\"1\":2},\"itemID\":1,\"xp\":3,\"queues\":{}}", "wait 0.5");
-        Assert.Equal(0, forge.heroId);
-        Assert.Equal(BuildingState.Normal, forge.buildingState);
+        Assert.Equal(0, ForgeV2().heroId);
+        Assert.Equal(BuildingState.Normal, ForgeV2().buildingState);
         Assert.Equal(new[] { 101112 }, RuntimeCenterData.myheroesData.GetIntArray("101"));
+    }
+
+    [Fact]
+    public void AnItemNeedsItsMaterials()
+    {
+        var output = Forge(material: "{\"1\":5}");
+        PlayerRun.Run(output, "tap " + Anvil, "tap " + Menu + "Button-Anvil-Circle-Normal", "tap " + Weapon,
+            "tap OverlayCanvas/ForgeDialog(Clone)/Holder/ParentPanel/UpgradeHeroItem/btnUpgrade", "show");
+        Assert.Contains(new NotEnoughMaterialNotifycationAdapter().getText(), output.ToString());
+        Assert.DoesNotContain("> heroUp", output.ToString());
+    }
+
+    [Fact]
+    public void AForgingIsBoostedOrCancelledFromTheForgeMenu()
+    {
+        const string Queue = "{\"hi\":101,\"hit\":1,\"hir\":1,\"hil\":2,\"hftl\":1700000060000}";
+        const string Remain = "< get_remain_time {\"remain_time\":60000,\"request_id\":\"91\"}";
+        var output = Forge(Queue);
+        PlayerRun.Run(output, Remain);
+        Assert.Equal(BuildingState.UpgradingHero, ForgeV2().buildingState);
+        PlayerRun.Run(output, "tap " + Anvil, "tap " + Menu + "Button-Build-Instant-Normal", "call OverlayCanvas/InstantUpgradePanel(Clone) clickOn OkButton",
+            "< heroBoost {\"hi\":101,\"hir\":{\"1\":1},\"hil\":{\"1\":2},\"itemID\":1,\"xp\":3,\"queues\":{}}", "wait 0.5");
+        Assert.Contains("> heroBoost {\"client_cost\":", output.ToString());
+        Assert.Equal(BuildingState.Normal, ForgeV2().buildingState);
+        Assert.Equal(new[] { 101112 }, RuntimeCenterData.myheroesData.GetIntArray("101"));
+
+        output = Forge(Queue);
+        PlayerRun.Run(output, Remain, "add HomeScene/PowerStone PowerStoneController", "tap " + Anvil, "tap " + Menu + "Button-Cancel-Normal",
+            "call OverlayCanvas/InstantUpgradePanel(Clone) clickOn OkButton", "< heroCancel {\"ps\":10,\"queues\":{}}", "wait 0.5");
+        Assert.Contains("> heroCancel {}", output.ToString());
+        Assert.Equal(BuildingState.Normal, ForgeV2().buildingState);
+        Assert.Equal(0, ForgeV2().heroId);
     }
 
     // The four warships and the infantry altar, infantry 11 on board (12 owned too) and hero 101 on the altar (102 owned too).
