@@ -146,6 +146,15 @@ public class BattleTests : IDisposable
     }
 
     [Fact]
+    public void APlayerAsksForHelpFromTheBattle()
+    {
+        var output = Raid("{\"1101\":1}", "{\"1101\":1}");
+        PlayerRun.Run(output, "add BattleScene/AskForHelp SubmitAskForHelpController", "call BattleScene/AskForHelp openBattleAskForHelpDialog", "wait 0.5",
+            "call OverlayCanvas/BattleAskForHelpDialog(Clone) submitAskForHelp");
+        Assert.Equal("P1", Sent("submit_ask_for_help").GetUtfString("u"));
+    }
+
+    [Fact]
     public void WinSendsTheEndAndShowsTheRewardThenGoesBack()
     {
         var output = Raid("{\"1101\":2}", "{\"1101\":1}");
