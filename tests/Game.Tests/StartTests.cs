@@ -46,4 +46,14 @@ public class StartTests
         Assert.Equal("change_nick_name", sent.Key);
         Assert.Equal("Bob", sent.Value.GetUtfString("n"));
     }
+
+    [Fact]
+    public void TheHomeHudShowsTheNicknameAndGoldFromTheUserVariables()
+    {
+        var output = PlayerRun.Home();
+        PlayerRun.Run(output, "add HomeScene/Nickname NicknameController", "add HomeScene/Gold GoldController",
+            "vars {\"n\":\"Bob\",\"g\":250,\"gq\":1000}", "wait 2", "show");
+        Assert.Contains("HomeScene/Nickname/nicknameText: Bob", output.ToString());
+        Assert.Contains("HomeScene/Gold/text: 250", output.ToString());
+    }
 }
