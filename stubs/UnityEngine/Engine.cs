@@ -70,11 +70,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Attaches a scene script, as the editor would, on a new blank object at path (its parent must exist);
-        /// its unset fields get placeholders. Null when the parent or the script is not found.
+        /// Attaches a scene script, as the editor would, on a new blank object at path (its parent must exist),
+        /// or on the prefab at a Resources path; its unset fields get placeholders. Null when the parent or the script is not found.
         /// </summary>
         public static Component Attach(string path, string scriptName)
         {
+            // A Resources path ("Prefabs/...") is a prefab edited in the editor: later copies carry the script.
+            if (path.StartsWith("Prefabs/")) return SceneManager.FindType(scriptName) is Type script ? Resources.Load<GameObject>(path).AddComponent(script) : null;
             int slash = path.LastIndexOf('/');
             var parent = slash < 0 ? null : AllObjects.FirstOrDefault(o => PathOf(o.transform) == path.Substring(0, slash));
             var type = SceneManager.FindType(scriptName);
