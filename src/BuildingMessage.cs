@@ -2,22 +2,25 @@ using Sfs2X.Entities.Data;
 
 // Building requests carry the building id under "bi" (GlobalService bu/bf/bb/bi/bfc/bgc/gchange);
 // replies are the building record itself (SFSBuilding.Params) plus what it earned.
+
+/// <summary> A building request: the building id under "bi". </summary>
+public class BuildingIdInputMessage<T> : IInputMessage where T : BuildingIdInputMessage<T>, new()
+{
+    private ISFSObject o = SFSObject.NewInstance();
+    public int buildingId { get { return o.GetInt(SFSBuilding.Params.id); } }
+    public ISFSObject toSFSObject() { return o; }
+    public static Builder builder() { return new Builder(); }
+
+    public class Builder
+    {
+        private T m = new T();
+        public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
+        public T build() { return m; }
+    }
+}
 namespace BuildingMessage.Upgrade
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public int buildingId { get { return o.GetInt(SFSBuilding.Params.id); } }
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -29,20 +32,7 @@ namespace BuildingMessage.Upgrade
 
 namespace BuildingMessage.Finish
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public int buildingId { get { return o.GetInt(SFSBuilding.Params.id); } }
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -55,20 +45,7 @@ namespace BuildingMessage.Finish
 
 namespace BuildingMessage.Boost
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public int buildingId { get { return o.GetInt(SFSBuilding.Params.id); } }
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -81,20 +58,7 @@ namespace BuildingMessage.Boost
 
 namespace BuildingMessage.Instant
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public int buildingId { get { return o.GetInt(SFSBuilding.Params.id); } }
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -117,20 +81,7 @@ namespace BuildingMessage.Cancel
 
 namespace BuildingMessage.Change
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public int buildingId { get { return o.GetInt(SFSBuilding.Params.id); } }
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -142,19 +93,7 @@ namespace BuildingMessage.Change
 
 namespace BuildingMessage.CollectGold
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -166,19 +105,7 @@ namespace BuildingMessage.CollectGold
 
 namespace BuildingMessage.CollectFood
 {
-    public class InputMessage : IInputMessage
-    {
-        private ISFSObject o = SFSObject.NewInstance();
-        public ISFSObject toSFSObject() { return o; }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            private InputMessage m = new InputMessage();
-            public Builder withBuildingId(int buildingId) { m.o.PutInt(SFSBuilding.Params.id, buildingId); return this; }
-            public InputMessage build() { return m; }
-        }
-    }
+    public class InputMessage : BuildingIdInputMessage<InputMessage> { }
 
     public class OutputMessage
     {

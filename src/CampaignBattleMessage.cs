@@ -41,16 +41,7 @@ namespace CampaignBattleMessage.Scout
 
 namespace CampaignBattleMessage.Start
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -64,16 +55,7 @@ namespace CampaignBattleMessage.Start
 
 namespace CampaignBattleMessage.Exit
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {
@@ -83,16 +65,7 @@ namespace CampaignBattleMessage.Exit
 
 namespace CampaignBattleMessage.Retreat
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {

@@ -52,16 +52,7 @@ namespace HeroMessage.Instant
 
 namespace HeroMessage.Finish
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {

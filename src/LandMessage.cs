@@ -3,16 +3,7 @@ using Sfs2X.Entities.Data;
 // "wmFoodCollect" sends no keys (GlobalService.collectFoodFromWorld).
 namespace LandMessage.Collect
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {

@@ -43,16 +43,7 @@ namespace SpellMessage.Instant
 
 namespace SpellMessage.Finish
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {

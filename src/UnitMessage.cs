@@ -51,16 +51,7 @@ namespace UnitMessage.Instant
 
 namespace UnitMessage.Finish
 {
-    public class InputMessage : IInputMessage
-    {
-        public ISFSObject toSFSObject() { return SFSObject.NewInstance(); }
-        public static Builder builder() { return new Builder(); }
-
-        public class Builder
-        {
-            public InputMessage build() { return new InputMessage(); }
-        }
-    }
+    public class InputMessage : EmptyInputMessage<InputMessage> { }
 
     public class OutputMessage
     {

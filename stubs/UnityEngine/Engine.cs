@@ -366,8 +366,9 @@ namespace UnityEngine
                 else if (ArtElement(t) is Type art) v = BlankList(t, art, i => art == typeof(GameObject) ? NewPlaceholder(f.Name + i, null, 0) : Blank(art, f.Name + i));
                 else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
                 else if (t.IsGenericType || typeof(UnityEventBase).IsAssignableFrom(t)) v = Activator.CreateInstance(t);
-                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && t.GetConstructor(Type.EmptyTypes) != null) v = Activator.CreateInstance(t);
-                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract && t.Namespace == null) v = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
+                // A serializable plain class: made as Unity's serializer makes it, without a constructor if it has no parameterless one.
+                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract)
+                    v = t.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(t) : t.Namespace == null ? System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t) : null;
                 else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
                     if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);

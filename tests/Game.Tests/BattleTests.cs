@@ -6,12 +6,8 @@ using Sfs2X.Entities.Data;
 using UnityEngine;
 using Xunit;
 
-public class BattleTests : IDisposable
+public class BattleTests
 {
-    // The merged unit table is cached for the process; each battle here brings its own units.
-    public BattleTests() { Dispose(); }
-    public void Dispose() { typeof(RuntimeCenterData).GetField("_units", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null); }
-
     const string Constants = "\"Tower Fire Turn\":1,\"Tower Fire Reduce Per Cross\":0,\"Battle Scout Cool Down Controller\":30,\"Infantry ATK Turn Time\":1.6,\"Damage Random Range\":0,\"Snow Attack Down\":0.25";
     const string Units = "\"tower\":{\"6401\":{\"hp\":500,\"ranged_atk\":40,\"unit_size\":1}},\"infantry\":{\"1101\":{\"hp\":100,\"melee_atk\":30,\"power\":10,\"unit_size\":1},\"1102\":{\"hp\":100,\"armor\":50,\"melee_atk\":0,\"power\":10,\"unit_size\":1}},\"cavalry\":{\"4101\":{\"hp\":100,\"melee_atk\":20,\"power\":10,\"unit_size\":1}}";
 
@@ -23,7 +19,6 @@ public class BattleTests : IDisposable
     static StringWriter Raid(string mine, string theirs, string environment = "\"Forest\",\"condition\":\"None\"", Action<BattleTurnController> designer = null, string extra = "", string reward = "{\"gold\":100}")
     {
         var output = PlayerRun.Home("< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{" + Constants + "}," + Units + ",\"spell\":{\"101\":{\"atk\":150},\"201\":{\"atk\":60},\"401\":{\"atk\":50}},\"gem\":{\"7\":{\"shape\":\"Round\",\"color\":\"Red\"}}}");
-        AtlasController.instance.preload();
         foreach (var path in new[] { "1100/Blue1100", "1100/Red1100", "4100/Blue4100", "4100/Red4100" })
             Resources.Load<GameObject>("Prefabs/Creep/" + path).AddComponent<MeleeSkill>();
         Resources.Load<GameObject>("Prefabs/Buildings/Tower/64/1/Tower").AddComponent<Tower_6400>();

@@ -5,21 +5,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class ClanTests : System.IDisposable
+public class ClanTests
 {
     const string CLAN = "{\"ts\":\"C1\",\"ns\":\"Lions\",\"ds\":\"Roar\",\"quota\":10,\"li\":10101,\"members\":{\"P1\":100,\"B\":250}}";
-
-    // Views unsubscribe from the connection in OnDestroy: end them while the connection lives.
-    public void Dispose()
-    {
-        foreach (var go in Engine.AllObjects.Where(o => o.transform.parent == null && o.name != "SmartFoxConnection").ToList()) Object.DestroyImmediate(go);
-        Engine.Frame();
-    }
 
     static System.IO.StringWriter Home(string clanTag = "", int role = 0)
     {
         var output = PlayerRun.Home();
-        AtlasController.instance.preload();
         var vars = SFSObject.NewInstance();
         vars.PutUtfString("ts", clanTag);
         vars.PutInt("mrole", role);
@@ -236,7 +228,6 @@ public class ClanTests : System.IDisposable
     public void CreatingAClanNeedsANameThenShowsTheNewClan()
     {
         var output = PlayerRun.Home("< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":5}},\"use\":{},\"queues\":{}}");
-        AtlasController.instance.preload();
         var intro = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Clan/ClanIntro")).GetComponent<ClanIntroView>();
         SFSClan created = null;
         intro.onCreateDoneEvent.AddListener(c => created = c);

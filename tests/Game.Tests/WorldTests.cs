@@ -6,15 +6,8 @@ using TMPro;
 using UnityEngine;
 using Xunit;
 
-public class WorldTests : System.IDisposable
+public class WorldTests
 {
-    // Views unsubscribe from the connection in OnDestroy: end them while the connection lives.
-    public void Dispose()
-    {
-        foreach (var go in Engine.AllObjects.Where(o => o.transform.parent == null && o.name != "SmartFoxConnection").ToList()) Object.DestroyImmediate(go);
-        Engine.Frame();
-    }
-
     static T Open<T>(string prefab) where T : Component
     {
         var view = Object.Instantiate(Resources.Load<GameObject>(prefab)).GetComponent<T>();
@@ -47,7 +40,6 @@ public class WorldTests : System.IDisposable
     public void ClanLeaderboardListsTheTopClans()
     {
         var output = PlayerRun.Home();
-        AtlasController.instance.preload();
         Open<ClanLeaderBoardView>("Prefabs/Clan/LeaderBoard/ClanLeaderBoard");
         Assert.Equal("lcg", GameServer.Received.Last().Key);
         PlayerRun.Run(output, "< lcg {\"ps\":[{\"m\":\"C1\",\"score\":500}]}");
@@ -70,7 +62,6 @@ public class WorldTests : System.IDisposable
     public void MailShowsAPersonalRewardThatThePlayerClaims()
     {
         var output = PlayerRun.Home("< inbox_get {\"arr\":[{\"up_time\":1699990000000,\"desc\":1,\"reward\":{\"ticket\":2}}]}");
-        AtlasController.instance.preload();
         var mail = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Dialogs/MailBox/MailBox")).GetComponent<MailBox>();
         mail.button_social.name = "SocialButton";
         mail.button_social.onClick.AddListener(() => mail.clickOn(mail.button_social.gameObject));
@@ -111,7 +102,6 @@ public class WorldTests : System.IDisposable
         var vars = SFSObject.NewInstance();
         vars.PutInt("g", gold);
         GameServer.SetUserVariables(vars);
-        AtlasController.instance.preload();
         ScreenManager.ShowWorldMapScene();
         PlayerRun.Run(output, "wait 0.5");
         // The stand-in fills the controller's unset selection fields with blank lands that register themselves.
@@ -200,7 +190,6 @@ public class WorldTests : System.IDisposable
     public void WorldActivityAsksForTheRaidsOnThePlayerAndListsThem()
     {
         var output = PlayerRun.Home("< server_time {\"gmt\":1800000000000}");
-        AtlasController.instance.preload();
         var dialog = Open<WorldMapActivityDialog>("Prefabs/Dialogs/WorldMapActivityDialog/WorldMapActivityDialog");
         var raidRes = new GameObject("raidRes");
         raidRes.transform.SetParent(dialog.transform);
