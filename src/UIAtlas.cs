@@ -15,19 +15,23 @@ public class UIAtlas : BaseAtlas {
     public static Sprite starHide { get { return getSprite("Icon-Star-Hide"); } }
 
     /// <summary>
-    /// Icon names follow "Icon-" + P/M (physic/magic) + M/R (melee/ranged) + "ATK"; other attributes have no entry.
+    /// Icon names follow "Icon-" + P/M (physic/magic) + M/R (melee/ranged) + "ATK"; no caller names the
+    /// other attributes' icons, so those are looked up by the attribute's name ("Icon-UNIT_SIZE").
     /// </summary>
     public static Dictionary<UnitAttribute, Sprite> unitAttributeSpriteDic
     {
         get
         {
-            return new Dictionary<UnitAttribute, Sprite>()
+            var icons = new Dictionary<UnitAttribute, Sprite>();
+            foreach (UnitAttribute attribute in System.Enum.GetValues(typeof(UnitAttribute)))
             {
-                { UnitAttribute.PHYSIC_MELEE, getSprite("Icon-PMATK") },
-                { UnitAttribute.PHYSIC_RANGED, getSprite("Icon-PRATK") },
-                { UnitAttribute.MAGIC_MELEE, getSprite("Icon-MMATK") },
-                { UnitAttribute.MAGIC_RANGED, getSprite("Icon-MRATK") }
-            };
+                icons[attribute] = getSprite("Icon-" + attribute);
+            }
+            icons[UnitAttribute.PHYSIC_MELEE] = getSprite("Icon-PMATK");
+            icons[UnitAttribute.PHYSIC_RANGED] = getSprite("Icon-PRATK");
+            icons[UnitAttribute.MAGIC_MELEE] = getSprite("Icon-MMATK");
+            icons[UnitAttribute.MAGIC_RANGED] = getSprite("Icon-MRATK");
+            return icons;
         }
     }
 

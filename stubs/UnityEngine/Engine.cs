@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 
@@ -22,6 +23,9 @@ namespace UnityEngine
         internal static readonly List<(Object obj, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static readonly Dictionary<Type, FieldInfo[]> fields = new Dictionary<Type, FieldInfo[]>();
+        static readonly Dictionary<Module, HashSet<int>> assigned = new Dictionary<Module, HashSet<int>>();
+        static readonly Dictionary<int, OpCode> opCodes = typeof(OpCodes).GetFields()
+            .Select(x => (OpCode)x.GetValue(null)).GroupBy(o => (int)(ushort)o.Value).ToDictionary(g => g.Key, g => g.First());
         static int frame;
         static float fixedAccum;
         const int PlaceholderDepth = 3;
@@ -261,7 +265,7 @@ namespace UnityEngine
             var src = original as GameObject ?? (original as Component)?.gameObject;
             if (src == null) { var o = original.CloneRaw(); o.name = original.name + "(Clone)"; return o; }
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
-            var copy = CopyTree(src, map);
+            var copy = CopyTree(src, map, src.phDepth);
             copy.name = src.name + "(Clone)";
             foreach (var kv in map.ToArray())
                 if (kv.Key is Component sc && !(sc is Transform))
@@ -271,10 +275,11 @@ namespace UnityEngine
             return original is GameObject ? copy : (Object)map[original];
         }
 
-        static GameObject CopyTree(GameObject src, Dictionary<object, object> map)
+        // A copy is a prefab's instance: its blanks count their depth from its root, as a loaded prefab's do.
+        static GameObject CopyTree(GameObject src, Dictionary<object, object> map, int rootDepth)
         {
             var st = src.transform;
-            var g = new GameObject(src.name, st is RectTransform, true) { self = src.self, phDepth = src.phDepth, layer = src.layer, tag = src.tag };
+            var g = new GameObject(src.name, st is RectTransform, true) { self = src.self, phDepth = src.phDepth < 0 ? -1 : src.phDepth - Math.Max(rootDepth, 0), layer = src.layer, tag = src.tag };
             var t = g.transform;
             t.lp = st.lp; t.lr = st.lr; t.ls = st.ls;
             if (st is RectTransform sr && t is RectTransform r) { r.anchorMin = sr.anchorMin; r.anchorMax = sr.anchorMax; r.pivot = sr.pivot; r.sizeDelta = sr.sizeDelta; }
@@ -290,7 +295,7 @@ namespace UnityEngine
             }
             foreach (var child in st.children)
             {
-                var ct = CopyTree(child.gameObject, map).transform;
+                var ct = CopyTree(child.gameObject, map, rootDepth).transform;
                 ct._parent = t;
                 t.children.Add(ct);
             }
@@ -351,34 +356,83 @@ namespace UnityEngine
             return g;
         }
 
-        internal static void FillFields(Component c)
+        internal static void FillFields(Component c) => Fill(c, c, c.go.phDepth);
+
+        // Fills the unset serialized fields of c, or of a plain entry c holds, as a scene designer would with blanks.
+        static void Fill(object target, Component c, int depth)
         {
-            int depth = c.go.phDepth;
-            foreach (var f in SerializedFields(c.GetType()))
+            foreach (var f in SerializedFields(target.GetType()))
             {
                 var t = f.FieldType;
-                if (f.GetValue(c) is Array parts && typeof(Component).IsAssignableFrom(t.GetElementType()) && depth < PlaceholderDepth)
+                // A designer's array of parts: eight blank ones, as for art, where their own fields can be filled too.
+                if (f.GetValue(target) == null && t.IsArray && typeof(Component).IsAssignableFrom(t.GetElementType()) && !t.GetElementType().IsAbstract && depth + 1 < PlaceholderDepth)
+                    f.SetValue(target, Array.CreateInstance(t.GetElementType(), 8));
+                if (f.GetValue(target) is Array parts && typeof(Component).IsAssignableFrom(t.GetElementType()) && depth < PlaceholderDepth)
                     for (int i = 0; i < parts.Length; i++) if (parts.GetValue(i) == null) parts.SetValue(NewPlaceholder(f.Name + i, c.transform, depth + 1).GetComponent(t.GetElementType()), i);
-                if (f.GetValue(c) != null) continue;
+                if (f.GetValue(target) != null) continue;
                 object v = null;
+                var entry = t.IsArray ? t.GetElementType() : t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) ? t.GetGenericArguments()[0] : null;
                 if (t == typeof(string)) v = "";
                 else if (t == typeof(Color[]) || t == typeof(List<Color>)) v = BlankList(t, typeof(Color), i => Color.white);
                 else if (ArtElement(t) is Type art) v = BlankList(t, art, i => art == typeof(GameObject) ? NewPlaceholder(f.Name + i, null, 0) : Blank(art, f.Name + i));
+                // A designer's table of plain entries: eight blank entries.
+                else if (entry != null && Plain(entry) && depth < PlaceholderDepth) v = BlankList(t, entry, i => NewPlain(entry, c, depth + 1));
                 else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
                 else if (t.IsGenericType || typeof(UnityEventBase).IsAssignableFrom(t)) v = Activator.CreateInstance(t);
-                // A serializable plain class: made as Unity's serializer makes it, without a constructor if it has no parameterless one.
-                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract)
-                    v = t.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(t) : t.Namespace == null ? System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t) : null;
+                else if (Plain(t)) v = NewPlain(t, c, depth + 1);
                 else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
                     if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);
                     else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
-                    else if (typeof(Component).IsAssignableFrom(t)) v = (object)sceneScripts.FirstOrDefault(x => x && x.GetType() == t && x.go.InScene) ?? NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t);
+                    // A game script's field that the game's code sets itself is empty in a scene until then.
+                    else if (typeof(Component).IsAssignableFrom(t))
+                        v = (object)sceneScripts.FirstOrDefault(x => x && x.GetType() == t && x.go.InScene)
+                            ?? (t.Assembly != typeof(Engine).Assembly && SetByCode(f) ? null : NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t));
                     else if (t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
                         v = Blank(t, f.Name);
                 }
-                if (v != null) f.SetValue(c, v);
+                if (v != null) f.SetValue(target, v);
             }
+        }
+
+        // A serializable plain class, made as Unity's serializer makes it (without a constructor if it has no parameterless one).
+        static bool Plain(Type t) => t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false) && !t.IsAbstract
+            && (t.GetConstructor(Type.EmptyTypes) != null || t.Namespace == null);
+
+        static object NewPlain(Type t, Component c, int depth)
+        {
+            var o = t.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(t) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
+            if (depth < PlaceholderDepth) Fill(o, c, depth);
+            return o;
+        }
+
+        // Whether a method of the field's module assigns it (constructors aside): the fields the code sets, not the designer.
+        static bool SetByCode(FieldInfo f)
+        {
+            if (!assigned.TryGetValue(f.Module, out var set))
+            {
+                assigned[f.Module] = set = new HashSet<int>();
+                foreach (var m in f.Module.GetTypes().SelectMany(x => x.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
+                {
+                    var il = m.GetMethodBody()?.GetILAsByteArray() ?? Array.Empty<byte>();
+                    for (int i = 0; i < il.Length;)
+                    {
+                        var op = opCodes[il[i] == 0xFE ? 0xFE00 | il[i + 1] : il[i]];
+                        i += op.Size;
+                        if (op == OpCodes.Stfld) set.Add(BitConverter.ToInt32(il, i));
+                        i += op.OperandType switch
+                        {
+                            OperandType.InlineNone => 0,
+                            OperandType.ShortInlineBrTarget or OperandType.ShortInlineI or OperandType.ShortInlineVar => 1,
+                            OperandType.InlineVar => 2,
+                            OperandType.InlineI8 or OperandType.InlineR => 8,
+                            OperandType.InlineSwitch => 4 + 4 * BitConverter.ToInt32(il, i),
+                            _ => 4
+                        };
+                    }
+                }
+            }
+            return set.Contains(f.MetadataToken);
         }
 
         // A GameObject field's object sits in its own blank holder, as prefab parts sit in panels, so hiding its parent hides only it.

@@ -14,7 +14,7 @@ namespace UnityEngine
         public Transform parent { get => _parent; set => SetParent(value); }
         public Transform root { get { var t = this; while (t._parent != null) t = t._parent; return t; } }
         public int childCount => children.Count;
-        public Transform GetChild(int index) { while (index >= children.Count && go.IsPlaceholder && !go.sceneMade) Engine.NewPlaceholder("child" + children.Count, this, go.phDepth); return children[index]; }
+        public Transform GetChild(int index) { while (index >= children.Count && go.IsPlaceholder) Engine.NewPlaceholder("child" + children.Count, this, go.phDepth); return children[index]; }
         public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
 
         public virtual Vector3 localPosition { get => lp; set => lp = value; }

@@ -13,7 +13,7 @@ public class AcademyTests
         var output = PlayerRun.Home(
             "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
             + "\"buildlimit\":{\"1\":{\"11\":1,\"81\":1}},\"academy\":{\"1\":{\"lv\":1}},\"troopupgrade\":{\"1\":{\"t11\":3,\"t3\":3}},\"spell\":{\"301\":{\"id\":301},\"302\":{\"id\":302,\"up_cost\":40,\"up_time\":60000}},"
-            + "\"infantry\":{\"1101\":{\"id\":1101,\"up_cost\":0},\"1102\":{\"id\":1102,\"up_cost\":100,\"up_time\":60000}},\"skirmisher\":{},\"supporter\":{},\"cavalry\":{}}",
+            + "\"infantry\":{\"1101\":{\"id\":1101,\"up_cost\":0,\"hp\":100},\"1102\":{\"id\":1102,\"up_cost\":100,\"up_time\":60000}},\"skirmisher\":{},\"supporter\":{},\"cavalry\":{}}",
             "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"81\":{\"bi\":81,\"bl\":1}},\"use\":{},\"queues\":" + queues + "}",
             "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1}}}", "< sg {\"spells\":" + spells + "}");
         PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Level LevelController", "add HomeScene/Gold GoldController",
@@ -22,6 +22,14 @@ public class AcademyTests
     }
 
     static AcademyV2 AcademyV2() => (AcademyV2)HomeSceneController.instance.getById(81);
+
+    [Fact]
+    public void AUnitsInfoShowsItsAttributes()
+    {
+        var output = Academy();
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal", "tap " + Item + "ButtonInfo", "show");
+        Assert.Contains("TroopInfoItem/unitInfoGroup/unitAttributeGroups3/unitAttributeValueText: 100", output.ToString());
+    }
 
     [Fact]
     public void ResearchAUnitAtTheAcademyUntilItFinishes()
@@ -88,8 +96,7 @@ public class AcademyTests
             + "\"101112\":{\"id\":101112,\"res_id\":1,\"evolTime\":60000,\"upStone\":10,\"material\":" + material + "}}}",
             "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"91\":{\"bi\":91,\"bl\":1}},\"use\":{},\"queues\":" + queues + "}",
             "< heroGet {\"heroes\":{\"101\":{\"hi\":101,\"hir\":{\"1\":1},\"hil\":{\"1\":1}}}}");
-        PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Atlas AtlasController",
-            "add HomeScene/Level LevelController", "vars {\"ps\":100,\"xp\":10,\"d\":100}");
+        PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Level LevelController", "vars {\"ps\":100,\"xp\":10,\"d\":100}");
         return output;
     }
 

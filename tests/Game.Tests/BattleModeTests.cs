@@ -21,12 +21,10 @@ public class BattleModeTests
             "< wg {\"lands\":{\"111\":{\"type\":2,\"lv\":3,\"i\":111},\"181\":{\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1001}}}}");
     }
 
-    // The map's land tiles are scene content: the test places the one it needs (the list also held
-    // the blank land standing in for the controller's unset selectedLand field).
+    // The map's land tiles are scene content: the test places the one it needs.
     static LandV2 PlaceLand(int id)
     {
         var map = WorldMapSceneController.instance;
-        ((List<LandV2>)typeof(WorldMapSceneController).GetField("listLand", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map)).Clear();
         var go = new GameObject(id.ToString());
         go.SetActive(false);
         go.transform.SetParent(map.transform);
@@ -229,9 +227,20 @@ public class BattleModeTests
         adapter.sendEndBattle(null, null, UnitSide.Left);
         Assert.Equal(2, Sent("battleEnd").GetInt("difficult"));
 
-        adapter.continueBattle(new ContinueBattleAction(null));
+    }
+
+    [Fact]
+    public void TheArenasNextFightIsSetUpFromTheContinueButton()
+    {
+        var output = PlayerRun.Home(Master.Replace("\"battleconstant\":{}", "\"battleconstant\":{\"Battle Scout Cool Down Controller\":30}"));
+        PlayerRun.Run(output, "add HomeScene/Arena BattleSingleArenaButton", "call HomeScene/Arena clickOn", "wait 1", "< arena_single " + Arena, "wait 0.5",
+            "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide",
+            "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1",
+            "tap BattleScene/PreStart/button", "< battleStart {\"has_time\":true,\"has_turn\":true}", "wait 1",
+            "add BattleScene/Continue ContinueSingleArenaButton", "call BattleScene/Continue clickOn", "wait 2");
         Assert.True(WasSent("arena_single_continue"));
-        PlayerRun.Run(output, "< arena_single_continue " + Arena, "wait 0.1");
+        PlayerRun.Run(output, "< arena_single_continue " + Arena, "wait 1");
+        Assert.Equal(BattleStep.UserReview, BattleTurnController.getIns().battleStep);
     }
 
     [Fact]

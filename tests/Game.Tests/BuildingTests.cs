@@ -130,7 +130,7 @@ public class BuildingTests
         Assert.Contains("> bfc {\"bi\":41}", output.ToString());
         Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<FlyableFood>());
 
-        PlayerRun.Run(output, "tap HomeScene/airshipFood", "wait 3", "< wmFoodCollect {\"mfood\":30}");
+        PlayerRun.Run(output, "tap HomeScene/AirshipFood(Clone)", "wait 3", "< wmFoodCollect {\"mfood\":30}");
         Assert.Contains("> wmFoodCollect", output.ToString());
         Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<FlyableFood>());
     }

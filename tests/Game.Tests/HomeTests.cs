@@ -57,10 +57,9 @@ public class HomeTests
     public void SummonARuneAtTheColossusDeploysItWhenDone()
     {
         var output = Statues();
-        PlayerRun.Run(output, "tap HomeScene/Colossus_102", "tap HomeScene/Menu/myTransform/Button-Summon-Normal",
-            "add " + Overlay + "RuneSummonDialog(Clone)/create RuneCreateDialogBinder");
+        PlayerRun.Run(output, "tap HomeScene/Colossus_102", "tap HomeScene/Menu/myTransform/Button-Summon-Normal");
         UnityEngine.Object.FindObjectOfType<RuneCreateDialogBinder>().mRune = MasterDataController.instance.runeDatas[7];
-        PlayerRun.Run(output, "wait 0.1", "tap " + Overlay + "RuneSummonDialog(Clone)/create/runeCreateButtonBinder");
+        PlayerRun.Run(output, "wait 0.1", "tap " + Overlay + "RuneSummonDialog(Clone)/runeFilterBinders0/runeCreateDialogBinder/runeCreateButtonBinder");
         Assert.Contains("> runeCreate {\"rune_gem\":101,\"rune_type\":7,\"rune_class\":1}", output.ToString());
         PlayerRun.Run(output, "< runeCreate {\"queues\":{\"rune_id\":\"r1\",\"rune_class\":1,\"rune_type\":7,\"rune_gem\":101,\"rune_finishtime\":1700000060000}}",
             "< get_remain_time {\"remain_time\":60000,\"request_id\":\"102\"}");

@@ -104,12 +104,6 @@ public class WorldTests
         GameServer.SetUserVariables(vars);
         ScreenManager.ShowWorldMapScene();
         PlayerRun.Run(output, "wait 0.5");
-        // The stand-in fills the controller's unset selection fields with blank lands that register themselves.
-        foreach (var name in new[] { "listLand", "listRegion" })
-        {
-            var list = (System.Collections.IList)typeof(WorldMapSceneController).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(WorldMapSceneController.instance);
-            list.Clear();
-        }
         var ring = new GameObject("1");
         ring.SetActive(false);
         var region = new GameObject("11").AddComponent<EnvironmentLand>();
