@@ -164,6 +164,16 @@ public class SmartFoxConnection : MonoBehaviour
         RuntimeCenterData.myBuildingData.PutSFSObject(building.buildingId.ToString(), building.building);
     }
 
+    /// <summary>
+    /// A collect reply gives the building's new collect time; its level stays as stored.
+    /// </summary>
+    void putCollectTime(ISFSObject o)
+    {
+        SFSBuilding building = userBuildings[o.GetInt(SFSBuilding.Params.id)];
+        building.building.PutLong(SFSBuilding.Params.collect_time, o.GetLong(SFSBuilding.Params.collect_time));
+        putBuilding(building);
+    }
+
     void putSpell(SFSSpell spell)
     {
         userSpells[spell.spellType] = spell;
@@ -496,8 +506,8 @@ public class SmartFoxConnection : MonoBehaviour
 
             case "bu": sfsBuildingUpgradeHandler.Invoke(new BuildingMessage.Upgrade.OutputMessage(o)); break;
             case "bc": sfsBuildingCancelHandler.Invoke(new BuildingMessage.Cancel.OutputMessage(o)); break;
-            case "bfc": sfsBuildingFoodCollectHandler.Invoke(new BuildingMessage.CollectFood.OutputMessage(o)); break;
-            case "bgc": sfsBuildingGoldCollectHandler.Invoke(new BuildingMessage.CollectGold.OutputMessage(o)); break;
+            case "bfc": putCollectTime(o); sfsBuildingFoodCollectHandler.Invoke(new BuildingMessage.CollectFood.OutputMessage(o)); break;
+            case "bgc": putCollectTime(o); sfsBuildingGoldCollectHandler.Invoke(new BuildingMessage.CollectGold.OutputMessage(o)); break;
             case "bf":
                 {
                     var m = new BuildingMessage.Finish.OutputMessage(o);

@@ -108,10 +108,15 @@ public class BuildingTests
         Assert.DoesNotContain("> bgc", output.ToString());
         Assert.Contains(new GoldStorageFullNotificationAdapter().getText(), output.ToString());
 
-        PlayerRun.Run(output, "vars {\"g\":10}", "tap " + Stall + "21", "< bgc {\"bi\":21,\"g\":50}", "vars {\"g\":60}", "wait 2", "show");
+        PlayerRun.Run(output, "vars {\"g\":10}", "tap " + Stall + "21", "< bgc {\"bi\":21,\"g\":50,\"bc\":4102444800000}", "vars {\"g\":60}", "wait 2", "show");
         Assert.Contains("> bgc {\"bi\":21}", output.ToString());
         Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<FlyableGold>());
         Assert.Contains("HomeScene/Gold/text: 60", output.ToString());
+
+        // The reply's collect time makes the gold not ready again: the balloon goes and a second tap collects nothing.
+        PlayerRun.Run(output, "tap " + Stall + "21");
+        Assert.Single(output.ToString().Split('\n'), l => l.StartsWith("> bgc"));
+        Assert.False(((MarketStall)Building(21).b).Balloon.gameObject.activeSelf);
     }
 
     [Fact]
@@ -126,8 +131,10 @@ public class BuildingTests
     public void CollectFoodFromAWheatfieldAndTheAirship()
     {
         var output = Village(vars: "{\"f\":10,\"fq\":1000,\"xp\":10}");
-        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Wheatfield_41", "< bfc {\"bi\":41,\"f\":20}");
-        Assert.Contains("> bfc {\"bi\":41}", output.ToString());
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Wheatfield_41", "< bfc {\"bi\":41,\"f\":20,\"bc\":4102444800000}",
+            "tap HomeScene/buildingParentTransform/Wheatfield_41");
+        Assert.Single(output.ToString().Split('\n'), l => l.StartsWith("> bfc {\"bi\":41}"));
+        Assert.False(((Wheatfield)Building(41).b).Balloon.gameObject.activeSelf);
         Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<FlyableFood>());
 
         PlayerRun.Run(output, "tap HomeScene/airshipFood", "wait 3", "< wmFoodCollect {\"mfood\":30}");
