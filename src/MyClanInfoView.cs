@@ -20,6 +20,7 @@ public class MyClanInfoView : MonoBehaviour
     {
         SmartFoxConnection.getIns().sfsClanGetListHandler.AddListener(handleGetClanMessage);
         SmartFoxConnection.getIns().sfsClanLeaveHandler.AddListener(handleClanLeaveMessage);
+        SmartFoxConnection.getIns().sfsClanMemberRoleChangedHandler.AddListener(handleClanMemberRoleChangedMessage);
         SmartFoxConnection.getIns().sfsClanJoinHandler.AddListener(handleJoinClanMessage);
 
         if (SmartFoxConnection.getIns().userVariableController.hasClan)
@@ -47,6 +48,7 @@ public class MyClanInfoView : MonoBehaviour
     {
         SmartFoxConnection.getIns().sfsClanGetListHandler.RemoveListener(handleGetClanMessage);
         SmartFoxConnection.getIns().sfsClanLeaveHandler.RemoveListener(handleClanLeaveMessage);
+        SmartFoxConnection.getIns().sfsClanMemberRoleChangedHandler.RemoveListener(handleClanMemberRoleChangedMessage);
         SmartFoxConnection.getIns().sfsClanJoinHandler.RemoveListener(handleJoinClanMessage);
     }
 
@@ -90,6 +92,14 @@ public class MyClanInfoView : MonoBehaviour
         {
             clanInfoView.setSFSClan(outputMessage.sfsClan);
         }
+    }
+
+    /// <summary>
+    /// The promote reply carries no clan, so the clan is fetched again and its members with it.
+    /// </summary>
+    void handleClanMemberRoleChangedMessage(ClanMessage.ChangeRole.OutputMessage outputMessage)
+    {
+        requestMyClan();
     }
 
     /// <summary>

@@ -102,6 +102,11 @@ public class ClanTests
         var promote = GameServer.Received.Last();
         Assert.Equal("clanPromote", promote.Key);
         Assert.Equal(8, promote.Value.GetInt("role"));
+        // The reply asks for the clan and its members again; the row shows the new role.
+        PlayerRun.Run(output, "< clanPromote {\"u\":\"B\",\"role\":8}");
+        Assert.Equal("clan_get_info", GameServer.Received.Last().Key);
+        PlayerRun.Run(output, "< clan_get_info {\"request_id\":\"get_my_clan\",\"arr\":[" + CLAN + "]}", MEMBERS.Replace("\"mrole\":1", "\"mrole\":8"));
+        Assert.Contains("text_MemberDuty: " + new ViceLeaderLanguage().getText(), Shown(output));
 
         actions.transform.Find("kickoutButton").GetComponent<Button>().onClick.Invoke();
         Confirm();
