@@ -63,6 +63,9 @@ namespace Sfs2X
             Client.Raise(SFSEvent.ROOM_VARIABLES_UPDATE, "room", room, "changedVars", changed);
         }
 
+        /// <summary>Drops the client's connection with this reason (CONNECTION_LOST); "kick" when the account logs in on another device.</summary>
+        public static void Disconnect(string reason) { Client?.Disconnect(reason); }
+
         /// <summary>Clears all state: received requests, login data, user variables, client, hook and output.</summary>
         public static void Reset()
         {

@@ -36,7 +36,9 @@ namespace Sfs2X
             Raise(SFSEvent.CONNECTION, "success", true);
         }
 
-        public void Disconnect()
+        public void Disconnect() { Disconnect("manual"); }
+
+        internal void Disconnect(string reason)
         {
             if (!IsConnected) return;
             IsConnected = false;
@@ -44,7 +46,7 @@ namespace Sfs2X
             LastJoinedRoom = null;
             rooms.Clear();
             joined.Clear();
-            Raise(SFSEvent.CONNECTION_LOST, "reason", "manual");
+            Raise(SFSEvent.CONNECTION_LOST, "reason", reason);
         }
 
         public void Send(IRequest request)
