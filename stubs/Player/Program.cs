@@ -64,6 +64,27 @@ public static class Program
                 Tap(rest, output);
                 Engine.Frame();
                 break;
+            case "type":
+                int at = rest.IndexOf(' ');
+                var box = Find(at < 0 ? rest : rest.Substring(0, at));
+                string typed = at < 0 ? "" : rest.Substring(at + 1);
+                var field = box?.GetComponents<InputField>().FirstOrDefault();
+                // What the user types replaces the text (onValueChanged); Enter or leaving the field ends the edit.
+                if (field != null) { field.text = typed; field.onEndEdit.Invoke(typed); }
+                // A script may read the field's label (its Text) instead: the label shows what was typed.
+                else if (box?.GetComponents<Text>().FirstOrDefault() is Text label) label.text = typed;
+                else output.WriteLine("no input field " + rest);
+                Engine.Frame();
+                break;
+            case "room":
+                int vars = rest.IndexOf(' ');
+                GameServer.SetRoomVariables(vars < 0 ? rest : rest.Substring(0, vars), SFSObject.NewFromJsonData(vars < 0 ? "{}" : rest.Substring(vars + 1)), "clan");
+                Engine.Frame();
+                break;
+            case "kick":
+                GameServer.Disconnect("kick");
+                Engine.Frame();
+                break;
             case "wait":
                 Engine.Run(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture));
                 break;
@@ -101,7 +122,7 @@ public static class Program
         }
     }
 
-    // A prefab's button calls METHOD on the object at PATH, with the button's object (the child CHILD) when given.
+    // A prefab's button calls METHOD on the object at PATH, with the constant NUMBER set in the inspector, or with the button's object (the child CHILD) when given.
     static void Call(string[] words, TextWriter output)
     {
         var target = Find(words[0]);
@@ -110,7 +131,10 @@ public static class Program
             output.WriteLine("no object " + words[0]);
             return;
         }
-        target.SendMessage(words[1], words.Length > 2 ? target.transform.Find(words[2])?.gameObject : null);
+        object arg = words.Length < 3 ? null : int.TryParse(words[2], out int n) ? n
+            : float.TryParse(words[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float f) ? f
+            : target.transform.Find(words[2])?.gameObject;
+        target.SendMessage(words[1], arg);
     }
 
     // The active object at PATH; PATH#N is the N-th of several with that path (list items made from one prefab).
