@@ -220,8 +220,7 @@ public class BattleTests
         PlayerRun.Run(output, "wait 1.5");
         Assert.Equal(40f, battle.rightUnits[0].getHP());
 
-        battle.setGameSpeed(2);
-        PlayerRun.Run(output, "wait 0.1");
+        PlayerRun.Run(output, "call BattleScene/Battle setGameSpeed 2", "wait 0.1");
         Assert.Equal(BattleStep.InGame, battle.battleStep);
         Assert.Equal(2f, Time.timeScale);
     }

@@ -38,15 +38,14 @@ public class ClanTests
     public void SearchSuggestsClansThenFindsClansByName()
     {
         var output = Home();
-        var search = ClanDialog().transform.Find("searchClanTab").GetComponent<SearchClanView>();
+        ClanDialog().transform.Find("searchClanTab").GetComponent<SearchClanView>();
         PlayerRun.Run(output, "wait 0.1");
         Assert.Equal("get_clan_suggestion", GameServer.Received.Last().Key);
         PlayerRun.Run(output, "< get_clan_suggestion {\"ps\":[{\"m\":\"C1\",\"score\":350}]}",
             "< clan_get_info {\"request_id\":\"clan_search_sussgestion\",\"arr\":[" + CLAN + "]}");
         Assert.Contains("Lions", Shown(output));
 
-        search.transform.Find("clanSearchInputField").GetComponent<InputField>().text = "Tig";
-        PlayerRun.Run(output, "tap ClanDialog(Clone)/searchClanTab/searchButton");
+        PlayerRun.Run(output, "type ClanDialog(Clone)/searchClanTab/clanSearchInputField Tig", "tap ClanDialog(Clone)/searchClanTab/searchButton");
         Assert.Equal("Tig", GameServer.Received.Last(r => r.Key == "cs").Value.GetUtfString("ns"));
         PlayerRun.Run(output, "< cs {\"request_id\":\"clan_search_sussgestion\",\"s\":[{\"ts\":\"C2\",\"ns\":\"Tigers\",\"quota\":5,\"members\":{}}]}");
         var shown = Shown(output);
@@ -135,10 +134,9 @@ public class ClanTests
     public void ClanChatSendsToTheClanAndListsTheReply()
     {
         var output = Home("C1", 1);
-        var chat = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Dialogs/ChatDialog/ClanChat")).GetComponent<ClanChatBinder>();
+        Object.Instantiate(Resources.Load<GameObject>("Prefabs/Dialogs/ChatDialog/ClanChat")).GetComponent<ClanChatBinder>();
         PlayerRun.Run(output, "wait 0.2");
-        chat.transform.Find("chatInputField").GetComponent<InputField>().text = "attack!";
-        PlayerRun.Run(output, "tap ClanChat(Clone)/chatButton");
+        PlayerRun.Run(output, "type ClanChat(Clone)/chatInputField attack!");
         Assert.Equal("attack!", GameServer.Received.Last(r => r.Key == "clan_chat").Value.GetUtfString("m"));
         PlayerRun.Run(output, "< clan_chat {\"mid\":2,\"m\":\"attack!\",\"t\":1700000001000,\"u\":\"P1\",\"n\":\"Me\"}");
         Assert.Contains("attack!", Shown(output));
@@ -146,8 +144,7 @@ public class ClanTests
 
     static void ClanRoom(string json)
     {
-        GameServer.SetRoomVariables("C1", SFSObject.NewFromJsonData(json), "clan");
-        PlayerRun.Run(new System.IO.StringWriter(), "wait 0.1");
+        PlayerRun.Run(new System.IO.StringWriter(), "room C1 " + json, "wait 0.1");
     }
 
     [Fact]
@@ -239,8 +236,7 @@ public class ClanTests
         Assert.Contains(new EmptyClanNameNotificationAdapter().getText(), Shown(output));
         Assert.DoesNotContain(GameServer.Received, r => r.Key == "clanCreate");
 
-        GameObject.Find(path + "clanNameInputField").GetComponent<InputField>().text = "Lions";
-        PlayerRun.Run(output, "tap " + path + "finishButton");
+        PlayerRun.Run(output, "type " + path + "clanNameInputField Lions", "tap " + path + "finishButton");
         var sent = GameServer.Received.Last();
         Assert.Equal("clanCreate", sent.Key);
         Assert.Equal("Lions", sent.Value.GetUtfString("ns"));
@@ -359,8 +355,7 @@ public class ClanTests
         info.setSFSClan(new SFSClan(SFSObject.NewFromJsonData(CLAN)));
         PlayerRun.Run(output, "tap ClanInfoView(Clone)/editClanButton");
         Assert.Equal("Lions", edit.Find("clanNameInputField").GetComponent<InputField>().text);
-        edit.Find("clanNameInputField").GetComponent<InputField>().text = "Lions II";
-        PlayerRun.Run(output, "tap createOrEditClanInfoView/finishButton");
+        PlayerRun.Run(output, "type createOrEditClanInfoView/clanNameInputField Lions II", "tap createOrEditClanInfoView/finishButton");
         var sent = GameServer.Received.Last();
         Assert.Equal("clanProfileEdit", sent.Key);
         Assert.Equal("Lions II", sent.Value.GetUtfString("ns"));

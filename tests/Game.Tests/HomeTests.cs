@@ -180,11 +180,9 @@ public class HomeTests
         var output = PlayerRun.Home();
         PlayerRun.Run(output, "vars {\"n\":\"\"}", "add HomeScene/Nick NicknameController");
         var dialog = ChangeNameDialog.getIns();
-        dialog.nickNameChange.text = "Warrior";
-        PlayerRun.Run(output, "call " + Overlay + "ChangeNameDialog changeName", "show");
+        PlayerRun.Run(output, "type " + Overlay + "ChangeNameDialog/nickNameChange Warrior", "call " + Overlay + "ChangeNameDialog changeName", "show");
         Assert.Contains(new CanNotUseThisNameNotifycationAdapter().getText(), output.ToString());
-        dialog.nickNameChange.text = "Arthur ";
-        PlayerRun.Run(output, "call " + Overlay + "ChangeNameDialog changeName", "vars {\"n\":\"Arthur\"}", "wait 1", "show");
+        PlayerRun.Run(output, "type " + Overlay + "ChangeNameDialog/nickNameChange  Arthur", "call " + Overlay + "ChangeNameDialog changeName", "vars {\"n\":\"Arthur\"}", "wait 1", "show");
         Assert.Contains("> change_nick_name {\"n\":\"Arthur\"}", output.ToString());
         Assert.Contains("HomeScene/Nick/nicknameText: Arthur", output.ToString());
         Assert.Contains(new WelcomeNotifycationAdapter("Arthur").getText(), output.ToString());

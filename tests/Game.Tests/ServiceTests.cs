@@ -210,8 +210,7 @@ public class ServiceTests
         Assert.Contains(Dialog + "/invitationCode: " + new InvitationCodeLanguage().getText() + "MINE1", Shown(output));
         Assert.True(dialog.go_BtnClaim.activeSelf);
 
-        dialog.inputCode.text = "FRIEND9";
-        PlayerRun.Run(output, "call " + Dialog + " onClickClaimButton");
+        PlayerRun.Run(output, "type " + Dialog + "/inputCode FRIEND9", "call " + Dialog + " onClickClaimButton");
         Assert.Equal("FRIEND9", Sent("claim_promotion_reward").GetUtfString("promotion_code"));
         Assert.False(dialog.go_BtnClaim.activeSelf);
         PlayerRun.Run(output, "< claim_promotion_reward {\"d\":20}", "wait 0.1");
@@ -243,16 +242,13 @@ public class ServiceTests
         var output = PlayerRun.Home();
         var dialog = InvitationDialog.show(OverlayCanvasController.getIns().transform);
         PlayerRun.Run(output, "< get_promotion_code {\"promotion_code\":\"MINE1\",\"receive_code_time\":5,\"rewards\":[]}", "wait 0.1");
-        dialog.inputCode.text = "";
-        PlayerRun.Run(output, "call " + Dialog + " onClickClaimButton");
+        PlayerRun.Run(output, "type " + Dialog + "/inputCode", "call " + Dialog + " onClickClaimButton");
         Assert.Contains(new EntryEmptyInvitationCodeNotificationAdapter().getText(), Shown(output));
-        dialog.inputCode.text = "MINE1";
-        PlayerRun.Run(output, "call " + Dialog + " onClickClaimButton");
+        PlayerRun.Run(output, "type " + Dialog + "/inputCode MINE1", "call " + Dialog + " onClickClaimButton");
         Assert.Contains(new CannotEntryYourCodeNotificationAdapter().getText(), Shown(output));
         Assert.DoesNotContain(GameServer.Received, r => r.Key == "claim_promotion_reward");
 
-        dialog.inputCode.text = "BAD";
-        PlayerRun.Run(output, "call " + Dialog + " onClickClaimButton", "< claim_promotion_reward {\"errorCode\":2}", "wait 0.1");
+        PlayerRun.Run(output, "type " + Dialog + "/inputCode BAD", "call " + Dialog + " onClickClaimButton", "< claim_promotion_reward {\"errorCode\":2}", "wait 0.1");
         Assert.Contains(new WrongCodeInvitationNotificationAdapter().getText(), Shown(output));
     }
 
@@ -280,13 +276,11 @@ public class ServiceTests
         PlayerRun.Run(output, "add HomeScene/Admin AdminObject", "wait 0.1");
         Assert.False(GameObject.Find("HomeScene").transform.Find("Admin").gameObject.activeSelf);
         FacebookEventController.instance.showAdminDialog();
-        Object.FindObjectOfType<AdminSendUserTagDialog>().input.text = "P2  P3";
-        PlayerRun.Run(output, "call " + Overlay + "AdminSendPlayerTag(Clone) sendTag");
+        PlayerRun.Run(output, "type " + Overlay + "AdminSendPlayerTag(Clone)/input P2  P3", "call " + Overlay + "AdminSendPlayerTag(Clone) sendTag");
         Assert.Equal(2, Sent("check_accept_fb_event").GetSFSArray("player_list").Count);
 
         PlayerRun.Run(output, "add " + Overlay + "Hack GameHackDialog");
-        GameObject.Find(Overlay + "Hack").GetComponentInChildren<UnityEngine.UI.InputField>().text = "gold 100";
-        PlayerRun.Run(output, "call " + Overlay + "Hack onSubmitButtonClicked");
+        PlayerRun.Run(output, "type " + Overlay + "Hack/messageInputField gold 100", "call " + Overlay + "Hack onSubmitButtonClicked");
         Assert.Equal("gold 100", Sent("hack_game").GetUtfString("m"));
 
         PlayerRun.Run(output, "add HomeScene/Debug DebugServerInfoTouch");

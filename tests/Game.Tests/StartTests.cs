@@ -48,6 +48,17 @@ public class StartTests
     }
 
     [Fact]
+    public void AKickShowsTheOtherDeviceDialogWhoseButtonLogsInAgain()
+    {
+        var output = PlayerRun.Home();
+        PlayerRun.Run(output, "kick", "wait 1");
+        Assert.Equal("SplashScene", ScreenManager.currentSceneName);
+        Assert.Single(GameServer.Received, r => r.Key == "login");
+        PlayerRun.Run(output, "call SplashScene/canvasOverlay/OtherDeviceDialog(Clone) onClick", "wait 0.5");
+        Assert.Equal(2, GameServer.Received.Count(r => r.Key == "login"));
+    }
+
+    [Fact]
     public void TheHomeHudShowsTheNicknameAndGoldFromTheUserVariables()
     {
         var output = PlayerRun.Home();

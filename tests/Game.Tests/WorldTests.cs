@@ -82,11 +82,10 @@ public class WorldTests
     {
         var output = PlayerRun.Home();
         Assert.Contains(SmartFoxConnection.getConnection().JoinedRooms, r => r.Name == "lobby");
-        var chat = Open<GlobalChatBinder>("Prefabs/Dialogs/ChatDialog/ChatDialog");
+        Open<GlobalChatBinder>("Prefabs/Dialogs/ChatDialog/ChatDialog");
         var last = Open<NewGlobalMessageChatBinder>("Prefabs/Home/LastGlobalMessage");
         PlayerRun.Run(output, "wait 0.2");
-        chat.transform.Find("chatInputField").GetComponent<UnityEngine.UI.InputField>().text = " hello ";
-        PlayerRun.Run(output, "tap ChatDialog(Clone)/chatButton");
+        PlayerRun.Run(output, "type ChatDialog(Clone)/chatInputField  hello");
         Assert.Equal("hello", GameServer.Received.Last(r => r.Key == "global_chat").Value.GetUtfString("m"));
         PlayerRun.Run(output, "< global_chat {\"mid\":1,\"m\":\"hello\",\"t\":1700000001000,\"u\":\"P1\",\"n\":\"Me\"}");
         var shown = Shown(output);
