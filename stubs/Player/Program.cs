@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: a console start that runs the game's scenes on the engine stand-in
-// and reads typed lines: `< cmd {json}`, `login {json}`, `vars {json}`, `add PATH SCRIPT`, `tap PATH`, `call PATH METHOD [CHILD]`, `wait SECONDS`, `show`, `quit`.
+// and reads typed lines: `< cmd {json}`, `login {json}`, `vars {json}`, `room NAME {json}`, `kick`, `add PATH SCRIPT`, `tap PATH`, `type PATH TEXT`, `call PATH METHOD [CHILD|NUMBER]`, `wait SECONDS`, `show`, `quit`.
 using System;
 using System.IO;
 using System.Linq;
