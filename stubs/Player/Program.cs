@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: a console start that runs the game's scenes on the engine stand-in
-// and reads typed lines: `< cmd {json}`, `login {json}`, `vars {json}`, `room NAME {json}`, `kick`, `add PATH SCRIPT`, `tap PATH`, `type PATH TEXT`, `call PATH METHOD [CHILD|NUMBER]`, `wait SECONDS`, `show`, `quit`.
+// and reads typed lines: `< cmd {json}`, `login {json}`, `vars {json}`, `room NAME {json}`, `kick`, `add PATH [SCRIPT [FIELD=VALUE...]]`, `tap PATH`, `type PATH TEXT`, `call PATH METHOD [CHILD|NUMBER]`, `wait SECONDS`, `show`, `quit`.
 using System;
 using System.IO;
 using System.Linq;
@@ -53,7 +53,7 @@ public static class Program
                 break;
             case "add":
                 string[] words = rest.Split(' ');
-                if (Engine.Attach(words[0], words[1]) == null) output.WriteLine("cannot add " + rest);
+                if (Engine.Attach(words[0], words.Length > 1 ? words[1] : null, words.Skip(2).ToArray()) == null) output.WriteLine("cannot add " + rest);
                 Engine.Frame();
                 break;
             case "call":

@@ -15,6 +15,7 @@ namespace UnityEngine
         public const float FrameStep = 1f / 30f;
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static Type attaching;
+        internal static Action<Component> linking;
         internal static readonly List<Component> sceneScripts = new List<Component>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
@@ -74,20 +75,42 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Attaches a scene script, as the editor would, on a new blank object at path (its parent must exist),
-        /// or on the prefab at a Resources path; its unset fields get placeholders. Null when the parent or the script is not found.
+        /// Attaches a scene script, as the editor would, on the object at path or a new blank one there (its parent must exist),
+        /// or on the prefab at a Resources path; fields given as FIELD=VALUE (an object's path, or a number, word or name)
+        /// are set before it wakes, its other unset fields get placeholders. No script: a new empty object.
+        /// Null when the parent, the script, a field or a linked object is not found.
         /// </summary>
-        public static Component Attach(string path, string scriptName)
+        public static Object Attach(string path, string scriptName, params string[] fields)
         {
             // A Resources path ("Prefabs/...") is a prefab edited in the editor: later copies carry the script.
             if (path.StartsWith("Prefabs/")) return SceneManager.FindType(scriptName) is Type script ? Resources.Load<GameObject>(path).AddComponent(script) : null;
             int slash = path.LastIndexOf('/');
             var parent = slash < 0 ? null : AllObjects.FirstOrDefault(o => PathOf(o.transform) == path.Substring(0, slash));
-            var type = SceneManager.FindType(scriptName);
-            if (type == null || (slash >= 0 && parent == null)) return null;
-            var go = NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
+            var type = scriptName == null ? null : SceneManager.FindType(scriptName);
+            if ((scriptName != null && type == null) || (slash >= 0 && parent == null)) return null;
+            var go = AllObjects.FirstOrDefault(o => PathOf(o.transform) == path) ?? NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
+            if (type == null) return go;
+            var values = new Dictionary<FieldInfo, object>();
+            foreach (var pair in fields.Select(x => x.Split('=', 2)))
+            {
+                var f = SerializedFields(type).FirstOrDefault(x => x.Name == pair[0]);
+                var value = f == null ? null : Value(f.FieldType, pair[1]);
+                if (value == null) return null;
+                values[f] = value;
+            }
             attaching = type;
+            linking = c => { foreach (var v in values) v.Key.SetValue(c, v.Value); };
             return go.AddComponent(type);
+        }
+
+        // What the editor puts in a field: a linked object (or its component of the field's type), or a typed value.
+        static object Value(Type t, string text)
+        {
+            if (!typeof(Object).IsAssignableFrom(t))
+                try { return t.IsEnum ? Enum.Parse(t, text) : Convert.ChangeType(text, t, System.Globalization.CultureInfo.InvariantCulture); }
+                catch (Exception) { return null; }
+            var go = AllObjects.FirstOrDefault(o => PathOf(o.transform) == text);
+            return t == typeof(GameObject) ? go : go?.comps.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
         }
 
         public static void Run(float seconds)

@@ -54,7 +54,7 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.go = this;
             comps.Add(c);
-            if (Engine.attaching == type) { Engine.sceneScripts.Add(c); Engine.attaching = null; }
+            if (Engine.attaching == type) { Engine.sceneScripts.Add(c); Engine.attaching = null; Engine.linking?.Invoke(c); Engine.linking = null; }
             if (c is MonoBehaviour mb) Engine.behaviours.Add(mb);
             if (IsPlaceholder) Engine.FillFields(c);
             if (Live) Engine.Activate(c);

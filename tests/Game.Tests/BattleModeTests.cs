@@ -9,41 +9,28 @@ using Xunit;
 
 public class BattleModeTests
 {
-    const string Master = "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"buildlimit\":{\"1\":{}}," +
+    const string Master = "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{\"Battle Scout Cool Down Controller\":30},\"buildlimit\":{\"1\":{}},\"blackfortress\":{},\"unlockcloud\":{\"0\":{\"price\":500}}," +
+        "\"barrack\":{\"1\":{\"lv\":1,\"capacity\":10}},\"infantry\":{\"1101\":{\"hp\":100,\"melee_atk\":30,\"power\":10,\"unit_size\":1}}," +
         "\"defense_rewards\":{\"1\":{\"kill_1\":0,\"reward_1\":5,\"kill_2\":9,\"kill_3\":99}}," +
         "\"puzzlelist\":{\"1\":{\"id\":1,\"name\":\"Camp\",\"puzzle_id\":[1001],\"land_id\":181,\"hq_training\":1}}," +
         "\"trainingpuzzle\":{\"1001\":{\"unlock_units\":{},\"tips_id\":[7]},\"1002\":{\"unlock_units\":{}}}}";
     const string Foe = "\"name\":\"Foe\",\"lv\":3,\"start_cost\":0,\"start_cost_type\":\"food\",\"reward\":{},\"o_unit\":{},\"o_hero\":{},\"o_buildings\":[]";
 
+    // A castle, a radar, a warship with infantry; a Competition land 111 and a Camp land 181.
     static System.IO.StringWriter Home()
     {
-        return PlayerRun.Home(Master, "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"71\":{\"bi\":71,\"bl\":1}},\"use\":{\"unitsuse\":{},\"herosuse\":{},\"defbuse\":{}},\"queues\":{}}",
-            "< wg {\"lands\":{\"111\":{\"type\":2,\"lv\":3,\"i\":111},\"181\":{\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1001}}}}");
+        return PlayerRun.Home(Master, "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"71\":{\"bi\":71,\"bl\":1},\"601\":{\"bi\":601,\"bl\":1}},\"use\":{\"unitsuse\":{\"601\":11},\"herosuse\":{},\"defbuse\":{}},\"queues\":{}}",
+            "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1}}}", "< wg {\"lands\":{\"111\":{\"type\":2,\"lv\":3,\"i\":111},\"181\":{\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1001}}}}");
     }
 
-    // The map's land tiles are scene content: the test places the one it needs.
-    static LandV2 PlaceLand(int id)
+    // The battle scene's scripts as the scene holds them; the Start button, with this reply to battleStart.
+    static void Fight(System.IO.StringWriter output, string start)
     {
-        var map = WorldMapSceneController.instance;
-        var go = new GameObject(id.ToString());
-        go.SetActive(false);
-        go.transform.SetParent(map.transform);
-        var land = go.AddComponent<LandV2>();
-        land.myTransform = go.transform;
-        land.env = go.AddComponent<EnvironmentLand>();
-        land.env.envLand = new List<EnvironmentBattle> { new EnvironmentBattle { place = BattlePlace.Desert } };
-        go.SetActive(true);
-        return land;
+        PlayerRun.Run(output, "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide",
+            "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1", "tap BattleScene/PreStart/button", "< battleStart " + start, "wait 10");
     }
 
-    static LandV2 WorldMap(System.IO.StringWriter output, int landId)
-    {
-        ScreenManager.ShowWorldMapScene();
-        PlayerRun.Run(output, "wait 0.1");
-        var land = PlaceLand(landId);
-        PlayerRun.Run(output, "wait 0.1");
-        return land;
-    }
+    const string Raid = "tap WorldMapScene/1/111/EnermyBase(Clone)";
 
     static ISFSObject Sent(string cmd) => GameServer.Received.Last(r => r.Key == cmd).Value;
     static bool WasSent(string cmd) => GameServer.Received.Any(r => r.Key == cmd);
@@ -52,20 +39,16 @@ public class BattleModeTests
     public void RaidScoutsAWorldLandStartsAndEndsTheBattle()
     {
         var output = Home();
-        WorldMap(output, 111);
-        GlobalService.battleScout(111, 2); // as RaidButton does for the selected land
+        PlayerRun.WorldMap(output, 111);
+        PlayerRun.Run(output, Raid, "call WorldMapScene/btnRaid2 clickOn", "wait 1.5");
+        Assert.Equal(2, Sent("battleScout").GetInt("type"));
         PlayerRun.Run(output, "< battleScout {\"i\":111,\"type\":2,\"online\":false,\"e_tag\":\"E1\",\"back\":\"world\"," + Foe + "}", "wait 0.5");
-        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
         var adapter = Assert.IsType<NormalBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
-        Assert.Equal("Desert", adapter.battleData.GetSFSObject("environment").GetUtfString("place"));
+        // The reply names no place: the battle takes one of the land's region.
+        Assert.Equal(default(BattlePlace).ToString(), adapter.battleData.GetSFSObject("environment").GetUtfString("place"));
 
-        adapter.sendStartBattle(new StartBattleAction(null));
-        PlayerRun.Run(output, "< battleStart {\"online\":false}", "wait 0.1");
-        adapter.clientEndBattle(null, null, UnitSide.Left);
-        adapter.sendEndBattle(null, null, UnitSide.Left);
-        adapter.updateCasualty(SFSObject.NewInstance());
-        adapter.saveReplay(UnitSide.Left);
-        PlayerRun.Run(output, "< battleEnd {\"type\":1,\"lv\":4,\"i\":111}", "wait 0.1");
+        Fight(output, "{\"online\":false}");
+        PlayerRun.Run(output, "< battleEnd {\"type\":1,\"lv\":4,\"i\":111}", "wait 1", "call prefab_EndBattleDialog(Clone) continueClicked", "wait 2");
 
         Assert.Equal(2, Sent("battleStart").GetInt("type"));
         Assert.True(Sent("battleEnd").GetBool("is_win"));
@@ -74,18 +57,18 @@ public class BattleModeTests
         Assert.Equal("{\"d\":5}", Sent("save_replay").GetUtfString("reward"));
         Assert.Equal(4, RuntimeCenterData.lands.GetSFSObject("111").GetInt("lv"));
         Assert.Equal(111, PreferenceManager.getLandIdWin());
+        Assert.Equal("WorldMapScene", ScreenManager.currentSceneName);
     }
 
     [Fact]
     public void ChangeEnemyAsksTheServerAndTheLandTakesTheNewEnemy()
     {
         var output = Home();
-        var land = WorldMap(output, 111);
-        var map = WorldMapSceneController.instance;
-        map.btnChangeEnemy.setData(land);
-        map.btnChangeEnemy.clickOn();
+        PlayerRun.WorldMap(output, 111);
+        PlayerRun.Run(output, Raid, "call WorldMapScene/btnChangeEnemy clickOn");
         Assert.Equal(111, Sent("enemychange").GetInt("i"));
         PlayerRun.Run(output, "< enemychange {\"i\":111,\"111\":{\"type\":2,\"lv\":7,\"i\":111}}", "wait 0.1");
+        var land = WorldMapSceneController.instance.getLandById(111);
         Assert.Equal(7, land.level);
         Assert.Equal(LandState.Normal, land.landState);
     }
@@ -247,20 +230,15 @@ public class BattleModeTests
     public void TrainingCampDialogScoutsTheStagesNextPuzzleAndEndsIt()
     {
         var output = Home();
-        var land = WorldMap(output, 181);
-        WorldMapSceneController.instance.clickOn(land);
-        PlayerRun.Run(output, "wait 0.1");
-        var dialog = Object.FindObjectOfType<TrainingCampDialog>();
-        dialog.fightBehaviour.GetComponentInChildren<Button>().onClick.Invoke();
+        PlayerRun.WorldMap(output, 181);
+        PlayerRun.Run(output, "tap WorldMapScene/1/181/TrainingCamp(Clone)", "wait 0.1", "tap OverlayCanvas/TrainingCampDialog(Clone)/fightBehaviour/fightButton");
         Assert.Equal(8, Sent("battleScout").GetInt("type"));
-        PlayerRun.Run(output, "< battleScout {\"i\":181,\"type\":8,\"back\":\"world\"," + Foe + "}", "wait 0.5");
-        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
+        PlayerRun.Run(output, "< battleScout {\"i\":181,\"type\":8,\"back\":\"world\",\"m_unit\":{\"1101\":1}," + Foe + "}", "wait 0.5");
         var adapter = Assert.IsType<TrainingGroundBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
         Assert.Equal(1002, adapter.trainingId);
 
-        adapter.sendStartBattle(new StartBattleAction(null));
+        Fight(output, "{}");
         Assert.Equal(181, Sent("battleStart").GetInt("i"));
-        adapter.sendEndBattle(null, null, UnitSide.Left);
         Assert.Equal(1002, Sent("battleEnd").GetInt("puzzle_id"));
         PlayerRun.Run(output, "< battleEnd {\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1002}}", "wait 0.1");
         Assert.Equal(1002, RuntimeCenterData.lands.GetSFSObject("181").GetSFSObject("stageo").GetInt("1"));
@@ -298,26 +276,18 @@ public class BattleModeTests
     }
 
     [Fact]
-    public void AnOnlineEnemyBlocksTheRaidAndALossReleasesTheLand()
+    public void AnOnlineEnemyBlocksTheRaidAndTheStart()
     {
         var output = Home();
-        WorldMap(output, 111);
-        GlobalService.battleScout(111, 2);
-        PlayerRun.Run(output, "< battleScout {\"i\":111,\"type\":2,\"online\":true}", "wait 0.5", "show");
+        PlayerRun.WorldMap(output, 111);
+        PlayerRun.Run(output, Raid, "call WorldMapScene/btnRaid2 clickOn", "wait 1.5", "< battleScout {\"i\":111,\"type\":2,\"online\":true}", "wait 0.5", "show");
         Assert.Contains(": " + new EnemyIsOnlineNotifycationAdapter().getText(), output.ToString());
         Assert.Equal("WorldMapScene", ScreenManager.currentSceneName);
 
-        PlayerRun.Run(output, "< battleScout {\"i\":111,\"type\":2,\"online\":false,\"e_tag\":\"E1\",\"back\":\"world\"," + Foe + "}", "wait 0.5");
-        var adapter = RuntimeCenterData.currentBattleAdpater;
-        adapter.sendStartBattle(new StartBattleAction(null));
-        PlayerRun.Run(output, "< battleStart {\"online\":true}", "wait 0.1");
-        Assert.Equal(eCanStartBattle.oponent_online, adapter.canStartBattle);
-        Assert.False(adapter.checkSendStartBattle());
-
-        adapter.clientEndBattle(null, null, UnitSide.Right);
-        adapter.sendEndBattle(null, null, UnitSide.Right);
-        Assert.False(Sent("battleEnd").GetBool("is_win"));
-        Assert.Equal(0, PreferenceManager.getLandIdWin());
+        PlayerRun.Run(output, Raid, "call WorldMapScene/btnRaid2 clickOn", "wait 1.5", "< battleScout {\"i\":111,\"type\":2,\"online\":false,\"e_tag\":\"E1\",\"back\":\"world\"," + Foe + "}", "wait 0.5");
+        Fight(output, "{\"online\":true}");
+        Assert.Equal(eCanStartBattle.oponent_online, RuntimeCenterData.currentBattleAdpater.canStartBattle);
+        Assert.False(WasSent("battleEnd"));
     }
 
     [Fact]

@@ -133,6 +133,7 @@ public class BattleTests
         PlayerRun.Run(output, "wait 4");
 
         Assert.False(Sent("battleEnd").GetBool("is_win"));
+        Assert.Equal(0, PreferenceManager.getLandIdWin());
         Assert.Contains(GameServer.Received, r => r.Key == "battle_retreat_change_vars");
         Assert.Equal(BattleStep.End, battle.battleStep);
         var dialog = UnityEngine.Object.FindObjectOfType<EndBattleDialog>();

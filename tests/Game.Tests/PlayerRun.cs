@@ -43,4 +43,16 @@ static class PlayerRun
             .Concat(load).Concat(new[] { "wait 1" }).ToArray());
         return output;
     }
+
+    /// <summary>
+    /// Opens the world map from home and places what its scene holds, as the editor would: radar ring 1 with
+    /// region 11 (and its Buy button), and the given lands of that region.
+    /// </summary>
+    public static void WorldMap(StringWriter output, params int[] lands)
+    {
+        Run(output, "add HomeScene/MapButton Button", "call HomeScene clickOnUI MapButton", "wait 1.5", "add WorldMapScene/1",
+            "add WorldMapScene/1/11 EnvironmentLand myTransform=WorldMapScene/1/11", "add WorldMapScene/1/11/Buy ClickOnBuyRegionButtonHandler environmentLand=WorldMapScene/1/11");
+        foreach (var id in lands) Run(output, "add WorldMapScene/1/" + id + " LandV2 myTransform=WorldMapScene/1/" + id + " env=WorldMapScene/1/11");
+        Run(output, "wait 0.5");
+    }
 }

@@ -93,64 +93,44 @@ public class WorldTests
         Assert.Contains("LastGlobalMessage(Clone): hello", shown);
     }
 
-    // Scene content of the world map: radar ring 1 holds region 11 (cloud 0, locked) and land 111.
-    static (EnvironmentLand, LandV2) WorldMap(System.IO.StringWriter output, string lands, int gold)
+    // The world map with region 11 (cloud 0, radar ring 1) and land 111, the player having this gold.
+    static System.IO.StringWriter WorldMap(string lands, int gold)
     {
-        PlayerRun.Run(output, "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"unlockcloud\":{\"0\":{\"price\":500}}}",
+        var output = PlayerRun.Home("< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{},\"blackfortress\":{},\"unlockcloud\":{\"0\":{\"price\":500}}}",
             "< bg {\"buildings\":{\"71\":{\"bi\":71,\"bl\":1}},\"use\":{},\"queues\":{}}", "< wg {\"lands\":" + lands + "}");
-        var vars = SFSObject.NewInstance();
-        vars.PutInt("g", gold);
-        GameServer.SetUserVariables(vars);
-        ScreenManager.ShowWorldMapScene();
-        PlayerRun.Run(output, "wait 0.5");
-        var ring = new GameObject("1");
-        ring.SetActive(false);
-        var region = new GameObject("11").AddComponent<EnvironmentLand>();
-        region.transform.SetParent(ring.transform);
-        region.myTransform = region.transform;
-        region.Buy = new GameObject("Buy").transform;
-        region.Clouds = new GameObject("Clouds").transform;
-        region.Money = new GameObject("Money").AddComponent<TextMeshPro>();
-        region.Info = new GameObject("Info").AddComponent<TextMeshPro>();
-        region.RegionClouds = new List<RegionClouds>();
-        region.removedRegionClouds = new List<RegionClouds>();
-        var land = new GameObject("111").AddComponent<LandV2>();
-        land.transform.SetParent(ring.transform);
-        land.myTransform = land.transform;
-        land.env = region;
-        ring.SetActive(true);
-        PlayerRun.Run(output, "wait 0.5");
-        return (region, land);
+        PlayerRun.Run(output, "vars {\"g\":" + gold + "}");
+        PlayerRun.WorldMap(output, 111);
+        return output;
     }
+
+    static EnvironmentLand Region => WorldMapSceneController.instance.getRegionById(11);
+    static LandV2 Land => WorldMapSceneController.instance.getLandById(111);
 
     [Fact]
     public void ExploringBuysTheCloudAndItsLandAppears()
     {
-        var output = PlayerRun.Home();
-        var (region, land) = WorldMap(output, "{}", 800);
-        Assert.Equal(RegionType.canBuy, region.regionType);
-        Assert.Equal("500", region.Money.text);
-        WorldMapSceneController.instance.showBtnExplore(region);
-        WorldMapSceneController.instance.btnExplore.clickOn();
-        var buy = GameServer.Received.Last();
-        Assert.Equal("cloudbuy", buy.Key);
-        Assert.Equal(11, buy.Value.GetInt("cloud_id"));
-        Assert.Null(land.landData);
+        var output = WorldMap("{}", 800);
+        Assert.Equal(RegionType.canBuy, Region.regionType);
+        Assert.Contains("WorldMapScene/1/11/Money: 500", Shown(output));
+        PlayerRun.Run(output, "tap WorldMapScene/1/11/Buy", "call WorldMapScene/btnExplore clickOn");
+        Assert.Contains("> cloudbuy {\"cloud_id\":11}", output.ToString());
+        Assert.Null(Land.landData);
 
         PlayerRun.Run(output, "< cloudbuy {\"cloud_id\":11,\"lands\":{\"111\":{\"i\":111,\"type\":1,\"lv\":3,\"cloud_id\":11}}}", "wait 0.5");
-        Assert.Equal(RegionType.unlocked, region.regionType);
-        Assert.Equal(3, land.level);
-        Assert.NotNull(land.l);
+        Assert.Equal(RegionType.unlocked, Region.regionType);
+        Assert.Equal(3, Land.level);
+        Assert.NotNull(Land.l);
     }
 
     [Fact]
-    public void PickingALandShowsItsButtons()
+    public void PickingALandShowsItsButtonsAndReward()
     {
-        var output = PlayerRun.Home();
-        var (region, land) = WorldMap(output, "{\"111\":{\"i\":111,\"type\":1,\"lv\":3,\"cloud_id\":11}}", 0);
-        Assert.Equal(RegionType.unlocked, region.regionType);
-        land.l.OnPointerClick(null);
-        Assert.Same(land, WorldMapSceneController.instance.selectedLand);
+        var output = WorldMap("{\"111\":{\"i\":111,\"type\":1,\"lv\":3,\"cloud_id\":11,\"reward\":{\"ticket\":2}}}", 0);
+        Assert.Equal(RegionType.unlocked, Region.regionType);
+        Assert.True(Land.l.go_Ticket.activeSelf);
+        PlayerRun.Run(output, "tap WorldMapScene/1/111/NPCLand(Clone)");
+        Assert.Same(Land, WorldMapSceneController.instance.selectedLand);
+        Assert.Contains("WorldMapScene/btnRaid/text: " + new RaidLanguage().getText(), Shown(output));
         Assert.True(WorldMapSceneController.instance.btnRaid.content.gameObject.activeSelf);
         Assert.False(WorldMapSceneController.instance.btnExplore.content.gameObject.activeSelf);
     }
@@ -158,25 +138,16 @@ public class WorldTests
     [Fact]
     public void ExploringShortOfGoldPaysTheRestInDiamondsWhenThePlayerHasThem()
     {
-        var output = PlayerRun.Home();
-        var (region, land) = WorldMap(output, "{}", 100);
-        WorldMapSceneController.instance.showBtnExplore(region);
-        WorldMapSceneController.instance.btnExplore.clickOn();
-        PlayerRun.Run(output, "wait 0.1");
+        var output = WorldMap("{}", 100);
+        const string Explore = "call WorldMapScene/btnExplore clickOn";
+        PlayerRun.Run(output, "tap WorldMapScene/1/11/Buy", Explore, "wait 0.1");
         Assert.Contains("resourceMissing: 400", Shown(output));
-        Object.FindObjectOfType<SpendDiamondDialog>().clickOn(new GameObject("UpgradeButton"));
+        PlayerRun.Run(output, "call OverlayCanvas/SpendDiamondPanel(Clone) clickOn UpgradeButton");
         Assert.DoesNotContain(GameServer.Received, r => r.Key == "cloudbuy");
 
-        var vars = SFSObject.NewInstance();
-        vars.PutInt("d", 1000);
-        GameServer.SetUserVariables(vars);
-        PlayerRun.Run(output, "wait 0.1");
-        WorldMapSceneController.instance.showBtnExplore(region);
-        WorldMapSceneController.instance.btnExplore.clickOn();
-        PlayerRun.Run(output, "wait 0.1");
-        Object.FindObjectsOfType<SpendDiamondDialog>().Last().clickOn(new GameObject("UpgradeButton"));
+        PlayerRun.Run(output, "vars {\"d\":1000}", "tap WorldMapScene/1/11/Buy", Explore, "wait 0.1", "call OverlayCanvas/SpendDiamondPanel(Clone) clickOn UpgradeButton");
         Assert.Equal("cloudbuy", GameServer.Received.Last().Key);
-        Assert.Equal(RegionType.sending2BuyRegion, region.regionType);
+        Assert.Equal(RegionType.sending2BuyRegion, Region.regionType);
     }
 
     [Fact]
