@@ -76,19 +76,20 @@ namespace UnityEngine
 
         /// <summary>
         /// Attaches a scene script, as the editor would, on the object at path or a new blank one there (its parent must exist),
-        /// or on the prefab at a Resources path; fields given as FIELD=VALUE (an object's path, or a number, word or name)
-        /// are set before it wakes, its other unset fields get placeholders. No script: a new empty object.
+        /// or on the prefab at a Resources path or its child; fields given as FIELD=VALUE (an object's path, or a number, word or name)
+        /// are set before it wakes (or on the script already there), its other unset fields get placeholders. No script: a new empty object.
         /// Null when the parent, the script, a field or a linked object is not found.
         /// </summary>
         public static Object Attach(string path, string scriptName, params string[] fields)
         {
-            // A Resources path ("Prefabs/...") is a prefab edited in the editor: later copies carry the script.
-            if (path.StartsWith("Prefabs/")) return SceneManager.FindType(scriptName) is Type script ? Resources.Load<GameObject>(path).AddComponent(script) : null;
             int slash = path.LastIndexOf('/');
             var parent = slash < 0 ? null : AllObjects.FirstOrDefault(o => PathOf(o.transform) == path.Substring(0, slash));
             var type = scriptName == null ? null : SceneManager.FindType(scriptName);
-            if ((scriptName != null && type == null) || (slash >= 0 && parent == null)) return null;
-            var go = AllObjects.FirstOrDefault(o => PathOf(o.transform) == path) ?? NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
+            // A Resources path ("Prefabs/...") is a prefab edited in the editor, a path inside a loaded one its child: later copies carry the script.
+            var prefab = Resources.cache.Where(x => x.Key.Item1 == typeof(GameObject) && x.Value && path.StartsWith(x.Key.Item2 + "/")).OrderBy(x => x.Key.Item2.Length).LastOrDefault();
+            var go = !path.StartsWith("Prefabs/") ? null : prefab.Value is GameObject p ? p.transform.Find(path.Substring(prefab.Key.Item2.Length + 1)).gameObject : Resources.Load<GameObject>(path);
+            if ((scriptName != null && type == null) || (slash >= 0 && parent == null && go == null)) return null;
+            go = go ?? AllObjects.FirstOrDefault(o => PathOf(o.transform) == path) ?? NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
             if (type == null) return go;
             var values = new Dictionary<FieldInfo, object>();
             foreach (var pair in fields.Select(x => x.Split('=', 2)))
@@ -98,8 +99,11 @@ namespace UnityEngine
                 if (value == null) return null;
                 values[f] = value;
             }
+            Action<Component> link = c => { foreach (var v in values) v.Key.SetValue(c, v.Value); };
+            // The script already there: its fields are set as in the inspector.
+            if (go.comps.FirstOrDefault(c => c.GetType() == type && !c.destroyed) is Component there) { link(there); return there; }
             attaching = type;
-            linking = c => { foreach (var v in values) v.Key.SetValue(c, v.Value); };
+            linking = link;
             return go.AddComponent(type);
         }
 

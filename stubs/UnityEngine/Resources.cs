@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine (Unity engine API): Resources; no art ships, so each path loads a blank placeholder asset.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -15,7 +16,17 @@ namespace UnityEngine
             var key = (systemTypeInstance, path);
             if (cache.TryGetValue(key, out var o) && o) return o;
             string name = path.Substring(path.LastIndexOf('/') + 1);
-            if (systemTypeInstance == typeof(GameObject) || systemTypeInstance == typeof(Object)) o = Engine.NewPlaceholder(name, null, 0);
+            if (systemTypeInstance == typeof(GameObject) || systemTypeInstance == typeof(Object))
+            {
+                o = Engine.NewPlaceholder(name, null, 0);
+                // A prefab already edited at a path inside this one is its child, as the editor nests it.
+                foreach (var inner in cache.Where(x => x.Key.Item1 == typeof(GameObject) && x.Value && x.Key.Item2.StartsWith(path + "/")).OrderBy(x => x.Key.Item2.Length).ToArray())
+                {
+                    string part = inner.Key.Item2.Substring(path.Length + 1);
+                    cache.Remove(inner.Key);
+                    ((GameObject)inner.Value).transform.SetParent(part.Contains('/') ? ((GameObject)o).transform.Find(part.Substring(0, part.LastIndexOf('/'))) : ((GameObject)o).transform, false);
+                }
+            }
             else if (typeof(Component).IsAssignableFrom(systemTypeInstance)) o = Engine.NewPlaceholder(name, null, 0).GetComponent(systemTypeInstance);
             else o = Engine.Blank(systemTypeInstance, name);
             return cache[key] = o;

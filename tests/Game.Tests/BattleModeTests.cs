@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Sfs2X;
 using Sfs2X.Entities.Data;
 using UnityEngine;
@@ -23,11 +22,11 @@ public class BattleModeTests
             "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1}}}", "< wg {\"lands\":{\"111\":{\"type\":2,\"lv\":3,\"i\":111},\"181\":{\"type\":8,\"lv\":1,\"i\":181,\"stageo\":{\"1\":1001}}}}");
     }
 
-    // The battle scene's scripts as the scene holds them; the Start button, with this reply to battleStart.
-    static void Fight(System.IO.StringWriter output, string start)
+    // The battle scene's scripts as the scene holds them; the Start button, with this reply to its start command.
+    static void Fight(System.IO.StringWriter output, string start, string cmd = "battleStart", int seconds = 10)
     {
         PlayerRun.Run(output, "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide",
-            "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1", "tap BattleScene/PreStart/button", "< battleStart " + start, "wait 10");
+            "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1", "tap BattleScene/PreStart/button", "< " + cmd + " " + start, "wait " + seconds);
     }
 
     const string Raid = "tap WorldMapScene/1/111/EnermyBase(Clone)";
@@ -130,56 +129,64 @@ public class BattleModeTests
         Assert.Equal(1, entry.revenge);
     }
 
-    // The campaign map's scout popup is scene content; the test places it over land 5.
-    static CampaignScoutLandPopup ScoutPopup(string prefix)
+    // A land of the clan's maps: 4 of its 10 points left, three infantry holding it.
+    const string Land = "{\"land_id\":1,\"land_type\":1,\"level\":3,\"start_point\":10,\"point\":4,\"name\":\"Hill\",\"cam_id\":2," +
+        "\"start_enemy\":\"{\\\"unit\\\":{\\\"1101\\\":3}}\",\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":3}}\",\"bonus\":\"{}\"}";
+    const string CampaignMap = "CampaignScene/campaignController/startedCampaignController/mapContent/1";
+    const string WarMap = "CampaignScene/clanWarDialog/startedClanWarController/atkMapContent/2";
+
+    // With these user and clan room variables, the infantry's close combat, the map prefab's lands as the editor places them: the village slot 0 with a road
+    // to land 1, and land 1; the clan war button opens the campaign scene (then the lines `open`), and land 1 is tapped.
+    static System.IO.StringWriter ClanMap(string vars, string room, string prefab, string slot, string map, params string[] open)
     {
-        var popup = AddTo<CampaignScoutLandPopup>("Prefabs/Campaign/CampaignScoutLandPopup");
-        popup.setFollowTransform(new GameObject("5").transform, new GameObject("Map").transform, true);
-        popup.setRoadList(new List<string> { "5" });
-        popup.show(5, prefix, 1, SFSObject.NewInstance());
-        return popup;
+        var output = Home();
+        PlayerRun.Run(output, "vars " + vars, "room C1 " + room, "add Prefabs/Creep/1100/Blue1100 MeleeSkill", "add Prefabs/Creep/1100/Red1100 MeleeSkill", "add " + prefab + "/0 " + slot, "add " + prefab + "/0/Foots/1", "add " + prefab + "/1 " + slot + " landType=MERCENARY_CAMP",
+            "add HomeScene/ClanWar ClanWarButton", "call HomeScene/ClanWar onClick", "wait 1.5");
+        PlayerRun.Run(output, open);
+        PlayerRun.Run(output, "wait 1", "call " + map + "/1/" + (slot == "CampaignLandSlot" ? "CampaignLandUI" : "LandUI") + "(Clone) onClick", "show");
+        return output;
     }
+
+    static System.IO.StringWriter Campaign() => ClanMap("{\"ts\":\"C1\",\"mturn\":2}", "{\"camp_id\":1,\"land1\":" + Land + "}",
+        "Prefabs/CampaignMap/CampaignWar/1", "CampaignLandSlot", CampaignMap, "add CampaignScene/CampaignButton Button", "call CampaignScene clickOn CampaignButton");
+
+    static System.IO.StringWriter War() => ClanMap("{\"ts\":\"C1\",\"war_t\":1}", "{\"def_cam_id\":1,\"atk_cam_id\":2,\"atkland1\":" + Land + "}",
+        "Prefabs/CampaignMap/ClanWar/2", "ClanWarLandSlot", WarMap);
 
     [Fact]
     public void ClanCampaignBattleScoutsStartsAndEndsWithTheRemainingEnemy()
     {
-        var output = Home();
-        GameServer.SetUserVariables(SFSObject.NewFromJsonData("{\"mturn\":2,\"ts\":\"C1\"}"));
-        ScoutPopup("land").btn_Scout.onClick.Invoke();
-        Assert.Equal(5, Sent("camp_scout_battle").GetInt("land_id"));
-        PlayerRun.Run(output, "< camp_scout_battle {\"i\":5,\"type\":10,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
-            ",\"o_unit\":{\"1101\":3},\"land_data\":{\"land_id\":5,\"land_type\":2,\"fighting_end\":1700000100000}}", "wait 0.5");
-        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
-        var adapter = Assert.IsType<TorlaLia.ServerCampaignBattleDataAdapter>(RuntimeCenterData.currentBattleAdpater);
-        Assert.True(adapter.checkSendStartBattle());
+        var output = Campaign();
 
-        adapter.sendStartBattle(new StartBattleAction(null));
+        Assert.Contains(CampaignMap + "/scoutLandPopup/text_Point: 4/10", output.ToString());
+        PlayerRun.Run(output, "tap " + CampaignMap + "/scoutLandPopup/btn_Scout");
+
+        Assert.Equal(1, Sent("camp_scout_battle").GetInt("land_id"));
+        PlayerRun.Run(output, "< camp_scout_battle {\"i\":1,\"type\":10,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
+            ",\"o_unit\":{\"1101\":3},\"m_unit\":{\"1101\":1},\"land_data\":{\"land_id\":1,\"land_type\":1,\"fighting_end\":1700000100000}}", "wait 0.5");
+        Assert.IsType<TorlaLia.ServerCampaignBattleDataAdapter>(RuntimeCenterData.currentBattleAdpater);
+
+        Fight(output, "{}", "camp_start_battle");
         Assert.True(WasSent("camp_start_battle"));
-        PlayerRun.Run(output, "< camp_start_battle {}", "wait 0.1");
-        adapter.sendEndBattle(new List<UnitV2>(), new List<UnitV2>(), UnitSide.Left);
-        adapter.updateCasualty(SFSObject.NewInstance());
-        adapter.saveReplay(UnitSide.Left);
-        Assert.True(WasSent("camp_end_battle"));
+        Assert.False(Sent("camp_end_battle").GetBool("is_win"));
+        Assert.True(SFSObject.NewFromJsonData(Sent("camp_end_battle").GetUtfString("enemy")).GetSFSObject("unit").GetInt("1101") > 0);
         Assert.True(WasSent("save_campaign_replay"));
+        PlayerRun.Run(output, "wait 1", "call prefab_EndBattleDialog(Clone) continueClicked", "wait 2");
+        Assert.Equal("CampaignScene", ScreenManager.currentSceneName);
     }
 
     [Fact]
     public void ClanWarBattleScoutsStartsAndEndsWithTheRemainingEnemy()
     {
-        var output = Home();
-        GameServer.SetUserVariables(SFSObject.NewFromJsonData("{\"war_t\":1,\"ts\":\"C1\"}"));
-        ScoutPopup("atkland").btn_Scout.onClick.Invoke();
-        Assert.Equal(5, Sent("war_scout_battle").GetInt("land_id"));
-        PlayerRun.Run(output, "< war_scout_battle {\"i\":5,\"type\":12,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
-            ",\"land_data\":{\"land_id\":5,\"fighting_end\":1700000100000,\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":3},\\\"building\\\":{\\\"5101\\\":900}}\"}}", "wait 0.5");
-        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
-        var adapter = Assert.IsType<ClanWarBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
+        var output = War();
+        PlayerRun.Run(output, "tap " + WarMap + "/scoutLandPopup/btn_Scout");
+        Assert.Equal(1, Sent("war_scout_battle").GetInt("land_id"));
+        PlayerRun.Run(output, "< war_scout_battle {\"i\":1,\"type\":12,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
+            ",\"o_unit\":{\"1101\":1},\"land_data\":{\"land_id\":1,\"fighting_end\":1700000100000,\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":1}}\"}}", "wait 0.5");
+        Assert.IsType<ClanWarBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
 
-        adapter.sendStartBattle(new StartBattleAction(null));
+        Fight(output, "{}", "war_start_battle");
         Assert.Equal(1700000100000, Sent("war_start_battle").GetLong("fighting_end"));
-        PlayerRun.Run(output, "< war_start_battle {}", "wait 0.1");
-        adapter.sendEndBattle(new List<UnitV2>(), new List<UnitV2>(), UnitSide.Left);
-        adapter.saveReplay(UnitSide.Left);
         Assert.Equal("{}", Sent("war_end_battle").GetUtfString("enemy"));
         Assert.True(WasSent("save_campaign_replay"));
     }
@@ -293,21 +300,17 @@ public class BattleModeTests
     [Fact]
     public void ClanBattleErrorsShowTheirNoticeAndStartNothing()
     {
-        var output = Home();
-        GameServer.SetUserVariables(SFSObject.NewFromJsonData("{\"war_t\":1,\"ts\":\"C1\"}"));
-        ScoutPopup("land").btn_Scout.onClick.Invoke();
-        PlayerRun.Run(output, "< camp_scout_battle {\"errorCode\":1}", "wait 0.5", "show");
+        var output = Campaign();
+        PlayerRun.Run(output, "tap " + CampaignMap + "/scoutLandPopup/btn_Scout", "< camp_scout_battle {\"errorCode\":1}", "wait 0.5", "show");
         Assert.Contains(": " + new EmptyUnitEnemyLandClanWarNotify().getText(), output.ToString());
-        Assert.Equal("HomeScene", ScreenManager.currentSceneName);
+        Assert.Equal("CampaignScene", ScreenManager.currentSceneName);
 
-        ScoutPopup("atkland").btn_Scout.onClick.Invoke();
-        PlayerRun.Run(output, "< war_scout_battle {\"i\":5,\"type\":12,\"back\":\"campaign\",\"environment\":{}," + Foe +
-            ",\"land_data\":{\"land_id\":5,\"fighting_end\":1,\"enemy\":\"{}\"}}", "wait 0.5");
-        var adapter = RuntimeCenterData.currentBattleAdpater;
-        var action = new StartBattleAction(null);
-        adapter.sendStartBattle(action);
-        PlayerRun.Run(output, "< war_start_battle {\"errorCode\":4}", "wait 0.1", "show");
+        output = War();
+        PlayerRun.Run(output, "tap " + WarMap + "/scoutLandPopup/btn_Scout", "< war_scout_battle {\"i\":1,\"type\":12,\"back\":\"campaign\",\"environment\":{}," + Foe +
+            ",\"land_data\":{\"land_id\":1,\"fighting_end\":1,\"enemy\":\"{}\"}}", "wait 0.5");
+        Fight(output, "{\"errorCode\":4}", "war_start_battle", 1);
+        PlayerRun.Run(output, "show", "< war_start_battle {}", "wait 1");
         Assert.Contains(": " + new OvertimeStartBattleNotificationAdapter("Unknown").getText(), output.ToString());
-        Assert.Null(typeof(BaseBattleAdapter).GetField("startBattleAction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adapter));
+        Assert.Equal(BattleStep.UserReview, BattleTurnController.getIns().battleStep);
     }
 }

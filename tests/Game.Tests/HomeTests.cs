@@ -57,9 +57,15 @@ public class HomeTests
     public void SummonARuneAtTheColossusDeploysItWhenDone()
     {
         var output = Statues();
-        PlayerRun.Run(output, "tap HomeScene/Colossus_102", "tap HomeScene/Menu/myTransform/Button-Summon-Normal");
-        UnityEngine.Object.FindObjectOfType<RuneCreateDialogBinder>().mRune = MasterDataController.instance.runeDatas[7];
-        PlayerRun.Run(output, "wait 0.1", "tap " + Overlay + "RuneSummonDialog(Clone)/runeFilterBinders0/runeCreateDialogBinder/runeCreateButtonBinder");
+        // The dialog's first list is the red runes', as the designer sets it; its rune 7 is picked, then created.
+        PlayerRun.Run(output, "add Prefabs/Dialogs/RuneSummonDialog/RuneSummonDialog RuneSummonDialog", "add Prefabs/Dialogs/RuneSummonDialog/RuneSummonDialog/runeFilterBinders0 RuneFilterBinder runeColor=Red",
+            "tap HomeScene/Colossus_102", "tap HomeScene/Menu/myTransform/Button-Summon-Normal", "wait 0.1", "show",
+            "tap " + Overlay + "RuneSummonDialog(Clone)/runeFilterBinders0/runeListTransform/SummonRuneDialogItem(Clone)/runeButton", "vars {\"gems\":{\"101\":6}}",
+            "tap " + Overlay + "RuneSummonDialog(Clone)/runeFilterBinders0/runeCreateDialogBinder/runeCreateButtonBinder", "show");
+        Assert.Contains("SummonRuneDialogItem(Clone)/canvasRuneBinder/runeNameText: Fury", output.ToString());
+        Assert.Contains(": " + new NotEnoughGemsNotifycationAdapter().getText(), output.ToString());
+        Assert.DoesNotContain("> runeCreate", output.ToString());
+        PlayerRun.Run(output, "vars {\"gems\":{\"101\":9}}", "tap " + Overlay + "RuneSummonDialog(Clone)/runeFilterBinders0/runeCreateDialogBinder/runeCreateButtonBinder");
         Assert.Contains("> runeCreate {\"rune_gem\":101,\"rune_type\":7,\"rune_class\":1}", output.ToString());
         PlayerRun.Run(output, "< runeCreate {\"queues\":{\"rune_id\":\"r1\",\"rune_class\":1,\"rune_type\":7,\"rune_gem\":101,\"rune_finishtime\":1700000060000}}",
             "< get_remain_time {\"remain_time\":60000,\"request_id\":\"102\"}");

@@ -11,9 +11,10 @@ static class PlayerRun
     {
         Engine.Reset();
         GameServer.Reset();
-        // A new process: the merged item and unit tables are built again from the next master data, the replay list asked again.
+        // A new process: the merged item and unit tables are built again from the next master data, the replay list asked again, the campaign scene opens on its map.
         foreach (var (type, name) in new[] { (typeof(RuntimeCenterData), "_items"), (typeof(RuntimeCenterData), "_units"), (typeof(ReplaySystemController), "_instance") })
             type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        RuntimeCenterData.isViewCampaignMap = true;
         var output = new StringWriter();
         GameServer.Output = output;
         Program.Start(Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName()));
