@@ -24,7 +24,7 @@ namespace UnityEngine
         internal static readonly List<(Object obj, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static readonly Dictionary<Type, FieldInfo[]> fields = new Dictionary<Type, FieldInfo[]>();
-        static readonly Dictionary<Module, HashSet<int>> assigned = new Dictionary<Module, HashSet<int>>();
+        static readonly Dictionary<Module, (HashSet<int> assigned, HashSet<int> inPanel)> scans = new Dictionary<Module, (HashSet<int>, HashSet<int>)>();
         static readonly Dictionary<int, OpCode> opCodes = typeof(OpCodes).GetFields()
             .Select(x => (OpCode)x.GetValue(null)).GroupBy(o => (int)(ushort)o.Value).ToDictionary(g => g.Key, g => g.First());
         static int frame;
@@ -407,10 +407,11 @@ namespace UnityEngine
                 {
                     if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);
                     else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
-                    // A game script's field that the game's code sets itself is empty in a scene until then.
+                    // A game script's field that the game's code sets itself is empty in a scene until then;
+                    // a part whose parent the code shows or hides sits in a panel of its own, as a GameObject field's object does.
                     else if (typeof(Component).IsAssignableFrom(t))
                         v = (object)sceneScripts.FirstOrDefault(x => x && x.GetType() == t && x.go.InScene)
-                            ?? (t.Assembly != typeof(Engine).Assembly && SetByCode(f) ? null : NewPlaceholder(f.Name, c.transform, depth + 1).GetComponent(t));
+                            ?? (t.Assembly != typeof(Engine).Assembly && SetByCode(f) ? null : (InPanel(f) ? FieldObject(f.Name, c, depth) : NewPlaceholder(f.Name, c.transform, depth + 1)).GetComponent(t));
                     else if (t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
                         v = Blank(t, f.Name);
                 }
@@ -430,19 +431,29 @@ namespace UnityEngine
         }
 
         // Whether a method of the field's module assigns it (constructors aside): the fields the code sets, not the designer.
-        static bool SetByCode(FieldInfo f)
+        static bool SetByCode(FieldInfo f) => Scan(f.Module).assigned.Contains(f.MetadataToken);
+
+        // Whether a method of the field's module reaches its object's parent (field.transform.parent): a part that sits in a panel.
+        static bool InPanel(FieldInfo f) => Scan(f.Module).inPanel.Contains(f.MetadataToken);
+
+        static (HashSet<int> assigned, HashSet<int> inPanel) Scan(Module module)
         {
-            if (!assigned.TryGetValue(f.Module, out var set))
+            if (!scans.TryGetValue(module, out var scan))
             {
-                assigned[f.Module] = set = new HashSet<int>();
-                foreach (var m in f.Module.GetTypes().SelectMany(x => x.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
+                scans[module] = scan = (new HashSet<int>(), new HashSet<int>());
+                foreach (var m in module.GetTypes().SelectMany(x => x.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
                 {
                     var il = m.GetMethodBody()?.GetILAsByteArray() ?? Array.Empty<byte>();
+                    int field = 0, step = 0;
                     for (int i = 0; i < il.Length;)
                     {
                         var op = opCodes[il[i] == 0xFE ? 0xFE00 | il[i + 1] : il[i]];
                         i += op.Size;
-                        if (op == OpCodes.Stfld) set.Add(BitConverter.ToInt32(il, i));
+                        if (op == OpCodes.Stfld) scan.assigned.Add(BitConverter.ToInt32(il, i));
+                        // field.transform.parent: the field's load, then its two getters.
+                        if (op == OpCodes.Ldfld) (field, step) = (BitConverter.ToInt32(il, i), 1);
+                        else step = step > 0 && op == OpCodes.Callvirt && Called(module, BitConverter.ToInt32(il, i)) == (step == 1 ? "get_transform" : "get_parent") ? step + 1 : 0;
+                        if (step == 3) scan.inPanel.Add(field);
                         i += op.OperandType switch
                         {
                             OperandType.InlineNone => 0,
@@ -455,7 +466,13 @@ namespace UnityEngine
                     }
                 }
             }
-            return set.Contains(f.MetadataToken);
+            return scan;
+        }
+
+        static string Called(Module module, int token)
+        {
+            try { return module.ResolveMethod(token).Name; }
+            catch (ArgumentException) { return null; }
         }
 
         // A GameObject field's object sits in its own blank holder, as prefab parts sit in panels, so hiding its parent hides only it.
