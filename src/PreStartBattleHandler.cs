@@ -3,7 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The Start button of the scout panel: asks the adapter whether the battle may start and sends
-/// the start. The button stays disabled until the adapter answers (it enables it again on a refusal).
+/// the start. The button stays disabled until the adapter answers (it enables it again on a refusal)
+/// or the fight is over: between fights it takes a start again, for the next fight's scout stage.
 /// </summary>
 public class PreStartBattleHandler : MonoBehaviour
 {
@@ -31,6 +32,14 @@ public class PreStartBattleHandler : MonoBehaviour
     private void Start()
     {
         this.button.onClick.AddListener(this.sendStartBattle);
+    }
+
+    private void Update()
+    {
+        if (BattleTurnController.getIns() != null && BattleTurnController.getIns().battleDataAdapter == null)
+        {
+            this.interactableButtonStart(true);
+        }
     }
 
     public void interactableButtonStart(bool interactable)

@@ -224,6 +224,11 @@ public class BattleModeTests
         Assert.True(WasSent("arena_single_continue"));
         PlayerRun.Run(output, "< arena_single_continue " + Arena, "wait 1");
         Assert.Equal(BattleStep.UserReview, BattleTurnController.getIns().battleStep);
+
+        // The next fight starts from the same Start button.
+        PlayerRun.Run(output, "tap BattleScene/PreStart/button", "< battleStart {\"has_time\":true,\"has_turn\":true}", "wait 1");
+        Assert.Equal(2, GameServer.Received.Count(r => r.Key == "battleStart"));
+        Assert.NotEqual(BattleStep.UserReview, BattleTurnController.getIns().battleStep);
     }
 
     [Fact]
