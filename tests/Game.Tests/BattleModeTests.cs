@@ -136,22 +136,22 @@ public class BattleModeTests
     const string WarMap = "CampaignScene/clanWarDialog/startedClanWarController/atkMapContent/2";
 
     // With these user and clan room variables, the infantry's close combat, the map prefab's lands as the editor places them: the village slot 0 with a road
-    // to land 1, and land 1; the clan war button opens the campaign scene (then the lines `open`), and land 1 is tapped.
-    static System.IO.StringWriter ClanMap(string vars, string room, string prefab, string slot, string map, params string[] open)
+    // to land 1, and land 1; the clan war button opens the campaign scene (then the lines `open`), and land 1 (its object `land`) is tapped.
+    static System.IO.StringWriter ClanMap(string vars, string room, string prefab, string slot, string land, params string[] open)
     {
         var output = Home();
         PlayerRun.Run(output, "vars " + vars, "room C1 " + room, "add Prefabs/Creep/1100/Blue1100 MeleeSkill", "add Prefabs/Creep/1100/Red1100 MeleeSkill", "add " + prefab + "/0 " + slot, "add " + prefab + "/0/Foots/1", "add " + prefab + "/1 " + slot + " landType=MERCENARY_CAMP",
             "add HomeScene/ClanWar ClanWarButton", "call HomeScene/ClanWar onClick", "wait 1.5");
         PlayerRun.Run(output, open);
-        PlayerRun.Run(output, "wait 1", "call " + map + "/1/" + (slot == "CampaignLandSlot" ? "CampaignLandUI" : "LandUI") + "(Clone) onClick", "show");
+        PlayerRun.Run(output, "wait 1", "call " + land + " onClick", "show");
         return output;
     }
 
     static System.IO.StringWriter Campaign() => ClanMap("{\"ts\":\"C1\",\"mturn\":2}", "{\"camp_id\":1,\"land1\":" + Land + "}",
-        "Prefabs/CampaignMap/CampaignWar/1", "CampaignLandSlot", CampaignMap, "add CampaignScene/CampaignButton Button", "call CampaignScene clickOn CampaignButton");
+        "Prefabs/CampaignMap/CampaignWar/1", "CampaignLandSlot", CampaignMap + "/1/CampaignLandUI(Clone)", "add CampaignScene/CampaignButton Button", "call CampaignScene clickOn CampaignButton");
 
     static System.IO.StringWriter War() => ClanMap("{\"ts\":\"C1\",\"war_t\":1}", "{\"def_cam_id\":1,\"atk_cam_id\":2,\"atkland1\":" + Land + "}",
-        "Prefabs/CampaignMap/ClanWar/2", "ClanWarLandSlot", WarMap);
+        "Prefabs/CampaignMap/ClanWar/2", "ClanWarLandSlot", WarMap + "/1/LandUI(Clone)");
 
     [Fact]
     public void ClanCampaignBattleScoutsStartsAndEndsWithTheRemainingEnemy()
