@@ -85,11 +85,11 @@ public class Skill : MonoBehaviour
 
     #region battle events
     /// <summary>
-    /// The infantry time limit is over: an attack still running ends its part of the turn.
+    /// The infantry time limit is over: an infantry unit's attack still running ends its part of the turn.
     /// </summary>
     public virtual void battleNotifyEndInfantryTurn()
     {
-        if (this.isInSkill && this.unit.currentATKSkill.Contains(this))
+        if (this.isInSkill && this.unit.armyType == ArmyType.Infantry && this.unit.currentATKSkill.Contains(this))
         {
             this.notifyOutOfSkillInTurn();
         }
