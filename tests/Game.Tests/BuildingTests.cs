@@ -108,9 +108,11 @@ public class BuildingTests
         Assert.DoesNotContain("> bgc", output.ToString());
         Assert.Contains(new GoldStorageFullNotificationAdapter().getText(), output.ToString());
 
-        PlayerRun.Run(output, "vars {\"g\":10}", "tap " + Stall + "21", "< bgc {\"bi\":21,\"g\":50,\"bc\":4102444800000}", "vars {\"g\":60}", "wait 2", "show");
+        PlayerRun.Run(output, "vars {\"g\":10}", "tap " + Stall + "21", "< bgc {\"bi\":21,\"g\":50,\"bc\":4102444800000}", "vars {\"g\":60}", "wait 1");
         Assert.Contains("> bgc {\"bi\":21}", output.ToString());
+        // The coins fly for 1.2 s at least, after a random delay.
         Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<FlyableGold>());
+        PlayerRun.Run(output, "wait 1", "show");
         Assert.Contains("HomeScene/Gold/text: 60", output.ToString());
 
         // The reply's collect time makes the gold not ready again: the balloon goes and a second tap collects nothing.
