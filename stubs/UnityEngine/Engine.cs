@@ -24,7 +24,7 @@ namespace UnityEngine
         internal static readonly List<(Object obj, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static readonly Dictionary<Type, FieldInfo[]> fields = new Dictionary<Type, FieldInfo[]>();
-        static readonly Dictionary<Module, (HashSet<int> assigned, HashSet<int> inPanel)> scans = new Dictionary<Module, (HashSet<int>, HashSet<int>)>();
+        static readonly Dictionary<Module, (HashSet<int> assigned, HashSet<int> inPanel, HashSet<int> shown)> scans = new Dictionary<Module, (HashSet<int>, HashSet<int>, HashSet<int>)>();
         static readonly Dictionary<int, OpCode> opCodes = typeof(OpCodes).GetFields()
             .Select(x => (OpCode)x.GetValue(null)).GroupBy(o => (int)(ushort)o.Value).ToDictionary(g => g.Key, g => g.First());
         static int frame;
@@ -410,7 +410,7 @@ namespace UnityEngine
                 else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
                     if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);
-                    else if (typeof(Transform).IsAssignableFrom(t)) v = NewPlaceholder(f.Name, c.transform, depth + 1).transform;
+                    else if (typeof(Transform).IsAssignableFrom(t)) v = (Scan(f.Module).shown.Contains(f.MetadataToken) ? FieldObject(f.Name, c, depth) : NewPlaceholder(f.Name, c.transform, depth + 1)).transform;
                     // A game script's field that the game's code sets itself is empty in a scene until then;
                     // a part whose parent the code shows or hides sits in a panel of its own, as a GameObject field's object does.
                     else if (typeof(Component).IsAssignableFrom(t))
@@ -438,13 +438,14 @@ namespace UnityEngine
         static bool SetByCode(FieldInfo f) => Scan(f.Module).assigned.Contains(f.MetadataToken);
 
         // Whether a method of the field's module reaches its object's parent (field.transform.parent): a part that sits in a panel.
+        // A Transform field's object sits in one where the code shows or hides that parent (shown: field.transform.parent.gameObject).
         static bool InPanel(FieldInfo f) => Scan(f.Module).inPanel.Contains(f.MetadataToken);
 
-        static (HashSet<int> assigned, HashSet<int> inPanel) Scan(Module module)
+        static (HashSet<int> assigned, HashSet<int> inPanel, HashSet<int> shown) Scan(Module module)
         {
             if (!scans.TryGetValue(module, out var scan))
             {
-                scans[module] = scan = (new HashSet<int>(), new HashSet<int>());
+                scans[module] = scan = (new HashSet<int>(), new HashSet<int>(), new HashSet<int>());
                 foreach (var m in module.GetTypes().SelectMany(x => x.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
                 {
                     var il = m.GetMethodBody()?.GetILAsByteArray() ?? Array.Empty<byte>();
@@ -454,10 +455,11 @@ namespace UnityEngine
                         var op = opCodes[il[i] == 0xFE ? 0xFE00 | il[i + 1] : il[i]];
                         i += op.Size;
                         if (op == OpCodes.Stfld) scan.assigned.Add(BitConverter.ToInt32(il, i));
-                        // field.transform.parent: the field's load, then its two getters.
+                        // field.transform.parent(.gameObject): the field's load, then its getters.
                         if (op == OpCodes.Ldfld) (field, step) = (BitConverter.ToInt32(il, i), 1);
-                        else step = step > 0 && op == OpCodes.Callvirt && Called(module, BitConverter.ToInt32(il, i)) == (step == 1 ? "get_transform" : "get_parent") ? step + 1 : 0;
+                        else step = step > 0 && step < 4 && op == OpCodes.Callvirt && Called(module, BitConverter.ToInt32(il, i)) == new[] { "get_transform", "get_parent", "get_gameObject" }[step - 1] ? step + 1 : 0;
                         if (step == 3) scan.inPanel.Add(field);
+                        if (step == 4) scan.shown.Add(field);
                         i += op.OperandType switch
                         {
                             OperandType.InlineNone => 0,

@@ -87,11 +87,15 @@ public class BattleModeTests
         var output = Home();
         var dialog = AddTo<WorldMapActivityDialog>("Prefabs/Dialogs/WorldMapActivityDialog");
         Assert.Equal(20, Sent("get_replay").GetInt("limit"));
-        PlayerRun.Run(output, "< get_replay {\"arr\":[" + Replay(1699999000000, "") + "," + Replay(1699999500000, "{\\\"d\\\":3}") + "]}", "wait 0.1");
+        PlayerRun.Run(output, "< get_replay {\"arr\":[" + Replay(1699999000000, "") + "," + Replay(1699999500000, "{\\\"d\\\":3}") + ","
+            + Replay(1699999700000, "").Replace("true", "false") + "]}", "wait 0.1");
         var items = dialog.go_Content.GetComponentsInChildren<ReplayItem>();
-        Assert.Equal(2, items.Length);
+        Assert.Equal(3, items.Length);
         Assert.Equal("Foe", items[0].name_text.text);
         Assert.True(items[0].revenge_panel.activeSelf);
+        // A lost attack's row hides its revenge and the shared raid panel, not the dialog.
+        Assert.False(items[2].revenge_panel.activeSelf);
+        Assert.True(items[0].gameObject.activeInHierarchy);
 
         AddTo<DiamondController>("Prefabs/HUD/Diamond"); // the scene's diamond counter, where the diamonds fly
         items[1].btnClaimDefReward.onClick.Invoke();
