@@ -35,6 +35,7 @@ namespace UnityEngine
 
         public static IEnumerable<GameObject> AllObjects => objects.Where(o => o.InScene).ToArray();
         public static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+        static GameObject At(string path) => AllObjects.FirstOrDefault(o => PathOf(o.transform) == path);
 
         public static void Frame()
         {
@@ -83,13 +84,13 @@ namespace UnityEngine
         public static Object Attach(string path, string scriptName, params string[] fields)
         {
             int slash = path.LastIndexOf('/');
-            var parent = slash < 0 ? null : AllObjects.FirstOrDefault(o => PathOf(o.transform) == path.Substring(0, slash));
+            var parent = slash < 0 ? null : At(path.Substring(0, slash));
             var type = scriptName == null ? null : SceneManager.FindType(scriptName);
             // A Resources path ("Prefabs/...") is a prefab edited in the editor, a path inside a loaded one its child: later copies carry the script.
             var prefab = Resources.cache.Where(x => x.Key.Item1 == typeof(GameObject) && x.Value && path.StartsWith(x.Key.Item2 + "/")).OrderBy(x => x.Key.Item2.Length).LastOrDefault();
             var go = !path.StartsWith("Prefabs/") ? null : prefab.Value is GameObject p ? p.transform.Find(path.Substring(prefab.Key.Item2.Length + 1)).gameObject : Resources.Load<GameObject>(path);
             if ((scriptName != null && type == null) || (slash >= 0 && parent == null && go == null)) return null;
-            go = go ?? AllObjects.FirstOrDefault(o => PathOf(o.transform) == path) ?? NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
+            go = go ?? At(path) ?? NewPlaceholder(path.Substring(slash + 1), parent?.transform, 0, false);
             if (type == null) return go;
             var values = new Dictionary<FieldInfo, object>();
             foreach (var pair in fields.Select(x => x.Split('=', 2)))
@@ -113,7 +114,7 @@ namespace UnityEngine
             if (!typeof(Object).IsAssignableFrom(t))
                 try { return t.IsEnum ? Enum.Parse(t, text) : Convert.ChangeType(text, t, System.Globalization.CultureInfo.InvariantCulture); }
                 catch (Exception) { return null; }
-            var go = AllObjects.FirstOrDefault(o => PathOf(o.transform) == text);
+            var go = At(text);
             return t == typeof(GameObject) ? go : go?.comps.FirstOrDefault(c => t.IsInstanceOfType(c) && !c.destroyed);
         }
 
@@ -410,7 +411,7 @@ namespace UnityEngine
                 else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && depth < PlaceholderDepth && !f.IsDefined(typeof(HideInInspectorAttribute)))
                 {
                     if (t == typeof(GameObject)) v = FieldObject(f.Name, c, depth);
-                    else if (typeof(Transform).IsAssignableFrom(t)) v = (Scan(f.Module).shown.Contains(f.MetadataToken) ? FieldObject(f.Name, c, depth) : NewPlaceholder(f.Name, c.transform, depth + 1)).transform;
+                    else if (typeof(Transform).IsAssignableFrom(t)) v = (Shown(f) ? FieldObject(f.Name, c, depth) : NewPlaceholder(f.Name, c.transform, depth + 1)).transform;
                     // A game script's field that the game's code sets itself is empty in a scene until then;
                     // a part whose parent the code shows or hides sits in a panel of its own, as a GameObject field's object does.
                     else if (typeof(Component).IsAssignableFrom(t))
@@ -438,8 +439,10 @@ namespace UnityEngine
         static bool SetByCode(FieldInfo f) => Scan(f.Module).assigned.Contains(f.MetadataToken);
 
         // Whether a method of the field's module reaches its object's parent (field.transform.parent): a part that sits in a panel.
-        // A Transform field's object sits in one where the code shows or hides that parent (shown: field.transform.parent.gameObject).
         static bool InPanel(FieldInfo f) => Scan(f.Module).inPanel.Contains(f.MetadataToken);
+
+        // A Transform field's object sits in one where the code shows or hides that parent (field.transform.parent.gameObject).
+        static bool Shown(FieldInfo f) => Scan(f.Module).shown.Contains(f.MetadataToken);
 
         static (HashSet<int> assigned, HashSet<int> inPanel, HashSet<int> shown) Scan(Module module)
         {

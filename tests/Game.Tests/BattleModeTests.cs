@@ -25,8 +25,8 @@ public class BattleModeTests
     // The battle scene's scripts as the scene holds them; the Start button, with this reply to its start command.
     static void Fight(System.IO.StringWriter output, string start, string cmd = "battleStart", int seconds = 10)
     {
-        PlayerRun.Run(output, "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide",
-            "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1", "tap BattleScene/PreStart/button", "< " + cmd + " " + start, "wait " + seconds);
+        PlayerRun.Run(output, PlayerRun.BattleScene);
+        PlayerRun.Run(output, "tap BattleScene/PreStart/button", "< " + cmd + " " + start, "wait " + seconds);
     }
 
     const string Raid = "tap WorldMapScene/1/111/EnermyBase(Clone)";
@@ -227,10 +227,9 @@ public class BattleModeTests
     public void TheArenasNextFightIsSetUpFromTheContinueButton()
     {
         var output = PlayerRun.Home(Master.Replace("\"battleconstant\":{}", "\"battleconstant\":{\"Battle Scout Cool Down Controller\":30}"));
-        PlayerRun.Run(output, "add HomeScene/Arena BattleSingleArenaButton", "call HomeScene/Arena clickOn", "wait 1", "< arena_single " + Arena, "wait 0.5",
-            "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide",
-            "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1",
-            "tap BattleScene/PreStart/button", "< battleStart {\"has_time\":true,\"has_turn\":true}", "wait 1",
+        PlayerRun.Run(output, "add HomeScene/Arena BattleSingleArenaButton", "call HomeScene/Arena clickOn", "wait 1", "< arena_single " + Arena, "wait 0.5");
+        PlayerRun.Run(output, PlayerRun.BattleScene);
+        PlayerRun.Run(output, "tap BattleScene/PreStart/button", "< battleStart {\"has_time\":true,\"has_turn\":true}", "wait 1",
             "add BattleScene/Continue ContinueSingleArenaButton", "call BattleScene/Continue clickOn", "wait 2");
         Assert.True(WasSent("arena_single_continue"));
         PlayerRun.Run(output, "< arena_single_continue " + Arena, "wait 1");

@@ -45,6 +45,10 @@ static class PlayerRun
         return output;
     }
 
+    /// <summary>The battle scene's scripts, as the scene holds them, and a second for them to start.</summary>
+    public static readonly string[] BattleScene = { "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton",
+        "add BattleScene/CameraDevide CameraDevide", "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1" };
+
     /// <summary>
     /// Opens the world map from home and places what its scene holds, as the editor would: radar ring 1 with
     /// region 11 (and its Buy button), and the given lands of that region.

@@ -42,9 +42,8 @@ public class ReplayTests
         return output;
     }
 
-    // The battle scene's scripts, then its Start.
-    static readonly string[] Battle = { "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide",
-        "add BattleScene/PreStart PreStartBattleHandler", "add BattleScene/Battle BattleTurnController", "wait 1", "show", "tap BattleScene/PreStart/button" };
+    // The battle scene's scripts, what its scout stage shows, then its Start.
+    static readonly string[] Battle = PlayerRun.BattleScene.Concat(new[] { "show", "tap BattleScene/PreStart/button" }).ToArray();
 
     [Fact]
     public void AWonRevengeIsWatchedWithExactlyTheRandomsItDrew()
