@@ -32,7 +32,7 @@ public class AcademyHomeBehaviour : BaseBuildingHomeBehaviour {
 				menuAdapter.onFloatingMenuEvent.AddListener (onFloatingBuildingMenuEvent);
 				MenuSelectedBuilding.instance.show (academy.MenuAnchor, MainCamera.cam, menuAdapter);
 			} else {
-				BaseMenuAdapter menuAdapter = new AcademyMenuAdapter((int)BuildingId.ACADEMY);
+				BaseMenuAdapter menuAdapter = new AcademyMenuAdapter(academy.buildingV2);
 				menuAdapter.onFloatingMenuEvent.AddListener (onFloatingBuildingMenuEvent);
 				MenuSelectedBuilding.instance.show (academy.MenuAnchor, MainCamera.cam, menuAdapter);
 			}

@@ -8,7 +8,6 @@ public class AcademyMenuAdapter : BaseMenuAdapter
     BuildingV2 building;
     private int diamond;
 
-	public AcademyMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public AcademyMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;
