@@ -32,8 +32,9 @@ public class AchievementBinder : MonoBehaviour
     {
         set
         {
-            var complete = value.mAchievement.complete[value.nextIndex];
-            var reward = value.mAchievement.reward[value.nextIndex];
+            var tierIndex = Math.Min(value.nextIndex, 3 - 1);
+            var complete = value.mAchievement.complete[tierIndex];
+            var reward = value.mAchievement.reward[tierIndex];
             if (starImageList != null)
             {
                 // Lit stars equal the tiers already passed. For example, nextIndex 2 lights two
@@ -66,7 +67,7 @@ public class AchievementBinder : MonoBehaviour
             } 
             if (nextRewardText != null)
             {
-                nextRewardText.text = value.mAchievement.reward[value.nextIndex] + "";
+                nextRewardText.text = reward + "";
             }
             if (achievedRewardText != null)
             {

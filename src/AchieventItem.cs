@@ -77,7 +77,7 @@ public class AchieventItem : MonoBehaviour
 
 	/// <summary>
 	/// aindex is the current tier and indexes the desc, complete and reward arrays of the static
-	/// definition; an index past the arrays' end throws here.
+	/// definition; the finished tier 3 reads the last tier's entries.
 	/// </summary>
 	private void setData4Dialog(ISFSObject dataServer)
 	{
@@ -90,9 +90,10 @@ public class AchieventItem : MonoBehaviour
 		idIndex = dataServer.GetInt("aindex");
 		myAchievementObject = RuntimeCenterData.ACHIEVEMENT.GetSFSObject(id);
 		idLanguage = myAchievementObject.GetInt("id");
-		desc = myAchievementObject.GetUtfStringArray("desc")[index];
-		totalValue = myAchievementObject.GetIntArray("complete")[index];
-		reward = myAchievementObject.GetIntArray("reward")[index];
+		int tier = Mathf.Min(index, 3 - 1);
+		desc = myAchievementObject.GetUtfStringArray("desc")[tier];
+		totalValue = myAchievementObject.GetIntArray("complete")[tier];
+		reward = myAchievementObject.GetIntArray("reward")[tier];
 	}
 
 	private void show()
