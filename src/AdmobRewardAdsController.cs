@@ -106,7 +106,7 @@ public class AdmobRewardAdsController : CallbackableObject, ICallbackPerform
     {
         Debug.Log("I got " + videoReward.RewardAmount + " of " + videoReward.RewardName + "   tag=" + videoReward.Tag + " IsRewardValid " + videoReward.RewardValid + " CustomJson: " + videoReward.RewardJson);
 
-        if (videoReward.RewardValid)
+        if (videoReward.RewardValid && videoReward.Tag == VIDEO_TAG)
         {
             new ViewAdvertisingTracking().trackRewardFromAds();
             new ViewAdvertisingTracking().trackingViewAdsPerDay();
@@ -197,7 +197,7 @@ public class AdmobRewardAdsController : CallbackableObject, ICallbackPerform
     }
     void cal()
     {
-        long serverNextTime = userViewAdsTime + (interval_hour * 60 * 1000);
+        long serverNextTime = userViewAdsTime + (interval_hour * 60L * 60 * 1000);
         long delta = serverNextTime - serverCurrentTime;
 
         clientNextViewAdsTime = clientCurrentTime + delta;

@@ -109,7 +109,7 @@ public class ServiceTests
     [Fact]
     public void AWatchedAdsRewardIsClaimedFromTheServerAndTheClaimCountsDown()
     {
-        var output = PlayerRun.Home(MASTER + "\"battleconstant\":{},\"ads\":{\"1\":{\"reward\":{\"d\":5},\"interval\":60}}}");
+        var output = PlayerRun.Home(MASTER + "\"battleconstant\":{},\"ads\":{\"1\":{\"reward\":{\"d\":5},\"interval\":1}}}");
         PlayerRun.Run(output, "add HomeScene/Diamond DiamondController", "add " + Overlay + "ItemAds AdmobUIController");
         Assert.Equal("get_user_view_ads_time", GameServer.Received.Last().Key);
         long now = GameUtils.getCurrentTimeJava();
@@ -119,7 +119,7 @@ public class ServiceTests
 
         PlayerRun.Run(output, "call " + Overlay + "ItemAds claimVideoReward");
         Assert.Equal(5, Sent("receive_view_ads_reward").GetSFSObject("reward").GetInt("d"));
-        Assert.Equal(60, Sent("receive_view_ads_reward").GetInt("interval"));
+        Assert.Equal(1, Sent("receive_view_ads_reward").GetInt("interval"));
 
         PlayerRun.Run(output, "< receive_view_ads_reward {\"time\":" + now + ",\"current\":" + now + "}", "wait 0.1");
         Assert.Contains(Overlay + "ItemAds/claimText: 59m 59s", Shown(output));
