@@ -416,7 +416,7 @@ public abstract class BaseBattleAdapter : IBattleAdapter
         }
 
         // A present but null reward becomes an empty object. An absent reward leaves reward null,
-        // and alertFullGoldStorage reads it directly.
+        // and alertFullGoldStorage treats that as no gold.
         if (_battleData.ContainsKey("reward"))
         {
             if (_battleData.IsNull("reward"))
@@ -1486,7 +1486,7 @@ public abstract class BaseBattleAdapter : IBattleAdapter
 
         if (!this.isTutorialBattle && goldStorageLv <= 4)
         {
-            int rewardGoldValue = this.reward.GetInt("gold");
+            int rewardGoldValue = (this.reward != null) ? this.reward.GetInt("gold") : 0;
 
             if (rewardGoldValue > 0)
             {

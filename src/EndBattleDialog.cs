@@ -107,7 +107,7 @@ public class EndBattleDialog : MonoBehaviour {
     public void OnEnable()
     {
         battleController.gameSpeedVal = 1;
-        reward = battleAdapter.reward;
+        reward = battleAdapter.reward ?? SFSObject.NewInstance();
         gameObject.GetComponent<Animator>().enabled = true;
         setActiveHUD();
         setActiveButtons();
