@@ -181,6 +181,7 @@ public class BattleArmyInfoController : MonoBehaviour
                 unit = this.gate;
                 this.armyType = ArmyType.Building;
                 totalHp = (int)unit.initHealth;
+                this.totalMp = 0;
                 // This is integer division, so ids 5000 to 5999 all pass.
                 if (unit.unitId / 1000 == 5)
                     this.totalMp = Mathf.CeilToInt(unit.getMagicalDamBarrier());
@@ -373,5 +374,6 @@ public class BattleArmyInfoController : MonoBehaviour
         this.currentHp = 0;
         this.currentFury = 0;
         this.currentMp = 0;
+        this.hero = null;
     }
 }
