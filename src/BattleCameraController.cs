@@ -345,6 +345,10 @@ public class BattleCameraController : MonoBehaviour {
 
             if ( cFocus != null ) {
                 controlTran.parent = cFocus.myTransform;
+            } else {
+                // Không còn projectile: quay lại unit đang focus (chỉ melee turn).
+                UnitV2 focusUnit = p.fromSide == UnitSide.Left ? leftFocusUnit : rightFocusUnit;
+                controlTran.parent = (battleController.currentTurn.isMeleeTurn() && focusUnit != null) ? focusUnit.myTransform : null;
             }
         }
     }
