@@ -28,8 +28,9 @@ public class BattleTimeScaleController
         }
 
 
-        // Keeps the physics step at 0.032 real seconds: at time scale 2 it becomes 0.016.
-        Time.fixedDeltaTime = 0.032f / Time.timeScale;
+        // Keeps the physics step at 0.032 game seconds, the time each fixed step of the battle
+        // counts, so the battle follows the time scale.
+        Time.fixedDeltaTime = 0.032f;
 
 
     }
