@@ -2202,6 +2202,8 @@ public class BattleTurnController : MonoBehaviour
             if (this.isOutOfUnit(this.rightUnits))
             {
                 prepareForNewTurn(false);
+                this.spellEnableAll();
+                this.battleStep = BattleStep.End;
             }
             this.onUseSpell(this.spellController.spells[1]);
         }
