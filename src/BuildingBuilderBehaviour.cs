@@ -83,7 +83,7 @@ public class BuildingBuilderBehaviour : MonoBehaviour
 				// define level
 				var level = sfsBuilder.getBuildingLevel((int) buildingId);
 
-				// define total seconds
+				// define total milliseconds
 				return MasterDataController.instance.buildingDatas[buildingType][level].buildTime;
 			}
 			// duration
@@ -313,7 +313,7 @@ public class BuildingBuilderBehaviour : MonoBehaviour
 
 		if (timerSlider != null)
 		{
-			var perTime = (float) (defineUpTime - clientEndTime) / (float) clientRemainTime;
+			var perTime = (float) (defineUpTime - clientRemainTime) / (float) defineUpTime;
 
 			timerSlider.setTimer(perTime, clientRemainTime);
 			// The slider follows the building's screen position every frame. As first sibling it
