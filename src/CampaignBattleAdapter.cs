@@ -278,7 +278,7 @@ public class CampaignBattleAdapter : MyBattleAdapter
 				}
 			}
 		}
-		if (!returnEnemyData.ContainsKey("hero") || returnEnemyData.GetSFSObject("hero").GetKeys().Length <= 0)
+		if (!returnEnemyData.ContainsKey("hero") || returnEnemyData.IsNull("hero") || returnEnemyData.GetSFSObject("hero").GetKeys().Length <= 0)
 		{
 			returnEnemyData.RemoveElement("hero");
 		}
@@ -300,19 +300,20 @@ public class CampaignBattleAdapter : MyBattleAdapter
 					// HP; other buildings are left as they are.
 					if (unitId2 > 5000 && unitId2 < 6000)
 					{
-						remainHP = getRemainGateHP(unitId2, enemyUnit);
-						if (remainHP == 0)
+						int gateRemainHP = getRemainGateHP(unitId2, enemyUnit);
+						remainHP = Math.Max(remainHP, gateRemainHP);
+						if (gateRemainHP == 0)
 						{
 							buildingData.RemoveElement(buildingKeys[j]);
 						}
 						else
 						{
-							buildingData.PutInt(unitId2.ToString(), remainHP);
+							buildingData.PutInt(unitId2.ToString(), gateRemainHP);
 						}
 					}
 				}
-				// remainHP holds only the last gate checked, so with several gates this test
-				// depends on key order.
+				// remainHP holds the highest HP left on any gate checked, so this test sees any
+				// standing gate.
 				if (!returnEnemyData.ContainsKey("unit") && !returnEnemyData.ContainsKey("hero") && remainHP == 0)
 				{
 					returnEnemyData.RemoveElement("building");
