@@ -14,13 +14,12 @@ public class CampaignLandIsBeingAttackedByOtherUserNotificationAdapter : BaseNot
 	}
 
 	protected override string getEnglishText() {
-		// Placeholder {0} receives nickname and {1} receives landName, exactly in constructor
-		// order.
-		return string.Format("The land {0} is being attacked by {1}", nickname, landName);
+		// Placeholder {0} receives landName and {1} receives nickname.
+		return string.Format("The land {0} is being attacked by {1}", landName, nickname);
 	}
 
 	protected override string getVietNamText() {
-		return string.Format("Căn cứ {0} đang bị đánh bởi {1}", nickname, landName);
+		return string.Format("Căn cứ {0} đang bị đánh bởi {1}", landName, nickname);
 	}
 
 	public override NotifyController.NotifyType getNotificationType() {
