@@ -90,7 +90,7 @@ public class CampaignLandManager : MonoBehaviour
                 {
                     updateUI();
                 }
-                if (ScreenManager.currentSceneName.Equals("CampaignScene") && item.Contains(this.name) && item.Contains("attacking"))
+                if (ScreenManager.currentSceneName.Equals("CampaignScene") && item.Equals(ClanManager.getIns().getClanTag() + "_" + this.name + "_attacking"))
                 {
                     // A missing attacking variable means the attack ended, so the marker is
                     // hidden.
@@ -388,7 +388,7 @@ public class CampaignLandManager : MonoBehaviour
 
         var unitC = unitB.GetSFSObject("unit");
 
-        var unitCKeys = unitC.GetKeys();
+        var unitCKeys = unitC != null ? unitC.GetKeys() : new string[0];
 
         int key = 0;
         int value = 0;
@@ -556,7 +556,8 @@ public class ClickOnCampaignLandHandler : MonoBehaviour, IPointerClickHandler
         if (this.controller.selectedLand != null)
         {
             // The previously selected land's visual is its child named after it.
-            CampaignLand l = this.controller.selectedLand.myTransform.Find(this.controller.selectedLand.name).GetComponent<CampaignLand>();
+            Transform selectedVisual = this.controller.selectedLand.myTransform.Find(this.controller.selectedLand.name);
+            CampaignLand l = selectedVisual != null ? selectedVisual.GetComponent<CampaignLand>() : null;
             if (l != null)
             {
                 l.Selected(false);
