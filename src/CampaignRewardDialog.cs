@@ -68,7 +68,7 @@ public class CampaignRewardDialog : RisingMonoBehaviour {
 		for (int i = 0; i < go_Item.Count; i++) {
 			// Items whose name is not a data key are matched against the gem path, so the chest
 			// shows the gem count.
-			if (!data.ContainsKey (go_Item [i].name) && gemName.Contains (go_Item [i].name)) {
+			if (!data.ContainsKey (go_Item [i].name) && gemName != null && gemName.Contains (go_Item [i].name)) {
 				go_Item [i].SetActive (true);
 				go_Item [i].transform.Find ("BarReward/Number").GetComponent<Text> ().text = numGem.ToString ();
 				// Falls back to the first sprite when no sprite name equals the gem path.
