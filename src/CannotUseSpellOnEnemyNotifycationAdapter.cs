@@ -54,7 +54,7 @@ public class CannotUseSpellOnEnemyNotifycationAdapter : BaseNotificationAdapter 
 	}
 
 	protected override string getTurkishText() {
-		return "Bu büyüyü düşman ordusuna hedefle.";
+		return "Bu büyüyü dost ordusuna hedefle.";
 	}
 
 	/// <summary>
