@@ -54,7 +54,7 @@ public class CannotUseSpellOnFriendNotifycationAdapter : BaseNotificationAdapter
 	}
 
 	protected override string getTurkishText() {
-		return "Bu büyüyü ordunun üstüne hedefle.";
+		return "Bu büyüyü düşman ordusunun üstüne hedefle.";
 	}
 
 	/// <summary>
