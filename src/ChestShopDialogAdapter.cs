@@ -4,7 +4,7 @@ using UnityEngine;
 /// dialog for chest shop
 public class ChestShopDialogAdapter : IShopDialogAdapter
 {
-    List<PaymentProduct> chestProductList;
+    List<PaymentProduct> chestProductList = new List<PaymentProduct>();
 
     public ChestShopDialogAdapter()
     {
@@ -12,7 +12,7 @@ public class ChestShopDialogAdapter : IShopDialogAdapter
 
     public int getItemCount()
     {
-        // chestProductList is never assigned in this class.
+        // chestProductList starts empty and is not filled in this class.
         return chestProductList.Count;
     }
 
