@@ -159,7 +159,7 @@ public class ClanCampaignManager
 
         // A captured capital outranks a single-land win: every "land" view is then refreshed as
         // won, not just this land.
-        if(isWinCapital())
+        if(prefix.Equals("land") && isWinCapital())
         {
 			notifyClanCampaignCallbackWinCapital(landId);
 		}			
@@ -241,8 +241,8 @@ public class ClanCampaignManager
 
 	public void notifyClanCampaignCallback(IClanLandCallback callback,int landId, string prefix)
 	{
-		// When the capital is won, callers get the capital's id rather than the requested land.
-		if(isWinCapital())
+		// When the capital is won, "land" callers get the capital's id rather than the requested land.
+		if(prefix.Equals("land") && isWinCapital())
 		{
 			notifyClanCampaignCallbackWinCapital(capitalLandId);
 		}
@@ -258,7 +258,7 @@ public class ClanCampaignManager
 				notifyClanCampaignCallbackLandDataChanged(callback, landId, prefix, landData);	
 				if(ClanLandUtil.landIsAttacking(landId, prefix))
 				{
-					notifyClanCampaignCallbackLandIsAttacking(landId, prefix, true);
+					callback.OnLandIsAttacking(getCampIdByPrefixLand(prefix), landId, prefix, true);
 				}
 			}	
 			// Completion is sent after the land's state, so listeners see the final data.
