@@ -37,6 +37,8 @@ public class ClanIntroView : MonoBehaviour
 
     private SFSClan _sfsClan;
 
+    private bool _createDoneHooked;
+
     /// <summary>
     /// Built on first access. It is the default clan that prefills the create form: logo layers
     /// 1/1/1, empty tag, name and description, quota 5, and no level or VP requirement. The empty
@@ -86,10 +88,13 @@ public class ClanIntroView : MonoBehaviour
                 int level = MasterDataController.instance.battleConstant.clanRequireHQLevel;
                 new ClanRequireHQAdapter(level).show();
             } else {
-                createOrEditClanInfoView.onCreateDoneEvent.AddListener((createSFSClan)=>{
-                    createOrEditClanInfoView.gameObject.SetActive(false);
-                    onCreateDoneEvent.Invoke(createSFSClan);
-                });
+                if (!_createDoneHooked) {
+                    _createDoneHooked = true;
+                    createOrEditClanInfoView.onCreateDoneEvent.AddListener((createSFSClan)=>{
+                        createOrEditClanInfoView.gameObject.SetActive(false);
+                        onCreateDoneEvent.Invoke(createSFSClan);
+                    });
+                }
                 createOrEditClanInfoView.setSFSClan(sfsClan);
                 // Hides this page before the form is shown, so only one screen is visible.
                 this.gameObject.SetActive(false);
@@ -102,6 +107,12 @@ public class ClanIntroView : MonoBehaviour
             SoundEffectController.spawn(SoundType.Button);
             clanDialog.showSearchClanTab();
         });
+    }
+
+    void OnDisable()
+    {
+        createClanButton.onClick.RemoveAllListeners();
+        joinClanButton.onClick.RemoveAllListeners();
     }
 
 }
