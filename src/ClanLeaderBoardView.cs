@@ -68,11 +68,14 @@ public class ClanLeaderBoardView : MonoBehaviour, ITableViewDataSource
     }
 
     /// <summary>
-    /// Reacts to every clan-list reply without checking its request id, so the reply to
-    /// MyClanInfoView's own request also replaces this list.
+    /// Reacts only to the reply to this view's own clan-list request ("kaka").
     /// </summary>
     void handleGetClanListMessage(ClanMessage.GetList.OutputMessage outputMessage)
     {
+        if (!"kaka".Equals(outputMessage.requestId))
+        {
+            return;
+        }
         sfsClans = outputMessage.sfsClans;
         loadingPanel.SetActive(false);
         tableView.ReloadData();

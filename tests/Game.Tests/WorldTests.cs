@@ -45,10 +45,12 @@ public class WorldTests
         PlayerRun.Run(output, "< lcg {\"ps\":[{\"m\":\"C1\",\"score\":500}]}");
         Assert.Equal("C1", GameServer.Received.Last(r => r.Key == "clan_get_info").Value.GetSFSArray("clan_tag_arr").GetUtfString(0));
         PlayerRun.Run(output, "< clan_get_info {\"request_id\":\"kaka\",\"arr\":[{\"ts\":\"C1\",\"ns\":\"Lions\",\"quota\":50,\"members\":{\"A\":100,\"B\":250}}]}");
+        PlayerRun.Run(output, "< clan_get_info {\"request_id\":\"get_my_clan\",\"arr\":[{\"ts\":\"C9\",\"ns\":\"Tigers\",\"quota\":50,\"members\":{}}]}");
         var shown = Shown(output);
         Assert.Contains("Item(Clone)/clanNameValueText: Lions", shown);
         Assert.Contains("Item(Clone)/clanMemberValueText: 2/50", shown);
         Assert.Contains("Item(Clone)/clanPointValueText: 350", shown);
+        Assert.DoesNotContain("Tigers", shown);
     }
 
     static string Shown(System.IO.StringWriter output)
