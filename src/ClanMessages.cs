@@ -121,9 +121,8 @@ public class ClanMessages
 
 			ISFSObject data = SFSObject.NewInstance ();
 			data.PutSFSArray ("clan_tag_arr", arr);
-			// The request id is sent as the clan tag, while the reply is matched against the
-			// requestId field.
-			data.PutUtfString ("request_id", clanTag);
+			// The request id is sent so the reply can be matched against the requestId field.
+			data.PutUtfString ("request_id", requestId);
 			data.PutSFSArray ("params", paramsArr);
             return data;
 
@@ -193,7 +192,7 @@ public class ClanMessages
 
 			ISFSObject data = SFSObject.NewInstance ();
 			data.PutSFSArray ("clan_tag_arr", arr);
-			data.PutUtfString ("request_id", clanTag);
+			data.PutUtfString ("request_id", requestId);
 			data.PutSFSArray ("params", paramsArr);
 
 			return data;
