@@ -45,6 +45,8 @@ public class ClanWarAttackAvailable : MonoBehaviour, IAtkCampIdChangedHandler, I
 		}
 		else
 		{
+			base.transform.Find("Text").gameObject.SetActive(false);
+			this.trans_attackAvailable.gameObject.SetActive(true);
 			for (int i = 0; i < this.trans_attackAvailable.childCount; i++)
 			{
 				// Shows the first memberTurn child icons and hides the rest. For example,
