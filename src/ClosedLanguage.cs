@@ -26,12 +26,12 @@ public class ClosedLanguage : BaseLanguageAdapter
 	}
 	protected override string getChineseSimpleText ()
 	{
-		// The Chinese texts here are the same as those used for "Join".
-		return "加入";
+		// The Chinese texts here mean "Closed".
+		return "已关闭";
 	}
 	protected override string getChineseTradText ()
 	{
-		return "加入";
+		return "已關閉";
 	}
 	protected override string getJapaneseText ()
 	{
