@@ -206,6 +206,7 @@ public class CreateOrEditClanInfoView : MonoBehaviour
     {
         this.sfsClan = sfsClan;
         logoId = sfsClan.logoId;
+        entryType = sfsClan.entryType;
         clanLogoBehaviour.setClanLogoId(sfsClan.logoId);
         clanNameInputField.text = sfsClan.clanName;
         clanDescriptionInputField.text = sfsClan.description;
