@@ -67,7 +67,7 @@ public class CurrentReinforcePanel : MonoBehaviour
 	//check is using
 	bool isUsing()
 	{
-		for (int index = content.childCount; index < content.childCount; index++)
+		for (int index = 0; index < content.childCount; index++)
 		{
 			if (getItemByIndex(index).isUse)
 			{
