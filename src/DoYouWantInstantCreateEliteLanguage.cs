@@ -14,43 +14,43 @@ public class DoYouWantInstantCreateEliteLanguage : BaseLanguageAdapter
 
     protected override string getSpanishText()
     {
-        return "¿Desea actualizar inmediatamente a esta unidad con algunos diamantes?";
+        return "¿Desea invocar inmediatamente a este soldado de élite con algunos diamantes?";
     }
 
     protected override string getRussianText()
     {
-        return "Хотите использовать алмазы, чтобы мгновенно улучшить этот юнит?";
+        return "Хотите использовать алмазы, чтобы мгновенно призвать этого элитного солдата?";
     }
 
     protected override string getItalianText()
     {
-        return "Vuoi aggiornare istantaneamente questa unità con alcuni diamanti?";
+        return "Vuoi evocare istantaneamente questo soldato d'élite con alcuni diamanti?";
     }
 
     protected override string getChineseSimpleText()
     {
-        return "你想用一些钻石立即升级这个单位吗？";
+        return "你想用一些钻石立即召唤这个精英士兵吗？";
     }
 
     protected override string getChineseTradText()
     {
-        return "你想用一些鑽石立即升級這個單位嗎？";
+        return "你想用一些鑽石立即召喚這個精英士兵嗎？";
     }
 
     protected override string getJapaneseText()
     {
-        return "ダイヤモンドを使って、一瞬でこの部隊をアップグレードしますか？";
+        return "ダイヤモンドを使って、一瞬でこのエリート兵士を召喚しますか？";
     }
 
     protected override string getGermanText()
     {
         // The trailing semicolon is part of the text shown to the player.
-        return "Möchtest Du Diamanten verwenden, um diese Einheit sofort zu verbessern?;";
+        return "Möchtest Du Diamanten verwenden, um diesen Elitesoldaten sofort zu beschwören?;";
     }
 
     protected override string getFrenchText()
     {
-        return "Voulez-vous améliorer instantanément cette unité avec des diamants ?";
+        return "Voulez-vous invoquer instantanément ce soldat d'élite avec des diamants ?";
     }
 
     protected override string getVietNamText()
@@ -60,11 +60,11 @@ public class DoYouWantInstantCreateEliteLanguage : BaseLanguageAdapter
 
     protected override string getDutchText()
     {
-        return "Wil je deze eenheid onmiddelijk upgraden met wat diamanten?";
+        return "Wil je deze elitesoldaat onmiddellijk oproepen met wat diamanten?";
     }
 
     protected override string getTurkishText()
     {
-        return "Bu birliği biraz elmas vererek anında geliştirmek ister misin ?";
+        return "Bu seçkin askeri biraz elmas vererek anında çağırmak ister misin ?";
     }
 }
