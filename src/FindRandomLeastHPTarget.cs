@@ -38,8 +38,11 @@ public class FindRandomLeastHPTarget : FindLeastHPTarget {
 
         }
 
-        // A result out of range falls back to index 0; with no enemies left, reading index 0
-        // throws.
+        // A result out of range falls back to index 0; with no enemies left, no target is chosen.
+        if (currentEnemyList.Count == 0) {
+            target = null;
+            return;
+        }
         this.indexOfMe = this.battleAdapter.randomAdapter.random (0, currentEnemyList.Count);
         if (this.indexOfMe >= currentEnemyList.Count || this.indexOfMe < 0) {
             this.indexOfMe = 0;
