@@ -18,8 +18,8 @@ public class ForgeHomeBehaviour : BaseBuildingHomeBehaviour {
             adapter.onFloatingMenuEvent.AddListener(onFloatingBuildingMenuEvent);                         
             MenuSelectedBuilding.instance.show(forge.MenuAnchor, MainCamera.cam, adapter);
          }else{
-            // This uses the fixed Forge id rather than the buildingId field.
-            var adapter2 = new ForgeMenuAdapter((int)BuildingId.IdForge);
+            // This passes the building object rather than the buildingId field.
+            var adapter2 = new ForgeMenuAdapter(forge.buildingV2);
             adapter2.onFloatingMenuEvent.AddListener(onFloatingBuildingMenuEvent);                         
             MenuSelectedBuilding.instance.show(forge.MenuAnchor, MainCamera.cam, adapter2);
          }

@@ -9,7 +9,6 @@ public class ForgeMenuAdapter : BaseMenuAdapter
     private int diamond;
     private long currentTime;
 
-	public ForgeMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
 	public ForgeMenuAdapter (BuildingV2 building)
 	{
 		this.building = building;
