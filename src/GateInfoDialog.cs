@@ -70,9 +70,9 @@ public class GateInfoDialog : MonoBehaviour
                     // Reads the player's rune entry again, because runeItem now holds the catalog
                     // entry for that rune type.
                     runeItem = RuneManager.getPercentStatsFromRunes(allRunes.GetSFSObject(keys[i]));
-                    // Each rune's armor percent is truncated to a whole number before summing. The
+                    // Each rune's armor percent is added as is, as the battle adds it. The
                     // health bonus is scaled by base hp, while the barrier percent is added as is.
-                    bonusArmor += (int)runeItem.GetFloat("armor_percent");
+                    bonusArmor += runeItem.GetFloat("armor_percent");
                     bonusHp += hp * runeItem.GetFloat("hp_percent");
                     bonusMagicDmgBarrier += runeItem.GetFloat("magical_damage_barrier_percent");
                 }

@@ -46,8 +46,8 @@ public class WallInfoDialogAdapter : BaseInfoDialogAdapter
 					// The percent stats come from the player's own rune entry, not from the
 					// definition that was looked up a moment ago.
 					runeInfo = RuneManager.getPercentStatsFromRunes(defenseRune.GetSFSObject (ids[i]));
-					// Armor percent is cut to a whole number before it is added, so 2.7 adds 2.
-					armorBonus += (int)runeInfo.GetFloat ("armor_percent");
+					// Armor percent is added as is, so 2.7 adds 2.7.
+					armorBonus += runeInfo.GetFloat ("armor_percent");
 					// HP bonus is a real amount, the base health times the percent. For example,
 					// 1000 health and 0.1 adds 100.
 					hpBonus += g.getHealth (false) * runeInfo.GetFloat ("hp_percent");
