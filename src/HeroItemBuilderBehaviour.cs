@@ -264,7 +264,7 @@ public class HeroItemBuilderBehaviour : MonoBehaviour
 
 		if (timerSlider != null)
 		{
-			var perTime = (float) (defineUpTime - clientEndTime) / (float) clientRemainTime;
+			var perTime = (float) (defineUpTime - clientRemainTime) / (float) defineUpTime;
 			timerSlider.setTimer(perTime, clientRemainTime);
 			timerSlider.myTransform.position = MainCamera.cam.WorldToScreenPoint(myTransform.position);
 			timerSlider.myTransform.SetAsFirstSibling();
