@@ -14,7 +14,7 @@ public class HolyGrailController: RisingMonoBehaviour
         {
             if (_instance == null)
             {
-                _instance = new HolyGrailController();
+                _instance = UnityEngine.Object.FindObjectOfType<HolyGrailController>();
             }
             return _instance;
         }
