@@ -19,7 +19,7 @@ public class ID18TraingCampLanguage : BaseLanguageAdapter
 
     protected override string getRussianText()
     {
-        return "Doppio Attacco";
+        return "Двойной натиск";
     }
 
     protected override string getItalianText()
