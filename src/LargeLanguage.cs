@@ -48,7 +48,7 @@ public class LargeLanguage : BaseLanguageAdapter {
 	}
 
 	protected override string getVietNamText() {
-		return "Vừa";
+		return "Lớn";
 	}
 
 	protected override string getDutchText() {
