@@ -36,9 +36,9 @@ public class LevelInfoLanguage : BaseLanguageAdapter
 
     protected override string getChineseSimpleText ()
     {
-        // Simplified Chinese formats the pair with a fraction word instead of a slash, still in
-        // the order xp, nextXp.
-        return string.Format("经验到下一级{0}分之{1}\n在学院获得经验值，或进行建筑施工和升级", xp, nextXp);
+        // Simplified Chinese formats the pair with a fraction word instead of a slash, which
+        // names nextXp before xp.
+        return string.Format("经验到下一级{1}分之{0}\n在学院获得经验值，或进行建筑施工和升级", xp, nextXp);
     }
 
     protected override string getChineseTradText ()
