@@ -38,8 +38,9 @@ public class LoginByAnotherDeviceDialog : MonoBehaviour {
 			controller.clientLogin();
 		}else {
 			_show(controller);
+			return;
 		}
-		// Every tap clears the shared reference and destroys this instance, whichever branch ran.
+		// A tap with network available clears the shared reference and destroys this instance.
 		dialog = null;
         Destroy(this.gameObject);
     }
