@@ -47,6 +47,10 @@ public class MailPersonalItem : Tacticsoft.TableViewCell
 			clearReward();
 			spawnRewards();
 		}
+		else
+		{
+			reward = new SFSObject();
+		}
 
 		//desc	
 		int desc = data.GetInt ("desc");
