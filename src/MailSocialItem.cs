@@ -13,6 +13,7 @@ public class MailSocialItem : Tacticsoft.TableViewCell
 	{
 		txtLink.text = new LinkMailBoxLanguage().getText();
 		image.sprite = sprite;
+		btnLink.onClick.RemoveAllListeners();
 
 		if (itemType.Equals(SocialItemType.Facebook)) {
 			txtSocial.text = new NoteFacebookLanguage().getText();
