@@ -31,7 +31,7 @@ public class MarketStallHomeBehaviour : BaseBuildingHomeBehaviour{
                bool isFullGoldStorage = SmartFoxConnection.getIns().userVariableController.isFullGold;
                if (isFullGoldStorage) {
                   new GoldStorageFullNotificationAdapter().show();
-                  var adapter = new MarketStallMenuAdapter(buildingId);
+                  var adapter = new MarketStallMenuAdapter(marketStall.buildingV2);
                   adapter.onFloatingMenuEvent.AddListener(onFloatingBuildingMenuEvent);                     
                   MenuSelectedBuilding.instance.show(marketStall.MenuAnchor, MainCamera.cam, adapter);
                } else {
@@ -52,7 +52,7 @@ public class MarketStallHomeBehaviour : BaseBuildingHomeBehaviour{
                   }
                }
             } else {
-               var adapter = new MarketStallMenuAdapter(buildingId);
+               var adapter = new MarketStallMenuAdapter(marketStall.buildingV2);
                adapter.onFloatingMenuEvent.AddListener(onFloatingBuildingMenuEvent);			         
                MenuSelectedBuilding.instance.show(marketStall.MenuAnchor, MainCamera.cam, adapter);
             }

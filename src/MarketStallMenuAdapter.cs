@@ -11,7 +11,6 @@ public class MarketStallMenuAdapter : BaseMenuAdapter {
     /// </summary>
     private int diamond;
 
-    public MarketStallMenuAdapter(int buildingId) : this(HomeSceneController.instance.getById(buildingId)) { }
     public MarketStallMenuAdapter(BuildingV2 building) {
         this.building = building;
     }
