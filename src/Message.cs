@@ -53,6 +53,10 @@ public class Message : TableViewCell
         {
             clanTag = chatMessage.GetUtfString("ts");
         }
+        else
+        {
+            clanTag = null;
+        }
 
         // Only mode 1 lets a tap open clan info.
         if (modeChat == 1)
