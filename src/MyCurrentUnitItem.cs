@@ -15,6 +15,7 @@ public class MyCurrentUnitItem : MonoBehaviour
 	{
 		this.unitType = unitType;
 		this.isUse = true;
+		gameObject.SetActive(true);
 		this.head.sprite = AtlasController.instance.hqUnlockAtlas.getHead(unitType);
 	}
 
@@ -54,6 +55,7 @@ public class MyCurrentUnitItem : MonoBehaviour
 	{
 		this.count.text = string.Empty;
 		this.baseReinforce = baseReinforce;
+		gameObject.SetActive(true);
 	}
 
 	private void updateReinforceQue()
