@@ -62,7 +62,7 @@ public class NotEnoughPowerStoneNotifycationAdapter : BaseNotificationAdapter
 
     protected override string getDutchText()
     {
-        return "Niet genoeg materialen!";
+        return "Niet genoeg krachtstenen!";
     }
 
     protected override string getTurkishText()
