@@ -10,48 +10,48 @@ public class NoteEliteTempleInfo : BaseLanguageAdapter
 {
     protected override string getSpanishText()
     {
-        return "Academia mejora las habilidades de batalla de tus tropas";
+        return "¡El Templo Élite es el lugar para invocar Unidades Élite, los mejores soldados!";
     }
 
     protected override string getRussianText()
     {
-        return "Академия улучшает боеспособность ваших войск";
+        return "Элитный храм — место призыва элитных войск, величайших воинов!";
     }
 
     protected override string getEnglishText()
     {
-        // The English, Vietnamese and other language texts do not describe the same building.
+        // The texts for every language describe the same building.
         return "Elite Temple is the place to summon Elite Units, the greatest soldiers!";
     }
 
     protected override string getItalianText()
     {
-        return "L'Accademia aumenta le abilità in battaglia delle tue truppe.";
+        return "Il Tempio d'Élite è il luogo dove evocare le Unità d'Élite, i più grandi soldati!";
     }
 
     protected override string getChineseSimpleText()
     {
-        return "学院升级你的部队的战斗能力。";
+        return "精英神殿是召唤精英部队——最强战士的地方！";
     }
 
     protected override string getChineseTradText()
     {
-        return "學院升級你的部隊的戰鬥能力。";
+        return "精英神殿是召喚精英部隊——最強戰士的地方！";
     }
 
     protected override string getJapaneseText()
     {
-        return "アカデミーでは、部隊の戦闘能力が上昇します。";
+        return "エリート神殿は最強の兵士、エリートユニットを召喚する場所です！";
     }
 
     protected override string getGermanText()
     {
-        return "Die Akademie verbessert die Kampffähigkeit Deiner Truppen.";
+        return "Der Elite-Tempel ist der Ort, an dem Du Elite-Einheiten beschwörst, die größten Soldaten!";
     }
 
     protected override string getFrenchText()
     {
-        return "L'Académie améliore la capacité de combat de vos troupes.";
+        return "Le Temple d'élite est le lieu où invoquer les Unités d'élite, les plus grands soldats !";
     }
 
     protected override string getVietNamText()
@@ -61,11 +61,11 @@ public class NoteEliteTempleInfo : BaseLanguageAdapter
 
     protected override string getDutchText()
     {
-        return "Academie upgrade de gevechtsvermogen van jouw troepen";
+        return "De Elitetempel is de plek om Elite-eenheden op te roepen, de grootste soldaten!";
     }
 
     protected override string getTurkishText()
     {
-        return "Akademi askerlerinin savaş yeteneklerini geliştirir.";
+        return "Elit Tapınak, en büyük askerler olan Elit Birlikleri çağırma yeridir!";
     }
 }
