@@ -1,8 +1,7 @@
 using UnityEngine.Events;
 
 /// <summary>
-/// Body text of the join dialog; the Turkish entry matches the leave-clan wording instead of the
-/// join wording.
+/// Body text of the join dialog.
 /// </summary>
 public class NoteJoinClanLanguage : BaseLanguageAdapter
 {
@@ -63,6 +62,6 @@ public class NoteJoinClanLanguage : BaseLanguageAdapter
 
 	protected override string getTurkishText()
 	{
-		return "Klandan ayrılmak istediğine emin misin ?";
+		return "Klana katılmak istediğine emin misin ?";
 	}
 }
