@@ -47,7 +47,7 @@ public class NoteNeedEXPLevel : BaseLanguageAdapter
     }
     protected override string getGermanText()
     {
-        return string.Format("Du musst Schloss Level {0} erreichen ", b);
+        return string.Format("Du musst Erfahrungslevel {0} erreichen ", b);
     }
     protected override string getFrenchText()
     {
