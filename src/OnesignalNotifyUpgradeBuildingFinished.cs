@@ -43,9 +43,9 @@ public class OneSignalNotifyUpgradeBuildingFinished {
 			// Targets only this device's OneSignal player id.
 			diccreate.Add("include_player_ids", new List<string> { p1SubscriptionId });
 			System.DateTime dtBegin = GameUtils.parseDateTime(SmartFoxConnection.serverTime);
-			// Send time = server time in UTC + build seconds, formatted with the "U" universal
-			// full date/time pattern.
-			diccreate.Add("send_after", dtBegin.ToUniversalTime().AddSeconds(buildTimeInSecond).ToString("U"));
+			// Send time = server time in UTC + build seconds, formatted as an invariant ISO 8601
+			// UTC timestamp.
+			diccreate.Add("send_after", dtBegin.ToUniversalTime().AddSeconds(buildTimeInSecond).ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", System.Globalization.CultureInfo.InvariantCulture));
 
 			OneSignal.PostNotification(diccreate, ub, uc);
 		}
