@@ -220,8 +220,9 @@ public class PyramidDialog : BaseDialog {
             yield return new WaitForSeconds(smoothness);
 
         }
-        // The lock panel is destroyed after either fade, in or out.
-        Destroy(go_LockPanel);
+        // The lock panel is hidden after fading out and stays shown after fading in.
+        if (!showCloud)
+            go_LockPanel.SetActive(false);
     }
 
 
@@ -295,9 +296,13 @@ public class PyramidDialog : BaseDialog {
 
     void cooldown()
     {
-        // Lowers the count by one each second. There is no lower bound here, so it keeps counting
-        // past zero until cancelled.
+        // Lowers the count by one each second. It stops at zero and cancels itself there.
         remainTime--;
+        if (remainTime <= 0)
+        {
+            remainTime = 0;
+            CancelInvoke("cooldown");
+        }
         text_TombOpenTime.text = GameUtils.formatDateTime(remainTime);
     }
 }
