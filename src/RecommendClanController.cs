@@ -162,10 +162,15 @@ public class RecommendClanController : ICallbackPerform, OnGetTopTaskCallBack
     }
 
     /// <summary>
-    /// Drops pending tasks on disconnect. The cached mes and arrData are kept.
+    /// Drops pending tasks on disconnect. The cached arrData is kept; mes is cleared when no data
+    /// has arrived yet, so the next getRecommend sends the request again.
     /// </summary>
     public void OnDisconnect()
     {
         list.Clear();
+        if (arrData == null)
+        {
+            mes = null;
+        }
     }
 }
