@@ -128,9 +128,11 @@ public class ReinforceUnitItem : MonoBehaviour, IPointerDownHandler, IPointerUpH
     {
         UnitPriceCalculator calculator = new UnitPriceCalculator ( unitType );
 
-        // When gold is short, the diamond dialog opens and no hold repeat starts.
+        // When gold is short, the diamond dialog opens if casualties remain, and no hold repeat starts.
         if ( calculator.getMissingGold () > 0 )
         {
+            if ( casualty <= 0 )
+                return;
             ReinforcementObject objectData = ReinforcementObject.NewInstance ( unitType, true );
             ReinforceSpendDiamondDialog dialog = new ReinforceSpendDiamondDialog ( new List<ReinforcementObject> () { objectData }, calculator, null );
             SpendDiamondDialog.static_Show ( dialog, OverlayCanvasController.getIns ().transform );
