@@ -24,6 +24,9 @@ public class ReplayRandomAdapter : BaseRandomAdapter {
     
     public override int random(int min, int max) {
         intIndex++;
+        if (intIndex >= intRandomList.Count) {
+            return UnityEngine.Random.Range(min, max);
+        }
         return intRandomList.GetInt(intIndex);
     }
     
