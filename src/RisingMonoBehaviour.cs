@@ -59,6 +59,7 @@ public class RisingMonoBehaviour : MonoBehaviour {
 			sfs.RemoveEventListener (SFSEvent.USER_VARIABLES_UPDATE, handleUserVariablesUpdate);
 			sfs.RemoveEventListener (SFSEvent.EXTENSION_RESPONSE, onExtensionResponse);
 			sfs.RemoveEventListener (SFSEvent.ROOM_JOIN, handleRoomJoin);
+			sfs.RemoveEventListener (SFSEvent.ROOM_REMOVE, handleRoomRemove);
 			sfs.RemoveEventListener (SFSEvent.PUBLIC_MESSAGE, handleMessage);
 			sfs.RemoveEventListener (SFSEvent.USER_EXIT_ROOM, handleRoomExit);
 			sfs.RemoveEventListener (SFSEvent.ROOM_VARIABLES_UPDATE, handleRoomVariablesUpdate);
@@ -157,7 +158,7 @@ public class RisingMonoBehaviour : MonoBehaviour {
 			} else if (key.Equals (building_anchor)) {
 				handleBuildingAnchorChanged (user, UserController.getUserBuildingAnchor (user));
 			} else if(key.Equals(power_stone_quota)){
-				handlePowerStoneChanged(user, UserController.getUserPowerStoneQuota(user));
+				handlePowerStoneQuotaChanged(user, UserController.getUserPowerStoneQuota(user));
 			} else if (key.Equals (transportation_anchor)) {
 				handleTransportationAnchorChanged (user, UserController.getUserTransportation (user));
 			} else if (key.Equals (raided)) {
