@@ -63,7 +63,7 @@ public class RuneCancelDialogAdapter : BaseInstantDialogAdapter
         if (frame == null)
         {
             // An empty sprite is returned instead of null when the atlas has no match.
-            return new Sprite();
+            return Sprite.Create(Texture2D.blackTexture, new Rect(0, 0, 1, 1), Vector2.zero);
         }
 
         return frame;

@@ -40,6 +40,12 @@ namespace UnityEngine
     public class Sprite : Object
     {
         public Vector2 pivot;
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { name = texture.name };
+    }
+
+    public class Texture2D : Object
+    {
+        public static Texture2D blackTexture { get; } = new Texture2D { name = "blackTexture" };
     }
 
     public class RuntimeAnimatorController : Object { }
