@@ -1084,9 +1084,8 @@ public class HomeSceneController : MonoBehaviour
                 if (mydef.GetIntArray("unit_type").Contains(unitType))
                 {
                     // Elite units = sum over runes whose unit_type list includes this unit type of
-                    // elite per rune times the rune count. For example, two runes with elite 3
-                    // give 6.
-                    totalUnitRuneNumber += mydef.GetInt("elite") * _mydef.GetInt(runeKeys[i]);
+                    // the value prepareRuneElite stored, which already includes "elite".
+                    totalUnitRuneNumber += _mydef.GetInt(runeKeys[i]);
                 }
             }
             if (totalUnitRuneNumber > 0)

@@ -609,9 +609,8 @@ public class RuneManager
             o = RuntimeCenterData.RUNE_LIST.GetSFSObject(_runeType.ToString());
             if (o != null && o.ContainsKey("elite"))
             {
-    // The cast binds to the float alone, so the percent is truncated before the multiply. Percent
-    // 2.7 with elite 5 gives 10, not 13.
-    _value = (int)_rune.GetFloat(GameDefine.Rune.R_PERCENT_FLOAT) * o.GetInt("elite");
+    // The percent is multiplied by elite before truncation. Percent 2.7 with elite 5 gives 13.
+    _value = (int)(_rune.GetFloat(GameDefine.Rune.R_PERCENT_FLOAT) * o.GetInt("elite"));
                 if (_value > 0)
                 {
                     // Values for the same rune type are summed. Returns null when no rune gives a
@@ -644,9 +643,9 @@ public class RuneManager
                 if (info.GetIntArray("unit_type").Contains(unitTypes[i]))
 
                 {
-                    // The stored value already includes "elite", so elite is applied twice. Elite
-                    // 5 with a stored 10 adds 50.
-                    total += info.GetInt("elite") * runeElite.GetInt(runes[j]);
+                    // The stored value already includes "elite", so it is added as it is. A stored
+                    // 10 adds 10.
+                    total += runeElite.GetInt(runes[j]);
                 }
             }
             if (total > 0) _result.PutInt(unitTypes[i].ToString(), total);
