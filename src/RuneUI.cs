@@ -66,13 +66,13 @@ public class RuneUI : MonoBehaviour, IPointerClickHandler
             runeColor32 = new Color32(255, 135, 135, 100);
             Rune.color = runeColor32;
             // The expire sprite reuses the rune tint with alpha fixed at 150.
-            expire.color = new Color32((byte)Rune.color.r, (byte)Rune.color.g, (byte)Rune.color.b, 150);
+            expire.color = new Color32(runeColor32.r, runeColor32.g, runeColor32.b, 150);
         }
         else if (jsonRuneO.ContainsKey("elite"))
         {
             runeColor32 = new Color32(55, 255, 207, 255);
             Rune.color = runeColor32;
-            expire.color = new Color32((byte)Rune.color.r, (byte)Rune.color.g, (byte)Rune.color.b, 150);
+            expire.color = new Color32(runeColor32.r, runeColor32.g, runeColor32.b, 150);
         }
         else
         {
