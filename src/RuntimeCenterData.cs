@@ -324,6 +324,7 @@ public class RuntimeCenterData {
 
         ISFSObject battleData = SFSObject.NewInstance();
         battleData.PutSFSObject("reward", reward);
+        battleData.PutInt("type", 3);
         addMyTroops2BattleData(battleData);
         battleData.PutSFSObject("o_hero", rightHeroes);
         // This must run before o_unit is stored. It strips the building ids out of rightTroop, so
