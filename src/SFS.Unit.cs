@@ -167,13 +167,13 @@ public class SFSUnit
             foreach (var sfsRune in sfsRunes)
             {
                 var runeValue = sfsRune.runeValue;
-                // Armor adds the rune value directly, while the other stats scale the rune
-                // fraction by the unit's base stat; runes stack additively.
+                // Armor and magical damage barrier add the rune value directly, while the other
+                // stats scale the rune fraction by the unit's base stat; runes stack additively.
                 runeArmorValue += runeValue.armorValue;
                 runeMeleeAtk += runeValue.meleeAtkPercent * mUnit.meleeAtk;
                 runeRangedAtk += runeValue.rangedAtkPercent * mUnit.rangedAtk;
                 runeMagicDamageResistance += runeValue.magicDamageResistancePercent * mUnit.magicDamageResistance;
-                runeMagicalDamageBarrierValue += runeValue.magicalDamageBarrierValue * mUnit.magicDamageBarrier;
+                runeMagicalDamageBarrierValue += runeValue.magicalDamageBarrierValue;
                 runeDamageBlock += runeValue.damageBlockPercent * mUnit.damageBlock;
                 runeHP += runeValue.hpPercent * mUnit.hp;
             }
