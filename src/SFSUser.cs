@@ -73,12 +73,12 @@ public class SFSUser
 
 
         /// <summary>
-        /// Keyed by vp, so ascending order puts the lowest score first. SortedList.Add throws on a
-        /// duplicate key, so two players with equal vp make this fail.
+        /// Keyed by vp, so ascending order puts the lowest score first. Players with equal vp are
+        /// all kept.
         /// </summary>
         public static SortedList<int, SFSUser> toVPSortedList(ISFSArray array)
         {
-            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>();
+            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>(new DuplicateKeyComparer());
             for (int i = 0; i < array.Count; i++)
             {
                 SFSUser sfsUser = new SFSUser(array.GetSFSObject(i));
@@ -88,17 +88,26 @@ public class SFSUser
         }
 
         /// <summary>
-        /// Same as the vp list but keyed by xp; equal xp values throw on Add.
+        /// Same as the vp list but keyed by xp; players with equal xp are all kept.
         /// </summary>
         public static SortedList<int, SFSUser> toXPSortedList(ISFSArray array)
         {
-            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>();
+            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>(new DuplicateKeyComparer());
             for (int i = 0; i < array.Count; i++)
             {
                 SFSUser sfsUser = new SFSUser(array.GetSFSObject(i));
                 sfsUsers.Add(sfsUser.xp, sfsUser);
             }
             return sfsUsers;
+        }
+
+        private class DuplicateKeyComparer : IComparer<int>
+        {
+            public int Compare(int x, int y)
+            {
+                int result = x.CompareTo(y);
+                return result == 0 ? 1 : result;
+            }
         }
     }
 
