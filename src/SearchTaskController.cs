@@ -324,8 +324,8 @@ public class SearchTaskTimeController
     {
         string cmd = (string)e.Params["cmd"];
         ISFSObject param = (ISFSObject)e.Params["params"];
-        // Unlike the name search, any "cs" response is accepted here; request_id is not checked.
-        if (("cs").Equals(cmd) )
+        // Like the name search, only "cs" responses carrying this request_id are accepted.
+        if (("cs").Equals(cmd) && request_id.Equals(param.GetUtfString("request_id")))
         {
             state = searchStae.normal;
 
