@@ -51,6 +51,10 @@ public class SpecialOfferDialog : MonoBehaviour {
 
 		setNote();
 
+        setDiamond();
+        setReinforce();
+        setBuilder();
+
         setPrice();
     }
 
