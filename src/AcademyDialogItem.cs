@@ -110,7 +110,7 @@ public class AcademyDialogItem : RisingMonoBehaviour
     public void setItemData(int itemID, int _type, int lv, ISFSObject itemJsonO, ISFSObject itemJson1, bool blnUnit = true)
     {
         type = _type;
-        var upcost = itemJson1.GetInt("up_cost");
+        var upcost = itemJson1 != null ? itemJson1.GetInt("up_cost") : 0;
         var str = GameUtils.formatNumber(upcost);
         // The cost turns red when the player's gold does not cover it.
         GoldCostText.text = string.Format((!SmartFoxConnection.isEnoughGold(upcost)) ? "<color=red>{0}</color>" : "{0}", str);

@@ -105,14 +105,16 @@ public class SpellInfoGroup : MonoBehaviour {
     }
 
     /// <summary>
-    /// Requires master data entries for both the current level id and id + 1, otherwise the lookup
-    /// throws. The next-level id is derived as id + 1, for example 402 gives 403.
+    /// Requires a master data entry for the current level id, and in upgrade mode also for id + 1,
+    /// otherwise the lookup throws. The next-level id is derived as id + 1, for example 402 gives 403.
     /// </summary>
     public void setSFSSpell(SFSSpell sfsSpell, bool isUpgradeMode) {
         this.sfsSpell = sfsSpell;
 
         MSpell spellData = MasterDataController.instance.spellDatas[sfsSpell.spellIdWithLevel];
-        nextLevelSpell = MasterDataController.instance.spellDatas[sfsSpell.spellIdWithLevel + 1];
+        if (isUpgradeMode) {
+            nextLevelSpell = MasterDataController.instance.spellDatas[sfsSpell.spellIdWithLevel + 1];
+        }
 
 
         unitImage.unitIdWithLevel = sfsSpell.spellIdWithLevel;
@@ -151,7 +153,9 @@ public class SpellInfoGroup : MonoBehaviour {
 
 
         //Level attribute
-        unitAttributeGroups[1].setAttributeValue(UnitAttribute.MORE_XP, nextLevelSpell.moreXP.ToString(), null);
+        if (isUpgradeMode) {
+            unitAttributeGroups[1].setAttributeValue(UnitAttribute.MORE_XP, nextLevelSpell.moreXP.ToString(), null);
+        }
 
         unitAttributeGroups[1].gameObject.SetActive(isUpgradeMode);
 
