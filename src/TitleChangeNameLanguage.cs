@@ -66,7 +66,7 @@ public class TitleChangeNameLanguage : BaseLanguageAdapter {
 
 	protected override string getTurkishText ()
 	{
-		// This is the text returned for Turkish, whatever its language.
-		return "Hva vil du kalle din nye hovedstad?";
+		// This is the text returned for Turkish.
+		return "Yeni başkentinizin adı ne olacak?";
 	}
 }
