@@ -27,12 +27,12 @@ public class TitleInfoButtonLanguage : BaseLanguageAdapter {
 
 	protected override string getChineseSimpleText ()
 	{
-		return "フリービレッジ";
+		return "自由村庄";
 	}
 
 	protected override string getChineseTradText ()
 	{
-		return "Village Libéré";
+		return "自由村莊";
 	}
 
 	protected override string getJapaneseText ()
