@@ -63,11 +63,11 @@ public class TitleReuseRune : BaseLanguageAdapter
     }
 
     /// <summary>
-    /// The Turkish text here uses the verb from DoYouWantRemoveRune, not the reuse wording.
+    /// The Turkish text here uses the reuse wording.
     /// </summary>
     protected override string getTurkishText()
     {
-        return "Rünü kaldır ";
+        return "Rünü yeniden kullan";
     }
 
 
