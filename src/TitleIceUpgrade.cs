@@ -55,12 +55,9 @@ public class TitleIceUpgrade : BaseLanguageAdapter
 		return string.Format ("Verbessere Eisturm auf Level {0}", b);
 	}
 
-	/// <summary>
-	/// This French text names a different tower than the other languages do.
-	/// </summary>
 	protected override string getFrenchText ()
 	{
-		return string.Format ("Améliorer Tour de Foudre au niveau {0}", b);
+		return string.Format ("Améliorer Tour de Glace au niveau {0}", b);
 	}
 
 	protected override string getVietNamText ()

@@ -54,12 +54,9 @@ public class TitleThunderUpgrade : BaseLanguageAdapter
 		return string.Format ("Verbessere Donnerturm auf Level {0}", b);
 	}
 
-	/// <summary>
-	/// This French text names a different tower than the other languages do.
-	/// </summary>
 	protected override string getFrenchText ()
 	{
-		return string.Format ("Améliorer Tour de Soin au niveau {0}", b);
+		return string.Format ("Améliorer Tour de Foudre au niveau {0}", b);
 	}
 
 	protected override string getVietNamText ()
