@@ -112,7 +112,7 @@ public class TopTaskController
 	/// </summary>
 	public void OnExtensionResponse(string cmd, ISFSObject o)
 	{
-		if(cmd.Equals(this.command) && o.GetUtfString("request_id") == this.requestId){
+		if(state != TopTaskState.remove && cmd.Equals(this.command) && o.GetUtfString("request_id") == this.requestId){
 			if(listArrTag.Count > 0)
 			{
 				state = TopTaskState.normal ;
