@@ -28,7 +28,7 @@ public class TopUserXPBinder : MonoBehaviour, Tacticsoft.ITableViewDataSource
 
 		// A fresh request id lets this list ignore get_user_data replies meant for other lists on
 		// the same shared channel.
-		requestId = GameUtils.getCurrentTimeJava().ToString();
+		requestId = GameUtils.getCurrentTimeJava().ToString() + "_" + GetInstanceID();
 
 		getLeaderboarPlayer();
 	}
