@@ -191,7 +191,10 @@ public class ArenaSingleBattleAdapter : BaseBattleAdapter
         }
         else
         {
-            startBattleAction.doAction();
+            if (startBattleAction != null)
+            {
+                startBattleAction.doAction();
+            }
             startBattleAction = null; 
         }
     }

@@ -146,9 +146,10 @@ public class RevengeBattleAdapter : MyBattleAdapter
                 {
                     RuntimeCenterData.myruneData = param.GetSFSObject(GameDefine.Rune.R_SFS_OBJECT);
                 }
-                // No null check here, unlike the normal adapter: a reply arriving without a
-                // pending action will throw.
-                startBattleAction.doAction();
+                if (startBattleAction != null)
+                {
+                    startBattleAction.doAction();
+                }
                 startBattleAction = null;
                 // Food tracking is sent for every revenge start, whatever the cost type.
                 new StartBattleFoodTracking().tracking();

@@ -147,7 +147,10 @@ namespace TorlaLia
         {
             if ((int)outputMessage.errorCode == 0)
             {
-                startBattleAction.doAction();
+                if (startBattleAction != null)
+                {
+                    startBattleAction.doAction();
+                }
                 startBattleAction = null;
             }
             else

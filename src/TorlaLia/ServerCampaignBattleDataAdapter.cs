@@ -114,7 +114,9 @@ namespace TorlaLia {
             // Both branches clear startBattleAction, so a second reply to the same start finds it
             // null.
             if (outputMessage.errorCode == CampaignBattleMessage.Start.OutputMessage.ErrorCode.NO_ERROR) {
-                this.startBattleAction.doAction ();
+                if (this.startBattleAction != null) {
+                    this.startBattleAction.doAction ();
+                }
                 this.startBattleAction = null;
             } else {
                 if (outputMessage.errorCode == CampaignBattleMessage.Start.OutputMessage.ErrorCode.ERROR_ATTACKING) {

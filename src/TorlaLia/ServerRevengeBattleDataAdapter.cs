@@ -118,7 +118,9 @@ namespace TorlaLia {
         /// </summary>
         private void handleBattleStartMessage (RevengeMessage.Start.OutputMessage outputMessage) {
             if (outputMessage.errorCode == RevengeMessage.Start.OutputMessage.ErrorCode.NO_ERROR) {
-                this.startBattleAction.doAction ();
+                if (this.startBattleAction != null) {
+                    this.startBattleAction.doAction ();
+                }
                 this.startBattleAction = null;
             } else {
                 if (outputMessage.errorCode == RevengeMessage.Start.OutputMessage.ErrorCode.NOT_ENOUGH_RESOURCE) {
