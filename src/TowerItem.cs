@@ -135,6 +135,8 @@ public class TowerItem : MonoBehaviour
 
 	private void prepareListID()
 	{
+		listRuneId.Clear ();
+		originListRuneIDs.Clear ();
 		ISFSArray arr = RuneManager.getRunesByUnit (_myType, _myRuneClass);
 		for (int i = arr.Count - 1; i >= 0; i--) {
 			ISFSObject obj = arr.GetSFSObject (i);
