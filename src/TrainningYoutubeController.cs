@@ -22,7 +22,9 @@ public class TrainningYoutubeController : MonoBehaviour {
 		// Zero means no puzzle has been set yet, so the click neither opens a page nor records
 		// tracking.
 		if (puzzleId != 0) {
-			Application.OpenURL (url);
+			if (url != null) {
+				Application.OpenURL (url);
+			}
 
 			ClickYoutubeTracking tracking = new ClickYoutubeTracking (puzzleId);
 			tracking.tracking ();
@@ -39,7 +41,8 @@ public class TrainningYoutubeController : MonoBehaviour {
 		// The puzzle is looked up by its id as a decimal string, e.g. id 12 uses key "12".
 		ISFSObject puzzle = RuntimeCenterData.TRAINING_PUZZLE.GetSFSObject (this.puzzleId.ToString());
 
-		// Without "youtube_id" the URL keeps whatever value it had before.
+		// Without "youtube_id" the URL is cleared.
+		this.url = null;
 		if (puzzle.ContainsKey("youtube_id")) {
 			string urlVideo = puzzle.GetUtfString ("youtube_id");
 			this.setUrl (urlVideo);
