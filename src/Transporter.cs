@@ -104,6 +104,8 @@ public class Transporter : MonoBehaviour, IPointerClickHandler {
 	public void moveEnd () {
 		isStartMoveEnd = true;
 		isCompletedEnd = false;
+		isStartMoveStart = false;
+		StopAllCoroutines ();
 		var m_Transform = myTransform;
 		var start = m_Transform.position;
 
