@@ -17,7 +17,7 @@ public class TurnSingleArenaController : MonoBehaviour
     }
 
     /// <summary>
-    /// Uses "new" on a MonoBehaviour only when no instance is stored, and nothing shown ever
+    /// Looks up the component in the scene only when no instance is stored, and nothing shown ever
     /// assigns _instance otherwise.
     /// </summary>
     public static TurnSingleArenaController instance
@@ -25,7 +25,7 @@ public class TurnSingleArenaController : MonoBehaviour
         get{
             if(_instance == null)
             {
-                _instance = new TurnSingleArenaController();
+                _instance = FindObjectOfType<TurnSingleArenaController>();
             }
             return _instance;
         }
