@@ -11,9 +11,11 @@ public class UAOpenGameFromPushTracking : UABaseCustomTracking{
 		this.customEventName = "Open_Push_Notification";
 		if(additionalData != null && additionalData.Count > 0){
 			// Only the "type" entry is forwarded. Any other keys are ignored.
-			object o = additionalData["type"];
-			this.eventData = new Dictionary<string, object>();
-			this.eventData.Add("type", o);
+			object o;
+			if(additionalData.TryGetValue("type", out o)){
+				this.eventData = new Dictionary<string, object>();
+				this.eventData.Add("type", o);
+			}
 		}else{
 			//NO DATA
 		}
