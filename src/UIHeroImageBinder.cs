@@ -22,6 +22,7 @@ public class UIHeroImageBinder : MonoBehaviour
             {
                 // The model is built only when loading completes, so it appears some frames after
                 // the property is set.
+                cleanExistedHero();
                 hero = loader.createUIHero();
                 hero.transform.SetParent(transform, false);
                 hero.transform.localPosition = Vector3.zero;
