@@ -57,7 +57,7 @@ public class Unit2300DesSkillLanguage : BaseLanguageAdapter
     {
         setData();
         return string.Format(
-            "Colpisci ciascun nemico, il Voodoo Shamano riduce (5%) l'attacco del nemico e aumenta (5%) il proprio attacco (max 90%)",
+            "Colpisci ciascun nemico, il Voodoo Shamano riduce ({0}%) l'attacco del nemico e aumenta ({1}%) il proprio attacco (max {2}%)",
             amplifyingMyOutgoingDamageRate, reducingTargetOutgoingDamageRate, maxLimit);
     }
 
