@@ -106,7 +106,7 @@ public class Unit2400DesSkillLanguage : BaseLanguageAdapter
     protected override string getTurkishText()
     {
         setData();
-        return string.Format("Akolit %{0} daha fazla hasar vermek için canının %{1}'ini feda eder. Her şey büyük bir amaç için!", 
+        return string.Format("Akolit %{1} daha fazla hasar vermek için canının %{0}'ini feda eder. Her şey büyük bir amaç için!", 
             reducingMyHPRate, amplifyingMyOutgoingDamageRate);
     }
 }
