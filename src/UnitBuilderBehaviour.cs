@@ -174,7 +174,7 @@ public class UnitBuilderBehaviour : MonoBehaviour
 		}
 
 		if (timerSlider != null) {
-			float processValue = (float)(defineUpTime - clientEndTime)/clientRemainTime;
+			float processValue = (float)(defineUpTime - clientRemainTime)/defineUpTime;
 			timerSlider.setTimer (processValue, clientRemainTime);
 			timerSlider.myTransform.position = MainCamera.cam.WorldToScreenPoint (myTransform.position);
 			timerSlider.myTransform.SetAsFirstSibling ();
