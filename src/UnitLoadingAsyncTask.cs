@@ -76,11 +76,11 @@ public class UnitLoadingAsyncTask : BaseAsyncTask
 				GameObject unitGO = GameObject.Instantiate(prefabDefineElite.prefab) as GameObject;
 				new SetParentJob(unitGO.transform, unitParentTransform).exe();
 				unitGO.AddComponent<HomeScenePanCam>();
-                UnityEngine.Object.Destroy(unitGO.GetComponent<SortingGroup>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<LayoutSkill>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<UnitV2>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<DieController>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<MeleeSkill>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<SortingGroup>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<LayoutSkill>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<UnitV2>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<DieController>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<MeleeSkill>());
                 // The name is set on the template before cloning; Unity appends "(Clone)" to
                 // copies.
                 unitGO.name = unitType + "_" + b.id;
@@ -109,11 +109,11 @@ public class UnitLoadingAsyncTask : BaseAsyncTask
             {
             	GameObject unitGO = GameObject.Instantiate(prefabDefine.prefab, unitParentTransform) as GameObject;
 				unitGO.AddComponent<HomeScenePanCam>();
-                UnityEngine.Object.Destroy(unitGO.GetComponent<SortingGroup>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<LayoutSkill>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<UnitV2>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<DieController>());
-                UnityEngine.Object.Destroy(unitGO.GetComponent<MeleeSkill>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<SortingGroup>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<LayoutSkill>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<UnitV2>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<DieController>());
+                UnityEngine.Object.DestroyImmediate(unitGO.GetComponent<MeleeSkill>());
                 unitGO.name = unitType + "_" + b.id;
                 HomeUnit homeUnit = unitGO.AddComponent<HomeUnit>();
                 //set layer 
