@@ -272,6 +272,14 @@ public class UnitV2 : MonoBehaviour
         }
         // Cleared here so runes can be applied again after a re-init.
         this.isApplyRune = false;
+        this.runeMeleeBonus = 0f;
+        this.runeRangedBonus = 0f;
+        this.runeHpBonus = 0f;
+        this.runeArmorBonus = 0f;
+        this.runeDamBaBonus = 0f;
+        this.runeDamBlBonus = 0f;
+        this.runeDamMaBonus = 0f;
+        this.runeFuryBonus = 0f;
     }
 
     /// <summary>
