@@ -219,8 +219,8 @@ public class UserController  {
 
 	/// <summary>
 	/// Scans levels from 2 upward and returns the level before the first one whose total_exp is
-	/// above xp. With level 2 at 100 and level 3 at 250, xp 150 gives 2 and xp 50 gives 1. The
-	/// table needs an entry for every level up to the first one that xp has not reached. If xp
+	/// above xp. With level 2 at 100 and level 3 at 250, xp 150 gives 2 and xp 50 gives 1. A
+	/// missing level row ends the scan and returns the level before it. If xp
 	/// reaches all levels through 999, the result is 0.
 	/// </summary>
 	public static int convert2Lv(int xp) {
@@ -228,6 +228,9 @@ public class UserController  {
 			int preLv = i - 1;
 			string key = i.ToString();// key
 			Sfs2X.Entities.Data.ISFSObject so = RuntimeCenterData.USER_LEVEL.GetSFSObject (key);// lv detail
+			if (so == null) {
+				return preLv;
+			}
 			int totalExp = so.GetInt ("total_exp");
 			if (xp < totalExp) {
 				return preLv;
@@ -238,8 +241,8 @@ public class UserController  {
 
 	/// <summary>
 	/// prevXP and nextXP are the cumulative thresholds around the current level. With lv 2 at 100
-	/// and lv 3 at 250, xp 150 gives prevXP 100 and nextXP 250. USER_LEVEL must hold keys for both
-	/// lv and lv + 1.
+	/// and lv 3 at 250, xp 150 gives prevXP 100 and nextXP 250. USER_LEVEL must hold a key for
+	/// lv; when lv + 1 has no row, nextXP equals prevXP.
 	/// </summary>
 	public static Sfs2X.Entities.Data.ISFSObject getUserLevel(Sfs2X.Entities.User user) {
 		int xp = getUserXP (user);
@@ -250,7 +253,7 @@ public class UserController  {
 		int nextLv = lv + 1;
 		string nextKey = nextLv.ToString ();// key
 		Sfs2X.Entities.Data.ISFSObject soNextLv = RuntimeCenterData.USER_LEVEL.GetSFSObject (nextKey);// lv detail
-		int nextXP = soNextLv.GetInt ("total_exp");
+		int nextXP = soNextLv != null ? soNextLv.GetInt ("total_exp") : prevXP;
 		Sfs2X.Entities.Data.ISFSObject ret = Sfs2X.Entities.Data.SFSObject.NewInstance ();
 		ret.PutInt ("xp", xp);
 		ret.PutInt ("lv", lv);
