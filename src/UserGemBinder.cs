@@ -47,9 +47,8 @@ public class UserGemBinder : MonoBehaviour {
       keys.Remove(int.Parse(key));
     }
 
-    // With 9 or more reported types no placeholders are added, even if some known keys are still
-    // missing.
-    if (itemQuantity < 9) {
+    // Placeholders are added for every known key the server did not report.
+    if (keys.Count > 0) {
       foreach (var missingKey in keys) {
         var itemGameObject = Instantiate(prefab);
         var itemGemBinder = itemGameObject.GetComponent<GemBinder>();
