@@ -8,11 +8,21 @@ using Sfs2X.Entities.Data;
 [DisallowMultipleComponent]
 public class UserMaterialBinder : MonoBehaviour
 {
+    private List<GameObject> items = new List<GameObject>();
+
     /// <summary>
-    /// Each enable adds new items without removing the old ones.
+    /// Each enable removes the previously created items and adds a new set.
     /// </summary>
     void OnEnable()
     {
+        foreach (GameObject item in items)
+        {
+            if (item != null)
+            {
+                Destroy(item);
+            }
+        }
+        items.Clear();
         layout();
     }
 
@@ -36,6 +46,7 @@ public class UserMaterialBinder : MonoBehaviour
             if (value > 0)
             {
                 GameObject materialItem = GameObject.Instantiate(materialItemPrefab);
+                items.Add(materialItem);
                 materialItem.transform.SetParent(transform, false);
                 UIMaterialBinder uiMaterialItemBinder = materialItem.GetComponent<UIMaterialBinder>();
                 // Keys must parse as integers, otherwise int.Parse throws.
@@ -55,6 +66,7 @@ public class UserMaterialBinder : MonoBehaviour
             for (int i = 0; i < materialIdCandidates.Count; i++)
             {
                 GameObject materialItem = GameObject.Instantiate(materialItemPrefab);
+                items.Add(materialItem);
                 materialItem.transform.SetParent(transform, false);
                 UIMaterialBinder uiMaterialItemBinder = materialItem.GetComponent<UIMaterialBinder>();
                 uiMaterialItemBinder.materialId = materialIdCandidates[i];
