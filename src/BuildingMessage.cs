@@ -100,6 +100,7 @@ namespace BuildingMessage.CollectGold
         private ISFSObject data;
         public OutputMessage(ISFSObject data) { this.data = data; }
         public int moreGold { get { return data.GetInt(SFSUser.Params.KEY_GOLD_INT); } }
+        public int buildingId { get { return data.GetInt(SFSBuilding.Params.id); } }
     }
 }
 
@@ -112,5 +113,6 @@ namespace BuildingMessage.CollectFood
         private ISFSObject data;
         public OutputMessage(ISFSObject data) { this.data = data; }
         public int moreFood { get { return data.GetInt(SFSUser.Params.KEY_FOOD_INT); } }
+        public int buildingId { get { return data.GetInt(SFSBuilding.Params.id); } }
     }
 }

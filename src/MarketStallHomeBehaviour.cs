@@ -87,9 +87,10 @@ public class MarketStallHomeBehaviour : BaseBuildingHomeBehaviour{
    }
 
    private void handleCollectGoldMessage(BuildingMessage.CollectGold.OutputMessage outputMessage) {
-      // The collect reply is not filtered by buildingId, so every stall shows the flying gold and
-      // refreshes.
-      HomeSceneController.instance.showFlyableGold(outputMessage.moreGold, building.MenuAnchor);
+      // Only the collected stall shows the flying gold; every stall refreshes.
+      if (outputMessage.buildingId == buildingId) {
+         HomeSceneController.instance.showFlyableGold(outputMessage.moreGold, building.MenuAnchor);
+      }
       updateUI();
    }
 

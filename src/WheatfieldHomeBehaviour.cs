@@ -100,7 +100,10 @@ public class WheatfieldHomeBehaviour : BaseBuildingHomeBehaviour
 
     private void handleCollectFoodMessage(BuildingMessage.CollectFood.OutputMessage outputMessage)
     {
-        HomeSceneController.instance.showFlyableFood(outputMessage.moreFood, building.MenuAnchor, true);
+        if (outputMessage.buildingId == buildingId)
+        {
+            HomeSceneController.instance.showFlyableFood(outputMessage.moreFood, building.MenuAnchor, true);
+        }
         updateUI();
     }
 
