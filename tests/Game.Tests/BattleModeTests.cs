@@ -34,6 +34,16 @@ public class BattleModeTests
     static ISFSObject Sent(string cmd) => GameServer.Received.Last(r => r.Key == cmd).Value;
     static bool WasSent(string cmd) => GameServer.Received.Any(r => r.Key == cmd);
 
+    // What the game logs (errors and exceptions go to standard error) while these lines run.
+    static string Logged(System.IO.StringWriter output, params string[] lines)
+    {
+        var log = new System.IO.StringWriter();
+        var stderr = System.Console.Error;
+        System.Console.SetError(log);
+        try { PlayerRun.Run(output, lines); } finally { System.Console.SetError(stderr); }
+        return log.ToString();
+    }
+
     [Fact]
     public void RaidScoutsAWorldLandStartsAndEndsTheBattle()
     {
@@ -127,6 +137,7 @@ public class BattleModeTests
         adapter.sendStartBattle(new StartBattleAction(null));
         Assert.Equal(1699999000000, Sent("atk_revenge").GetLong("d"));
         PlayerRun.Run(output, "< atk_revenge {\"online\":false}", "wait 0.1");
+        Assert.DoesNotContain("Exception", Logged(output, "< atk_revenge {\"online\":false}")); // a repeated start reply
         adapter.sendEndBattle(null, null, UnitSide.Left);
         Assert.True(Sent("end_revenge").GetBool("is_win"));
         PlayerRun.Run(output, "< end_revenge {}", "wait 0.1");
@@ -170,7 +181,10 @@ public class BattleModeTests
             ",\"o_unit\":{\"1101\":3},\"m_unit\":{\"1101\":1},\"land_data\":{\"land_id\":1,\"land_type\":1,\"fighting_end\":1700000100000}}", "wait 0.5");
         Assert.IsType<TorlaLia.ServerCampaignBattleDataAdapter>(RuntimeCenterData.currentBattleAdpater);
 
-        Fight(output, "{}", "camp_start_battle");
+        Fight(output, "{}", "camp_start_battle", 1);
+        // The server repeats its start reply: the battle, already started, goes on.
+        Assert.DoesNotContain("Exception", Logged(output, "< camp_start_battle {}"));
+        PlayerRun.Run(output, "wait 9");
         Assert.True(WasSent("camp_start_battle"));
         Assert.False(Sent("camp_end_battle").GetBool("is_win"));
         Assert.True(SFSObject.NewFromJsonData(Sent("camp_end_battle").GetUtfString("enemy")).GetSFSObject("unit").GetInt("1101") > 0);
@@ -186,11 +200,13 @@ public class BattleModeTests
         PlayerRun.Run(output, "tap " + WarMap + "/scoutLandPopup/btn_Scout");
         Assert.Equal(1, Sent("war_scout_battle").GetInt("land_id"));
         PlayerRun.Run(output, "< war_scout_battle {\"i\":1,\"type\":12,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
-            ",\"o_unit\":{\"1101\":1},\"land_data\":{\"land_id\":1,\"fighting_end\":1700000100000,\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":1}}\"}}", "wait 0.5");
+            ",\"o_unit\":{\"1101\":1},\"land_data\":{\"land_id\":1,\"fighting_end\":1700000100000,\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":1},\\\"hero\\\":null}\"}}", "wait 0.5");
         Assert.IsType<ClanWarBattleAdapter>(RuntimeCenterData.currentBattleAdpater);
 
         Fight(output, "{}", "war_start_battle");
         Assert.Equal(1700000100000, Sent("war_start_battle").GetLong("fighting_end"));
+        // The land's enemy had a null hero entry: the end is still sent, the hero dropped with the dead infantry.
+        Assert.True(WasSent("war_end_battle"));
         Assert.Equal("{}", Sent("war_end_battle").GetUtfString("enemy"));
         Assert.True(WasSent("save_campaign_replay"));
     }

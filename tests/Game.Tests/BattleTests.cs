@@ -9,12 +9,12 @@ using Xunit;
 public class BattleTests
 {
     const string Constants = "\"Tower Fire Turn\":1,\"Tower Fire Reduce Per Cross\":0,\"Battle Scout Cool Down Controller\":30,\"Infantry ATK Turn Time\":1.6,\"Damage Random Range\":0,\"Snow Attack Down\":0.25";
-    const string Units = "\"tower\":{\"6401\":{\"hp\":500,\"ranged_atk\":40,\"unit_size\":1}},\"infantry\":{\"1101\":{\"hp\":100,\"melee_atk\":30,\"power\":10,\"unit_size\":1},\"1102\":{\"hp\":100,\"armor\":50,\"melee_atk\":0,\"power\":10,\"unit_size\":1}},\"cavalry\":{\"4101\":{\"hp\":100,\"melee_atk\":20,\"power\":10,\"unit_size\":1}}";
+    const string Units = "\"tower\":{\"6401\":{\"hp\":500,\"ranged_atk\":40,\"unit_size\":1},\"6402\":{\"hp\":50,\"ranged_atk\":40,\"unit_size\":1}},\"infantry\":{\"1101\":{\"hp\":100,\"melee_atk\":30,\"power\":10,\"unit_size\":1},\"1102\":{\"hp\":100,\"armor\":50,\"melee_atk\":0,\"power\":10,\"unit_size\":1}},\"cavalry\":{\"4101\":{\"hp\":100,\"melee_atk\":20,\"power\":10,\"unit_size\":1}}";
 
     /// <summary>
     /// A plain raid (type 1) opened as the world map's battleScout reply opens it, started with the
     /// Start button. The editor's part: the scene's scripts, MeleeSkill on the unit prefabs, and
-    /// what designer fills in before the battle starts.
+    /// what designer fills in before the battle starts. A null reward leaves the key out of the data.
     /// </summary>
     static StringWriter Raid(string mine, string theirs, string environment = "\"Forest\",\"condition\":\"None\"", Action<BattleTurnController> designer = null, string extra = "", string reward = "{\"gold\":100}")
     {
@@ -23,7 +23,7 @@ public class BattleTests
             Resources.Load<GameObject>("Prefabs/Creep/" + path).AddComponent<MeleeSkill>();
         Resources.Load<GameObject>("Prefabs/Buildings/Tower/64/1/Tower").AddComponent<Tower_6400>();
         var data = SFSObject.NewFromJsonData("{\"i\":111,\"type\":1,\"m_unit\":" + mine + ",\"o_unit\":" + theirs + ",\"environment\":{\"place\":" + environment
-            + "},\"start_cost\":0,\"start_cost_type\":\"food\",\"lv\":1,\"attack\":0,\"reward\":" + reward + extra + "}");
+            + "},\"start_cost\":0,\"start_cost_type\":\"food\",\"lv\":1,\"attack\":0" + (reward == null ? "" : ",\"reward\":" + reward) + extra + "}");
         RuntimeCenterData.currentBattleAdpater = BattleAdapterResolver.resolve(data);
         ScreenManager.ShowBatleScene();
         PlayerRun.Run(output, "wait 0.01", "add BattleScene/EnemyBattleInfo EnemyBattleInfoController", "add BattleScene/Tips TipsButton", "add BattleScene/CameraDevide CameraDevide", "add BattleScene/PreStart PreStartBattleHandler");
@@ -123,7 +123,8 @@ public class BattleTests
     [Fact]
     public void RetreatEndsTheBattleAsALossAtTheTurnSwitch()
     {
-        var output = Raid("{\"1101\":1}", "{\"1101\":1}");
+        // Data without a reward (and no gold storage): the end dialog still opens.
+        var output = Raid("{\"1101\":1}", "{\"1101\":1}", reward: null);
         var battle = BattleTurnController.getIns();
 
         PlayerRun.Run(output, "tap BattleScene/Battle/retreatController/button");
@@ -190,22 +191,29 @@ public class BattleTests
     [Fact]
     public void SpellsInTheSpellPhaseBlessOwnUnitsAndLightningCanWinBeforeTheFirstTurn()
     {
-        var output = Raid("{\"1101\":1}", "{\"1101\":1}", designer: SpellBar, extra: Spells);
+        var output = Raid("{\"1101\":1}", "{\"1101\":1}", designer: SpellBar, extra: Spells + ",\"o_buildings\":[6402]");
         var battle = BattleTurnController.getIns();
         Assert.Equal(BattleStep.UseSpell, battle.battleStep);
 
         PlayerRun.Run(output, "tap BattleScene/Battle/spellController/Blessing(Clone)/button");
         battle.leftUnits[0].GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
         Assert.Equal(150f, battle.leftUnits[0].getHP());
+        // A meteor on the weak tower lands after the lightning has won.
+        PlayerRun.Run(output, "tap BattleScene/Battle/spellController/Meteor(Clone)/button");
+        battle.rightUnits.First(u => u.isTower()).GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
         PlayerRun.Run(output, "tap BattleScene/Battle/spellController/Lightning(Clone)/button");
-        battle.rightUnits[0].GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
+        battle.rightUnits.First(u => !u.isTower()).GetComponent<ClickOnUnitHandler>().OnPointerClick(null);
         PlayerRun.Run(output, "wait 1");
 
-        Assert.Equal(1, battle.battleDataAdapter.spellMana);
-        Assert.Equal(2, ((BattleUserAction)battle.battleDataAdapter.userActions).toSFSArray().Size());
+        Assert.Equal(0, battle.battleDataAdapter.spellMana);
+        Assert.Equal(3, ((BattleUserAction)battle.battleDataAdapter.userActions).toSFSArray().Size());
         Assert.Equal(0, battle.battleTurnCount);
         Assert.True(battle.isWin);
         Assert.True(Sent("battleEnd").GetBool("is_win"));
+        // The meteor landing after the win ends nothing again: one end message, one dialog.
+        PlayerRun.Run(output, "wait 3");
+        Assert.Single(GameServer.Received, r => r.Key == "battleEnd");
+        Assert.Single(UnityEngine.Object.FindObjectsOfType<EndBattleDialog>());
     }
 
     [Fact]

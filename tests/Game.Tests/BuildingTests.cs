@@ -41,6 +41,9 @@ public class BuildingTests
         Assert.Contains("> bf {\"bi\":22}", output.ToString());
         Assert.Equal(1, Building(22).level);
         Assert.Equal(BuildingState.Normal, Building(22).buildingState);
+        // The finish's xp takes the player to the table's top level (2, no row 3): the level shows it.
+        PlayerRun.Run(output, "vars {\"xp\":100}", "wait 2", "show");
+        Assert.Contains("HomeScene/Level/text: 2", output.ToString());
     }
 
     [Fact]

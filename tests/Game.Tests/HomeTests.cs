@@ -161,12 +161,14 @@ public class HomeTests
         Assert.Contains("HomeScene/Gold/text: 1,100", output.ToString());
     }
 
+    // The achievement 11 of three tiers (5, 10, 20 to reach).
+    const string Warchest = "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
+        + "\"achievement\":{\"11\":{\"id\":11,\"name\":\"Warchest\",\"desc\":[\"a\",\"b\",\"c\"],\"complete\":[5,10,20],\"reward\":[10,20,30]}}}";
+
     [Fact]
     public void ClaimAnAchievementAndSeeItsNotice()
     {
-        var output = PlayerRun.Home(
-            "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
-            + "\"achievement\":{\"11\":{\"id\":11,\"name\":\"Warchest\",\"desc\":[\"a\",\"b\",\"c\"],\"complete\":[5,10,20],\"reward\":[10,20,30]}}}",
+        var output = PlayerRun.Home(Warchest,
             "< ag {\"achievements\":{\"11\":{\"i\":11,\"currenttotal\":6,\"aindex\":1,\"reward\":10}}}");
         PlayerRun.Run(output, "add HomeScene/Diamond DiamondController", "add HomeScene/Effects AchievementNotificationBehaviour", "vars {\"d\":100}");
         HomeSceneController.instance.clickOnUI(new GameObject("ArchivementButton"));
@@ -177,6 +179,12 @@ public class HomeTests
         Assert.Contains(Overlay + "AchievementDialog(Clone)/content/AchievementItem(Clone)/progressText: 6/10", output.ToString());
         Assert.Contains("> arewardreceive {\"i\":11}", output.ToString());
         Assert.Contains("HomeScene/Effects/EffectAchievement(Clone)/nameText: Warchest", output.ToString());
+
+        // Every tier done: the dialog's row shows it finished.
+        output = PlayerRun.Home(Warchest, "< ag {\"achievements\":{\"11\":{\"i\":11,\"currenttotal\":20,\"aindex\":3,\"reward\":0}}}");
+        HomeSceneController.instance.clickOnUI(new GameObject("ArchivementButton"));
+        PlayerRun.Run(output, "wait 0.1", "show");
+        Assert.Contains(Overlay + "AchievementDialog(Clone)/content/AchievementItem(Clone)/missionText: Completed!", output.ToString());
     }
 
     [Fact]
@@ -297,5 +305,12 @@ public class HomeTests
         Assert.Contains("> unit_add_rune {\"rune_ids\":[\"r2\"],\"uti\":61,\"rune_class\":2}", output.ToString());
         Assert.Equal(0, RuneManager.getAvailRunes(RuneClass.Defense));
         Assert.Equal(1, RuneManager.getRunesByUnit(61, RuneClass.Defense).Count);
+        // The details opened once unchanged, then again to take the rune off: the tower is sent without it.
+        tower.btnInfo.onClick.Invoke();
+        UnityEngine.Object.FindObjectOfType<TowerInfoDialog>().btnBack.onClick.Invoke();
+        tower.btnInfo.onClick.Invoke();
+        tower.listRuneId.Remove("r2"); // what pulling the rune off the slot does (TowerRuneDialog.pullRuneList)
+        UnityEngine.Object.FindObjectOfType<TowerInfoDialog>().btnBack.onClick.Invoke();
+        Assert.Contains("> unit_add_rune {\"rune_ids\":[],\"uti\":61,\"rune_class\":2}", output.ToString());
     }
 }

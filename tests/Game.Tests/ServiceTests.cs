@@ -123,6 +123,10 @@ public class ServiceTests
 
         PlayerRun.Run(output, "< receive_view_ads_reward {\"time\":" + now + ",\"current\":" + now + "}", "wait 0.1");
         Assert.Contains(Overlay + "ItemAds/claimText: 59m 59s", Shown(output));
+
+        // A video watched for another placement claims no shop ad reward.
+        PlayerRun.Run(output, "add HomeScene/Ads AdvertisingController", "wait 0.1", "call HomeScene/Ads showShopPlacement");
+        Assert.Single(GameServer.Received, r => r.Key == "receive_view_ads_reward");
     }
 
     [Fact]

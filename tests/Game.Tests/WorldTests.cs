@@ -63,7 +63,7 @@ public class WorldTests
     [Fact]
     public void MailShowsAPersonalRewardThatThePlayerClaims()
     {
-        var output = PlayerRun.Home("< inbox_get {\"arr\":[{\"up_time\":1699990000000,\"desc\":1,\"reward\":{\"ticket\":2}}]}");
+        var output = PlayerRun.Home("< inbox_get {\"arr\":[{\"up_time\":1699990000000,\"desc\":1,\"reward\":{\"ticket\":2}},{\"up_time\":1699995000000,\"desc\":1}]}");
         var mail = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Dialogs/MailBox/MailBox")).GetComponent<MailBox>();
         mail.button_social.name = "SocialButton";
         mail.button_social.onClick.AddListener(() => mail.clickOn(mail.button_social.gameObject));
@@ -72,11 +72,16 @@ public class WorldTests
         PlayerRun.Run(output, "wait 0.1");
         Assert.Contains(new DescSingleArenaLanguage().getText(), Shown(output));
 
-        Object.FindObjectsOfType<MailPersonalItem>().Single(i => i.name.EndsWith("(Clone)")).click();
+        var items = Object.FindObjectsOfType<MailPersonalItem>().Where(i => i.name.EndsWith("(Clone)")).ToList();
+        items.Single(i => i.listgo_reward.Count > 0).click();
         var claim = GameServer.Received.Last();
         Assert.Equal("inbox_reward_receive", claim.Key);
         Assert.Equal(1699990000000L, claim.Value.GetLong("up_time"));
         Assert.Contains(new ReclaimLanguage().getText(), Shown(output));
+
+        // A mail whose data has no reward is collected too.
+        items.Single(i => i.listgo_reward.Count == 0).click();
+        Assert.Equal(1699995000000L, GameServer.Received.Last(r => r.Key == "inbox_reward_receive").Value.GetLong("up_time"));
     }
 
     [Fact]
