@@ -12,8 +12,8 @@ public class Unit3300DesSkillLanguage : BaseLanguageAdapter {
 
 	void setData() {
 		radius = BattleConstant.getFloat ("TNT Radius");
-		// The setting is an inaccuracy fraction times 100, yet the texts show it as the accuracy
-		// rate. For example, 0.4 is shown as "40%".
+		// The setting is the hit fraction (the battle misses 1 minus it), shown times 100 as the
+		// accuracy rate. For example, 0.4 is shown as "40%".
 		Rate = BattleConstant.getFloat ("TNT Inaccuracy Rate") * 100;
 		// The bonus plus 1 gives a total multiplier. For example, 2 becomes "x3".
 		rateAttackGate = BattleConstant.getFloat ("TNT Gate Bonus") + 1;

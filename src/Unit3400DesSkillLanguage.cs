@@ -15,7 +15,8 @@ public class Unit3400DesSkillLanguage : BaseLanguageAdapter {
 		// setting of 0.5 is shown as "x0.5".
 		posionDamageRate = BattleConstant.getFloat ("Poison Carnage Multi");
 		radius = BattleConstant.getFloat ("Skull Poison Radius");
-		// Inaccuracy times 100 is shown in the texts as the accuracy rate.
+		// The setting is the hit fraction (the battle misses 1 minus it), shown times 100 as the
+		// accuracy rate.
 		Rate = BattleConstant.getFloat ("Skull Inaccuracy Rate") * 100;
 	}
 
