@@ -137,11 +137,11 @@ public class AskForHelpJobs
 		/// </summary>
 		public ShowBattleSceneJob(ISFSObject questionObject)
 		{
-			string utfString = questionObject.GetUtfString("u");
-			int @int = questionObject.GetInt("b");
-			long @long = questionObject.GetLong("t");
+			string playerTag = questionObject.GetUtfString("u");
+			int bucket = questionObject.GetInt("b");
+			long time = questionObject.GetLong("t");
 			ISFSObject battleData = SFSObject.NewFromJsonData(questionObject.GetUtfString("bd"));
-			init(utfString, @int, @long, battleData);
+			init(playerTag, bucket, time, battleData);
 		}
 
 		public ShowBattleSceneJob(string playerTag, int bucket, long time, ISFSObject battleData)

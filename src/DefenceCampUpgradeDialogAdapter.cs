@@ -74,10 +74,10 @@ public class DefenceCampUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getNote()
 	{
-		int num = BattleConstant.getInt("Max HQ Level");
+		int maxLevel = BattleConstant.getInt("Max HQ Level");
 		// b.level is the current level, so the message shows once the level before it reaches the
 		// max HQ level.
-		if (b.level - 1 >= num)
+		if (b.level - 1 >= maxLevel)
 		{
 			return "You reached Max Castle Level";
 		}

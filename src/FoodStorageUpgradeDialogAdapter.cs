@@ -73,8 +73,8 @@ public class FoodStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getNote()
 	{
-		int @int = BattleConstant.getInt("Max HQ Level");
-		if (b.level - 1 >= @int)
+		int maxLevel = BattleConstant.getInt("Max HQ Level");
+		if (b.level - 1 >= maxLevel)
 		{
 			return new NoteMaxCastle().getText();
 		}

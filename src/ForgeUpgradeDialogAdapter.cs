@@ -46,9 +46,9 @@ public class ForgeUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getNote()
 	{
-		int @int = BattleConstant.getInt("Max HQ Level");
+		int maxLevel = BattleConstant.getInt("Max HQ Level");
 		// Stops at one level above the HQ cap value, the same rule as the other adapters.
-		if (b.level - 1 >= @int)
+		if (b.level - 1 >= maxLevel)
 		{
 			return new NoteMaxCastle().getText();
 		}

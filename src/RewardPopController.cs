@@ -63,8 +63,8 @@ public class RewardPopController : MonoBehaviour
 	private void setData()
 	{
 		// The reward amount is read from the "g" key of the server object.
-		int @int = data.GetInt("g");
-		text.text = $"&g;   {@int}";
+		int gold = data.GetInt("g");
+		text.text = $"&g;   {gold}";
 	}
 
 	private void MoveLeft()

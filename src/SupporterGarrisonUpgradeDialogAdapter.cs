@@ -73,10 +73,10 @@ public class SupporterGarrisonUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getNote()
 	{
-		int @int = BattleConstant.getInt("Max HQ Level");
+		int maxLevel = BattleConstant.getInt("Max HQ Level");
 		// level is the current level, so level - 1 >= max stops the upgrade once the building has
 		// gone one level past the HQ cap value.
-		if (b.level - 1 >= @int)
+		if (b.level - 1 >= maxLevel)
 		{
 			return new NoteMaxCastle().getText();
 		}

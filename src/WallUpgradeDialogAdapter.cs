@@ -24,9 +24,9 @@ public class WallUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getNote()
 	{
-		int @int = BattleConstant.getInt("Max HQ Level");
+		int maxLevel = BattleConstant.getInt("Max HQ Level");
 		// The upgrade is blocked once level - 1 reaches the HQ cap value.
-		if (b.level - 1 >= @int)
+		if (b.level - 1 >= maxLevel)
 		{
 			return new NoteMaxCastle().getText();
 		}
