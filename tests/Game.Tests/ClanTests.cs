@@ -330,6 +330,13 @@ public class ClanTests
         Object.FindObjectOfType<ClanWarRewardDialog>().clickOn(chest);
         Assert.Equal("receive_war_reward", GameServer.Received.Last().Key);
         Assert.Equal("gems", GameServer.Received.Last().Value.GetSFSArray("arr").GetUtfString(0));
+
+        // A reward without gems: the chests are laid out from the data alone.
+        vars.PutSFSObject("have_campaign_reward", SFSObject.NewFromJsonData("{\"option\":1,\"point\":60,\"g\":5}"));
+        GameServer.SetUserVariables(vars);
+        Object.Instantiate(Resources.Load<GameObject>("Prefabs/Buildings/CampaignShip/CampaignShip")).GetComponent<CampaignShip>().OnPointerClick(null);
+        PlayerRun.Run(output, "wait 0.1");
+        Assert.All(Object.FindObjectOfType<CampaignRewardDialog>().go_Item, item => Assert.False(item.activeSelf));
     }
 
     [Fact]
