@@ -37,9 +37,7 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
         } else {
             // During an upgrade only Cancel and speed-up are offered. Information returns once the
             // upgrade ends.
-            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
-            bool flag4 = flag3;
-            if (flag4) {
+            if (this.building.buildingState == BuildingState.UpgradingBuilding) {
                 array = new string[] {
                     "Button-Cancel-Normal",
                     "Button-Build-Instant-Normal",
@@ -47,9 +45,7 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
                     null
                 };
             } else {
-                bool flag5 = this.building.buildingState == BuildingState.Normal;
-                bool flag6 = flag5;
-                if (flag6) {
+                if (this.building.buildingState == BuildingState.Normal) {
                     array = new string[] {
                         "Button-Build-Information-Normal",
                         "Button-Build-Upgrade-Normal",
@@ -91,35 +87,25 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
     /// closes this menu.
     /// </summary>
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
             BaseUpgradeDialogAdapter adapter = new GunShipUpgradeDialogAdapter(this.building);
             BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
         } else {
-            bool flag3 = string.Equals("Button-Build-Information-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                 BaseInfoDialogAdapter adapter2 = new GunshipInfoDialogAdapter(this.building);
                 BuildingInfo.static_Show(adapter2, OverlayCanvasController.getIns().transform);
             } else {
-                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
-                bool flag6 = flag5;
-                if (flag6) {
+                if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                     // The check uses the price cached by getText. If funds are short, the purchase
                     // prompt opens instead of the speed-up dialog.
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         BaseInstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     }
                 } else {
-                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
-                    bool flag10 = flag9;
-                    if (flag10) {
+                    if (string.Equals("Button-Cancel-Normal", buttonType)) {
                         BaseInstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                     }

@@ -23,9 +23,7 @@ public class HeroAltarMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Hero-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Hero-Normal", buttonType)) {
             ShowDialogController.showChooseHeroDialog(this.building);
         }
         // Clears the selection even when the button type does not match.

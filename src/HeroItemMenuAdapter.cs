@@ -58,22 +58,14 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Anvil-Circle-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Anvil-Circle-Normal", buttonType)) {
             ShowDialogController.showForgeEquipmentDialog(this.building);
         } else {
-            bool flag3 = string.Equals("Button-Build-Instant-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                 // The state is checked again at click time, so a speed-up click has no effect once
                 // the upgrade has finished since the menu opened.
-                bool flag5 = this.building.buildingState == BuildingState.UpgradingHero;
-                bool flag6 = flag5;
-                if (flag6) {
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                if (this.building.buildingState == BuildingState.UpgradingHero) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         BaseInstantDialogAdapter adapter = new HeroItemBoostDialogAdapter(this.building, this.diamond);
@@ -83,23 +75,17 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
             } else {
                 // Upgrade is never listed by getButtonList here, so this branch is reached only by
                 // a caller passing that type directly.
-                bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-                bool flag10 = flag9;
-                if (flag10) {
+                if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
                     BaseUpgradeDialogAdapter adapter2 = new ForgeUpgradeDialogAdapter(this.building);
                     BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 } else {
-                    bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
-                    bool flag12 = flag11;
-                    if (flag12) {
+                    if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                         BaseInfoDialogAdapter adapter3 = new ForgeInfoDialogAdapter(this.building);
                         BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
                         // Cancel acts only while the hero upgrade is still running. The building
                         // is passed on as ForgeV2.
-                        bool flag13 = string.Equals("Button-Cancel-Normal", buttonType) && this.building.buildingState == BuildingState.UpgradingHero;
-                        bool flag14 = flag13;
-                        if (flag14) {
+                        if (string.Equals("Button-Cancel-Normal", buttonType) && this.building.buildingState == BuildingState.UpgradingHero) {
                             BaseInstantDialogAdapter adapter4 = new HeroItemCancelDialogAdapter(this.building as ForgeV2);
                             InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }

@@ -30,10 +30,8 @@ public class ObservatoryMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
-            bool flag4 = flag3;
             // An upgrading building shows only Cancel and speed-up.
-            if (flag4) {
+            if (this.building.buildingState == BuildingState.UpgradingBuilding) {
                 array = new string[] {
                     "Button-Cancel-Normal",
                     "Button-Build-Instant-Normal",
@@ -41,9 +39,7 @@ public class ObservatoryMenuAdapter : BaseMenuAdapter {
                     null
                 };
             } else {
-                bool flag5 = this.building.buildingState == BuildingState.Normal;
-                bool flag6 = flag5;
-                if (flag6) {
+                if (this.building.buildingState == BuildingState.Normal) {
                     array = new string[] {
                         "Button-Build-Information-Normal",
                         "Button-Build-Upgrade-Normal",
@@ -79,35 +75,25 @@ public class ObservatoryMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
             BaseUpgradeDialogAdapter adapter = new ObservatoryUpgradeDialogAdapter(this.building);
             BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
         } else {
-            bool flag3 = string.Equals("Button-Build-Information-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                 BaseInfoDialogAdapter adapter2 = new ObservatoryInfoDialogAdapter(this.building);
                 BuildingInfo.static_Show(adapter2, OverlayCanvasController.getIns().transform);
             } else {
-                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
-                bool flag6 = flag5;
-                if (flag6) {
+                if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                     // The funds check uses the cached price. If it fails, the purchase prompt
                     // replaces the speed-up dialog.
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         BaseInstantDialogAdapter adapter3 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     }
                 } else {
-                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
-                    bool flag10 = flag9;
-                    if (flag10) {
+                    if (string.Equals("Button-Cancel-Normal", buttonType)) {
                         BaseInstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                     }

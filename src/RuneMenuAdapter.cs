@@ -28,9 +28,7 @@ public class RuneMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.rune.runeState == RuneState.Broken;
-            bool flag4 = flag3;
-            if (flag4) {
+            if (this.rune.runeState == RuneState.Broken) {
                 array = new string[] {
                     "Button-Build-Information-Normal",
                     "Button-Boots-Normal",
@@ -57,20 +55,14 @@ public class RuneMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Build-Information-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Build-Information-Normal", buttonType)) {
             RuneInfo.static_show(this.rune, OverlayCanvasController.getIns().transform);
         } else {
-            bool flag3 = string.Equals("Button-Reclaim-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Reclaim-Normal", buttonType)) {
                 // Reclaim needs the owning building id as well as the rune.
                 ReclaimRuneDialog.static_show(OverlayCanvasController.getIns().transform, this.buildingId, this.rune);
             } else {
-                bool flag5 = string.Equals("Button-Boots-Normal", buttonType);
-                bool flag6 = flag5;
-                if (flag6) {
+                if (string.Equals("Button-Boots-Normal", buttonType)) {
                     BaseInstantDialogAdapter adapter = new RuneReuseDialog(this.rune);
                     InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
                 }

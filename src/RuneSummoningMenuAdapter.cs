@@ -40,17 +40,11 @@ public class RuneSummoningMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // The buttons are listed in every state, so each action checks SummoningRune itself
             // and does nothing otherwise.
-            bool flag3 = this.building.buildingState == BuildingState.SummoningRune;
-            bool flag4 = flag3;
-            if (flag4) {
-                bool flag5 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                bool flag6 = flag5;
-                if (flag6) {
+            if (this.building.buildingState == BuildingState.SummoningRune) {
+                if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                     // Unlike the other menus, short funds open the diamond tab of the shop instead
                     // of the purchase prompt.
                     ShopDialog.getIns().show(OverlayCanvasController.getIns().transform, ShopDialog.TypeShop.Diamond);
@@ -60,12 +54,8 @@ public class RuneSummoningMenuAdapter : BaseMenuAdapter {
                 }
             }
         } else {
-            bool flag7 = string.Equals("Button-Cancel-Normal", buttonType);
-            bool flag8 = flag7;
-            if (flag8) {
-                bool flag9 = this.building.buildingState == BuildingState.SummoningRune;
-                bool flag10 = flag9;
-                if (flag10) {
+            if (string.Equals("Button-Cancel-Normal", buttonType)) {
+                if (this.building.buildingState == BuildingState.SummoningRune) {
                     BaseInstantDialogAdapter adapter2 = new RuneCancelDialogAdapter(this.building);
                     InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 }

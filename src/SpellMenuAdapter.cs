@@ -26,9 +26,7 @@ public class SpellMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.academy.buildingState == BuildingState.Normal;
-            bool flag4 = flag3;
-            if (flag4) {
+            if (this.academy.buildingState == BuildingState.Normal) {
                 array = new string[] {
                     "Button-Build-Information-Normal",
                     "Button-Research-Normal",
@@ -63,21 +61,13 @@ public class SpellMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Research-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Research-Normal", buttonType)) {
             ShowDialogController.showAcademyResearchDialog(this.academy);
         } else {
-            bool flag3 = string.Equals("Button-Build-Instant-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                 // Speed-up acts only while a spell is still being researched at click time.
-                bool flag5 = this.academy.buildingState == BuildingState.UpgradingSpell;
-                bool flag6 = flag5;
-                if (flag6) {
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                if (this.academy.buildingState == BuildingState.UpgradingSpell) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         // The boost also takes the spell type currently held by QueueManager.
@@ -86,25 +76,17 @@ public class SpellMenuAdapter : BaseMenuAdapter {
                     }
                 }
             } else {
-                bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-                bool flag10 = flag9;
-                if (flag10) {
+                if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
                     BaseUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.academy);
                     BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 } else {
-                    bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
-                    bool flag12 = flag11;
-                    if (flag12) {
+                    if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                         BaseInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.academy);
                         BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
-                        bool flag13 = string.Equals("Button-Cancel-Normal", buttonType);
-                        bool flag14 = flag13;
-                        if (flag14) {
+                        if (string.Equals("Button-Cancel-Normal", buttonType)) {
                             // Cancel is ignored unless spell research is still running.
-                            bool flag15 = this.academy.buildingState == BuildingState.UpgradingSpell;
-                            bool flag16 = flag15;
-                            if (flag16) {
+                            if (this.academy.buildingState == BuildingState.UpgradingSpell) {
                                 BaseInstantDialogAdapter adapter4 = new SpellCancelDialogAdapter(this.academy);
                                 InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                             }

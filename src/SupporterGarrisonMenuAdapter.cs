@@ -29,10 +29,8 @@ public class SupporterGarrisonMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
-            bool flag4 = flag3;
             // Upgrading hides Defence and Upgrade. Only Cancel and speed-up stay.
-            if (flag4) {
+            if (this.building.buildingState == BuildingState.UpgradingBuilding) {
                 array = new string[] {
                     "Button-Cancel-Normal",
                     "Button-Build-Instant-Normal",
@@ -40,9 +38,7 @@ public class SupporterGarrisonMenuAdapter : BaseMenuAdapter {
                     null
                 };
             } else {
-                bool flag5 = this.building.buildingState == BuildingState.Normal;
-                bool flag6 = flag5;
-                if (flag6) {
+                if (this.building.buildingState == BuildingState.Normal) {
                     // Defence is offered only while the building is idle.
                     array = new string[] {
                         "Button-Build-Information-Normal",
@@ -79,39 +75,27 @@ public class SupporterGarrisonMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Defence-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Defence-Normal", buttonType)) {
             ShowDialogController.showDefCamChooseUnitDialog(this.building);
         } else {
-            bool flag3 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
                 BaseUpgradeDialogAdapter adapter = new SupporterGarrisonUpgradeDialogAdapter(this.building);
                 BuildingUpgradeDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
             } else {
-                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
-                bool flag6 = flag5;
-                if (flag6) {
+                if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                     // The cached price decides between the purchase prompt and the boost dialog.
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         BaseInstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                     }
                 } else {
-                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
-                    bool flag10 = flag9;
-                    if (flag10) {
+                    if (string.Equals("Button-Cancel-Normal", buttonType)) {
                         BaseInstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
-                        bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
-                        bool flag12 = flag11;
-                        if (flag12) {
+                        if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                             BaseInfoDialogAdapter adapter4 = new SupporterGarrisonInfoDialogAdapter(this.building);
                             BuildingInfo.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }

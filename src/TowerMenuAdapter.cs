@@ -30,10 +30,8 @@ public class TowerMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
-            bool flag4 = flag3;
             // During an upgrade only Cancel and speed-up are shown.
-            if (flag4) {
+            if (this.building.buildingState == BuildingState.UpgradingBuilding) {
                 array = new string[] {
                     "Button-Cancel-Normal",
                     "Button-Build-Instant-Normal",
@@ -41,9 +39,7 @@ public class TowerMenuAdapter : BaseMenuAdapter {
                     null
                 };
             } else {
-                bool flag5 = this.building.buildingState == BuildingState.Normal;
-                bool flag6 = flag5;
-                if (flag6) {
+                if (this.building.buildingState == BuildingState.Normal) {
                     // Defence, which opens tower choice, is available only in Normal state.
                     array = new string[] {
                         "Button-Build-Information-Normal",
@@ -80,15 +76,11 @@ public class TowerMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Defence-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Defence-Normal", buttonType)) {
             // Defence here opens the tower choice dialog, not the garrison unit selection.
             ShowDialogController.showChooseTowerDialog(this.building);
         } else {
-            bool flag3 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
                 // Only ids 61 to 64 open a dialog. Any other id falls through with nothing shown,
                 // but the selection is still cleared.
                 int id = this.building.id;
@@ -111,28 +103,20 @@ public class TowerMenuAdapter : BaseMenuAdapter {
                     break;
                 }
             } else {
-                bool flag5 = string.Equals("Button-Build-Instant-Normal", buttonType);
-                bool flag6 = flag5;
-                if (flag6) {
+                if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                     // Uses the cached price. Short funds open the purchase prompt.
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         BaseInstantDialogAdapter adapter2 = new BuildingBoostDialogAdapter(this.building, this.diamond);
                         InstantDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                     }
                 } else {
-                    bool flag9 = string.Equals("Button-Cancel-Normal", buttonType);
-                    bool flag10 = flag9;
-                    if (flag10) {
+                    if (string.Equals("Button-Cancel-Normal", buttonType)) {
                         BaseInstantDialogAdapter adapter3 = new BuildingCancelDialogAdapter(this.building);
                         InstantDialog.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
-                        bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
-                        bool flag12 = flag11;
-                        if (flag12) {
+                        if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                             // Uses the same id mapping as the upgrade branch. An unknown id shows
                             // no info dialog.
                             int id = this.building.id;

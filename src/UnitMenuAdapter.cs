@@ -27,9 +27,7 @@ public class UnitMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.building.buildingState == BuildingState.Normal;
-            bool flag4 = flag3;
-            if (flag4) {
+            if (this.building.buildingState == BuildingState.Normal) {
                 array = new string[] {
                     "Button-Build-Information-Normal",
                     "Button-Research-Normal",
@@ -64,21 +62,13 @@ public class UnitMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Research-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Research-Normal", buttonType)) {
             ShowDialogController.showAcademyResearchDialog(building);
         } else {
-            bool flag3 = string.Equals("Button-Build-Instant-Normal", buttonType);
-            bool flag4 = flag3;
-            if (flag4) {
+            if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
                 // Speed-up acts only if unit research is still running when clicked.
-                bool flag5 = this.building.buildingState == BuildingState.UpgradingUnit;
-                bool flag6 = flag5;
-                if (flag6) {
-                    bool flag7 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                    bool flag8 = flag7;
-                    if (flag8) {
+                if (this.building.buildingState == BuildingState.UpgradingUnit) {
+                    if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                         GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                     } else {
                         BaseInstantDialogAdapter adapter = new UnitBoostDialogAdapter(this.diamond, this.building);
@@ -86,26 +76,18 @@ public class UnitMenuAdapter : BaseMenuAdapter {
                     }
                 }
             } else {
-                bool flag9 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-                bool flag10 = flag9;
-                if (flag10) {
+                if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
                     BaseUpgradeDialogAdapter adapter2 = new AcademyUpgradeDialogAdapter(this.building);
                     BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
                 } else {
-                    bool flag11 = string.Equals("Button-Build-Information-Normal", buttonType);
-                    bool flag12 = flag11;
-                    if (flag12) {
+                    if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                         BaseInfoDialogAdapter adapter3 = new AcademyInfoDialogAdapter(this.building);
                         BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                     } else {
-                        bool flag13 = string.Equals("Button-Cancel-Normal", buttonType);
-                        bool flag14 = flag13;
-                        if (flag14) {
+                        if (string.Equals("Button-Cancel-Normal", buttonType)) {
                             // Cancel acts only during unit research. The building is cast to
                             // AcademyV2, which throws for any other type.
-                            bool flag15 = this.building.buildingState == BuildingState.UpgradingUnit;
-                            bool flag16 = flag15;
-                            if (flag16) {
+                            if (this.building.buildingState == BuildingState.UpgradingUnit) {
                                 BaseInstantDialogAdapter adapter4 = new UnitCancelDialogAdapter((AcademyV2)this.building);
                                 InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                             }

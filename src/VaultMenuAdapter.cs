@@ -29,10 +29,8 @@ public class VaultMenuAdapter : BaseMenuAdapter {
                 null
             };
         } else {
-            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
-            bool flag4 = flag3;
             // During an upgrade only Cancel and speed-up are listed.
-            if (flag4) {
+            if (this.building.buildingState == BuildingState.UpgradingBuilding) {
                 array = new string[] {
                     "Button-Cancel-Normal",
                     "Button-Build-Instant-Normal",
@@ -40,9 +38,7 @@ public class VaultMenuAdapter : BaseMenuAdapter {
                     null
                 };
             } else {
-                bool flag5 = this.building.buildingState == BuildingState.Normal;
-                bool flag6 = flag5;
-                if (flag6) {
+                if (this.building.buildingState == BuildingState.Normal) {
                     array = new string[] {
                         "Button-Build-Information-Normal",
                         "Button-Build-Upgrade-Normal",
@@ -78,17 +74,11 @@ public class VaultMenuAdapter : BaseMenuAdapter {
     }
 
     public override void onClickedOn(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // The upgrade may have finished since the menu opened. In that case the speed-up click
             // does nothing.
-            bool flag3 = this.building.buildingState == BuildingState.UpgradingBuilding;
-            bool flag4 = flag3;
-            if (flag4) {
-                bool flag5 = !SmartFoxConnection.isEnoughDiamond(this.diamond);
-                bool flag6 = flag5;
-                if (flag6) {
+            if (this.building.buildingState == BuildingState.UpgradingBuilding) {
+                if (!SmartFoxConnection.isEnoughDiamond(this.diamond)) {
                     GetMoreDiamondDialog.static_show(OverlayCanvasController.getIns().transform);
                 } else {
                     BaseInstantDialogAdapter adapter = new BuildingBoostDialogAdapter(this.building, this.diamond);
@@ -96,25 +86,17 @@ public class VaultMenuAdapter : BaseMenuAdapter {
                 }
             }
         } else {
-            bool flag7 = string.Equals("Button-Build-Upgrade-Normal", buttonType);
-            bool flag8 = flag7;
-            if (flag8) {
+            if (string.Equals("Button-Build-Upgrade-Normal", buttonType)) {
                 BaseUpgradeDialogAdapter adapter2 = new VaultUpgradeDialogAdapter(this.building);
                 BuildingUpgradeDialog.static_Show(adapter2, OverlayCanvasController.getIns().transform);
             } else {
-                bool flag9 = string.Equals("Button-Build-Information-Normal", buttonType);
-                bool flag10 = flag9;
-                if (flag10) {
+                if (string.Equals("Button-Build-Information-Normal", buttonType)) {
                     BaseInfoDialogAdapter adapter3 = new VaultInfoDialogAdapter(this.building);
                     BuildingInfo.static_Show(adapter3, OverlayCanvasController.getIns().transform);
                 } else {
-                    bool flag11 = string.Equals("Button-Cancel-Normal", buttonType);
-                    bool flag12 = flag11;
-                    if (flag12) {
+                    if (string.Equals("Button-Cancel-Normal", buttonType)) {
                         // Cancel is ignored once the upgrade is no longer running.
-                        bool flag13 = this.building.buildingState == BuildingState.UpgradingBuilding;
-                        bool flag14 = flag13;
-                        if (flag14) {
+                        if (this.building.buildingState == BuildingState.UpgradingBuilding) {
                             BaseInstantDialogAdapter adapter4 = new BuildingCancelDialogAdapter(this.building);
                             InstantDialog.static_Show(adapter4, OverlayCanvasController.getIns().transform);
                         }
