@@ -8,18 +8,18 @@ using System.Collections.Generic;
 public class AchievementDesResolver
 {
 	public static Dictionary<int, Func<int, BaseLanguageAdapter>> desDic = new Dictionary<int, Func<int, BaseLanguageAdapter>> {
-		{ 1, num => new DesMajestic1AchievementLanguage (num) },
-		{ 11, num => new DesWarchest11AchievementLanguage (num) },
-		{ 21, num => new DesWarStorehouse21AchievementLanguage (num) },
-		{ 31, num => new DesConqueror31AchievementLanguage (num) },
-		{ 41, num => new DesStategist41AchievementLanguage (num) },
-		{ 51, num => new DesPayback51AchievementLanguage (num) },
-		{ 61, num => new DesWarHero61AchievementLanguage (num) },
-		{ 71, num => new DesMarketTax71AchievementLanguage (num) },
-		{ 81, num => new DesCropsHarvest81AchievementLanguage (num) },
-		{ 91, num => new SupporterCollect91AchievementLanguage (num) },
-		{ 101, num => new DesBlackSmith101AchievementLanguage (num) },
-		{ 111, num => new DesRegnofUndead111AchievementLanguage (num) }
+		{ 1, complete => new DesMajestic1AchievementLanguage (complete) },
+		{ 11, complete => new DesWarchest11AchievementLanguage (complete) },
+		{ 21, complete => new DesWarStorehouse21AchievementLanguage (complete) },
+		{ 31, complete => new DesConqueror31AchievementLanguage (complete) },
+		{ 41, complete => new DesStategist41AchievementLanguage (complete) },
+		{ 51, complete => new DesPayback51AchievementLanguage (complete) },
+		{ 61, complete => new DesWarHero61AchievementLanguage (complete) },
+		{ 71, complete => new DesMarketTax71AchievementLanguage (complete) },
+		{ 81, complete => new DesCropsHarvest81AchievementLanguage (complete) },
+		{ 91, complete => new SupporterCollect91AchievementLanguage (complete) },
+		{ 101, complete => new DesBlackSmith101AchievementLanguage (complete) },
+		{ 111, complete => new DesRegnofUndead111AchievementLanguage (complete) }
 	};
 
 	/// <summary>

@@ -143,17 +143,17 @@ public class AchieventItem : MonoBehaviour
 			rewardButton.gameObject.SetActive(true);
 			iconDiamond.gameObject.SetActive(true);
 			int[] intArray = myAchievementObject.GetIntArray("reward");
-			int num = 0;
+			int rewardSum = 0;
 			// Sums reward entries downward from the tier below the current one; when the running
 			// total equals the pending diamonds, lights the stars below that tier. Example:
-			// rewards {5,10,20}, index 2, diamond 10: num2=1 gives 10, which matches, so
+			// rewards {5,10,20}, index 2, diamond 10: tier=1 gives 10, which matches, so
 			// showStar(0) lights none.
-			for (int num2 = index - 1; num2 >= 0; num2--)
+			for (int tier = index - 1; tier >= 0; tier--)
 			{
-				num += intArray[num2];
-				if (diamond == num)
+				rewardSum += intArray[tier];
+				if (diamond == rewardSum)
 				{
-					showStar(num2 - 1);
+					showStar(tier - 1);
 				}
 			}
 		}

@@ -19,13 +19,13 @@ public class BattleCameraResolver
 		get
 		{
 			float result = 0f;
-			float num = BattleCameraResolver.screenAspect;
+			float aspect = BattleCameraResolver.screenAspect;
 			// Wider screens get a smaller size, so 4:3 (1.33) gets 8.3 and 16:9 (1.78) gets 6.8.
-			if (num <= 1.4f)
+			if (aspect <= 1.4f)
 			{
 				result = 8.3f;
 			}
-			else if (num <= 1.7f)
+			else if (aspect <= 1.7f)
 			{
 				result = 7.3f;
 			}
@@ -42,14 +42,14 @@ public class BattleCameraResolver
 		get
 		{
 			float result = 0f;
-			float num = BattleCameraResolver.screenAspect;
+			float aspect = BattleCameraResolver.screenAspect;
 			// Same aspect bands as startOrthographicSize, each zoom size smaller than its start
 			// size.
-			if (num <= 1.4f)
+			if (aspect <= 1.4f)
 			{
 				result = 6.8f;
 			}
-			else if (num <= 1.7f)
+			else if (aspect <= 1.7f)
 			{
 				result = 6.3f;
 			}

@@ -47,10 +47,10 @@ public class Boom_S1 : MonoBehaviour
 	{
 		movingPoints.Clear();
 		movingPoints.Add(fromPoint);
-		float num = Random.Range(0.5f, 0.55f);
+		float apexFraction = Random.Range(0.5f, 0.55f);
 		// The apex sits 50–55% of the way across and 5–5.5 units up. For example, 0 to 10 at 0.5
 		// gives about x=5, y=5.
-		Vector3 item = fromPoint + (toPoint - fromPoint) * num;
+		Vector3 item = fromPoint + (toPoint - fromPoint) * apexFraction;
 		item.y += Random.Range(5f, 5.5f);
 		movingPoints.Add(item);
 		movingPoints.Add(toPoint);

@@ -71,10 +71,10 @@ public class CanvasRuneBinder : MonoBehaviour
 			{
 				// Remaining time is the expiry minus the current time, both in milliseconds; zero
 				// or less shows "Expire".
-				long num = value.expireTime - GameUtils.getCurrentTimeJava();
-				if (num > 0)
+				long remainTime = value.expireTime - GameUtils.getCurrentTimeJava();
+				if (remainTime > 0)
 				{
-					runeExpireTimeText.text = GameUtils.formatDateTimeWithMilis(num);
+					runeExpireTimeText.text = GameUtils.formatDateTimeWithMilis(remainTime);
 				}
 				else
 				{

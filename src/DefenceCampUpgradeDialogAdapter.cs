@@ -110,11 +110,11 @@ public class DefenceCampUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getInstantCost()
 	{
-		int num = GameUtils.exchangeMiliSecond2Diamond(b.buildTime);
-		int num2 = GameUtils.exchangeRes2Diamond(ResourceType.gold, b.upgradeCost);
+		int diamondForTime = GameUtils.exchangeMiliSecond2Diamond(b.buildTime);
+		int diamondForRes = GameUtils.exchangeRes2Diamond(ResourceType.gold, b.upgradeCost);
 		// Instant price is time plus gold in diamonds with a 10% discount, rounded up: 40 + 60
 		// gives ceil(90.0) = 90.
-		instantCost = Mathf.CeilToInt((float)(num + num2) * 0.9f);
+		instantCost = Mathf.CeilToInt((float)(diamondForTime + diamondForRes) * 0.9f);
 		return instantCost.ToString();
 	}
 
@@ -147,8 +147,8 @@ public class DefenceCampUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 				{
 					// remainTime is in seconds here, scaled to milliseconds; the long cast keeps
 					// the product from overflowing int.
-					int num = GameUtils.exchangeMiliSecond2Diamond((long)byState.remainTime * 1000L);
-					BuildingBoostOtherDialog adapter = new BuildingBoostOtherDialog(num, byState);
+					int diamond = GameUtils.exchangeMiliSecond2Diamond((long)byState.remainTime * 1000L);
+					BuildingBoostOtherDialog adapter = new BuildingBoostOtherDialog(diamond, byState);
 					InstantDialog.static_Show(adapter, OverlayCanvasController.getIns().transform);
 				}
 				else

@@ -6,11 +6,11 @@ public class DesBlackSmith101AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesBlackSmith101AchievementLanguage(int num)
+	public DesBlackSmith101AchievementLanguage(int complete)
 	{
 		// The number is formatted here, once, so the get methods only ever place an already
 		// formatted string.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

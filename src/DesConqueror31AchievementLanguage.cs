@@ -6,11 +6,11 @@ public class DesConqueror31AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesConqueror31AchievementLanguage(int num)
+	public DesConqueror31AchievementLanguage(int complete)
 	{
 		// The count is formatted once at construction, and every language override reuses that
 		// same string.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

@@ -6,10 +6,10 @@ public class DesCropsHarvest81AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesCropsHarvest81AchievementLanguage(int num)
+	public DesCropsHarvest81AchievementLanguage(int complete)
 	{
 		// Formatting happens here, once, so all language overrides show the same digits.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

@@ -6,11 +6,11 @@ public class DesMajestic1AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesMajestic1AchievementLanguage(int num)
+	public DesMajestic1AchievementLanguage(int complete)
 	{
 		// The level goes through the same number formatter as the counts in the other
 		// achievements.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

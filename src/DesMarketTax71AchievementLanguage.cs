@@ -6,10 +6,10 @@ public class DesMarketTax71AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesMarketTax71AchievementLanguage(int num)
+	public DesMarketTax71AchievementLanguage(int complete)
 	{
 		// The amount is formatted once here and reused by every language.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

@@ -6,11 +6,11 @@ public class DesPayback51AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesPayback51AchievementLanguage(int num)
+	public DesPayback51AchievementLanguage(int complete)
 	{
 		// The count is formatted at construction, so changing it later means building a new
 		// instance.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

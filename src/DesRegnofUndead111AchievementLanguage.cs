@@ -6,10 +6,10 @@ public class DesRegnofUndead111AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesRegnofUndead111AchievementLanguage(int num)
+	public DesRegnofUndead111AchievementLanguage(int complete)
 	{
 		// The count is formatted once here, and every override places that same string.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

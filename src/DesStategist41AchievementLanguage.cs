@@ -6,10 +6,10 @@ public class DesStategist41AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesStategist41AchievementLanguage(int num)
+	public DesStategist41AchievementLanguage(int complete)
 	{
 		// The count is formatted once here and then shared by all the language overrides.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

@@ -6,10 +6,10 @@ public class DesWarHero61AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesWarHero61AchievementLanguage(int num)
+	public DesWarHero61AchievementLanguage(int complete)
 	{
 		// Formatting happens once here, so all languages show identical digits.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

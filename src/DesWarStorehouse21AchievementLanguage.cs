@@ -6,10 +6,10 @@ public class DesWarStorehouse21AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesWarStorehouse21AchievementLanguage(int num)
+	public DesWarStorehouse21AchievementLanguage(int complete)
 	{
 		// The level is formatted once here and reused by every override.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

@@ -6,10 +6,10 @@ public class DesWarchest11AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public DesWarchest11AchievementLanguage(int num)
+	public DesWarchest11AchievementLanguage(int complete)
 	{
 		// The count is formatted once, when the object is constructed.
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

@@ -117,10 +117,10 @@ public class FoodStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getPath()
 	{
-		int num = b.level + 1;
+		int nextLevel = b.level + 1;
 		// The prefab tier is chosen by the next level: levels 1–3 use 1, levels 4–6 use 4, levels
 		// 7–9 use 7, and level 10 or higher uses 10. For example, level 5 to 6 loads tier 4.
-		int nextSpriteState = ((num < 10) ? ((num < 7) ? ((num >= 4) ? 4 : 1) : 7) : 10);
+		int nextSpriteState = ((nextLevel < 10) ? ((nextLevel < 7) ? ((nextLevel >= 4) ? 4 : 1) : 7) : 10);
 		return string.Format("Prefabs/Buildings/FoodStorage/{0}/UI_FoodStorage", nextSpriteState);
 	}
 

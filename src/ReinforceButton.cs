@@ -80,7 +80,7 @@ public class ReinforceButton : RisingMonoBehaviour
         BaseReinforcement reinforcement = null;
 
         ISFSObject casualty = null;
-        int num = 0;
+        int count = 0;
 
         String[] keys = null;
         for (int i = 0; i < armyTypes.Length; i++)
@@ -92,11 +92,11 @@ public class ReinforceButton : RisingMonoBehaviour
                 keys = casualty.GetKeys();
                 for (int j = 0; j < keys.Length; j++)
                 {
-                    num = casualty.GetInt(keys[j]);
-                    num -= reinforcement.countUnitInQueue(int.Parse(keys[j]));
-                    if (num > 0)
+                    count = casualty.GetInt(keys[j]);
+                    count -= reinforcement.countUnitInQueue(int.Parse(keys[j]));
+                    if (count > 0)
                     {
-                        all.PutInt(keys[j], num);
+                        all.PutInt(keys[j], count);
                     }
                 }
             }

@@ -137,14 +137,14 @@ public class BaseReinforcement {
     {
         // The first occurrence of a unit type stores -1 and each further one decrements it.
         // Example: three entries of type 12 give {"12": -3}.
-        int num = -1;
+        int count = -1;
         if (casualty.ContainsKey(unitTypeId))
         {
-            num = casualty.GetInt(unitTypeId);
-            num--;
+            count = casualty.GetInt(unitTypeId);
+            count--;
             casualty.RemoveElement(unitTypeId);
         }
-        casualty.PutInt(unitTypeId, num);
+        casualty.PutInt(unitTypeId, count);
         return casualty;
     }
 

@@ -32,9 +32,9 @@ public class RewardPopController : MonoBehaviour
 			}
 			// If the prefab fails to load, the error is logged but Instantiate is still reached
 			// with null.
-			GameObject gameObject2 = Object.Instantiate(gameObject);
-			gameObject2.name = "RewardPopPanel";
-			ins = gameObject2.GetComponent<RewardPopController>();
+			GameObject panel = Object.Instantiate(gameObject);
+			panel.name = "RewardPopPanel";
+			ins = panel.GetComponent<RewardPopController>();
 			ins.myTransform = (RectTransform)ins.transform;
 			ins.transformContent = ins.myTransform.GetChild(0);
 			ins.rectTransformContent = ins.transformContent.GetComponent<RectTransform>();

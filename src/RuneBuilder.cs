@@ -36,13 +36,13 @@ public class RuneBuilder : MonoBehaviour
 				ParticleSystem.MainModule main = obj.main;
 				main.startColor = new ParticleSystem.MinMaxGradient(color);
 			}
-			RuneSpriteRendererBinder[] array2 = runeSpriteRendererBinders;
-			foreach (RuneSpriteRendererBinder runeSpriteRendererBinder in array2)
+			RuneSpriteRendererBinder[] runeBinders = runeSpriteRendererBinders;
+			foreach (RuneSpriteRendererBinder runeSpriteRendererBinder in runeBinders)
 			{
 				runeSpriteRendererBinder.mRune = value;
 			}
-			GemSpriteRendererBinder[] array3 = gemSpriteRendererBinders;
-			foreach (GemSpriteRendererBinder gemSpriteRendererBinder in array3)
+			GemSpriteRendererBinder[] gemBinders = gemSpriteRendererBinders;
+			foreach (GemSpriteRendererBinder gemSpriteRendererBinder in gemBinders)
 			{
 				gemSpriteRendererBinder.mRune = value;
 			}

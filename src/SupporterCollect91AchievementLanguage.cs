@@ -5,9 +5,9 @@ public class SupporterCollect91AchievementLanguage : BaseLanguageAdapter
 {
 	private string num;
 
-	public SupporterCollect91AchievementLanguage(int num)
+	public SupporterCollect91AchievementLanguage(int complete)
 	{
-		this.num = GameUtils.formatNumber(num);
+		this.num = GameUtils.formatNumber(complete);
 	}
 
 	protected override string getEnglishText()

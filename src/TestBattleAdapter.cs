@@ -38,7 +38,7 @@ public class TestBattleAdapter : BaseBattleAdapter
         int pos = 0;
         int unitId = 0;
         ArmyType armyType = ArmyType.None;
-        int num = 0;
+        int quantity = 0;
 
         for (int i = 0; i < unitDKeys.Length; i++)
         {
@@ -48,26 +48,26 @@ public class TestBattleAdapter : BaseBattleAdapter
             ISFSObject unitData = myUnitData.GetSFSObject(key);
             unitId = unitData.GetInt("unitId");
             armyType = UnitManager.armyTypeOf(unitId);
-            num = unitData.GetInt("num");
+            quantity = unitData.GetInt("num");
             //填充类型
 
-            playerUnits.PutInt(unitId.ToString(), num);
+            playerUnits.PutInt(unitId.ToString(), quantity);
             // Units of other army types count toward playerUnits but fall in no group.
             if (armyType == ArmyType.Infantry)
             {
-                playerInfantry.PutInt(unitId.ToString(), num);
+                playerInfantry.PutInt(unitId.ToString(), quantity);
             }
             else if (armyType == ArmyType.Supporter)
             {
-                playerSupporter.PutInt(unitId.ToString(), num);
+                playerSupporter.PutInt(unitId.ToString(), quantity);
             }
             else if (armyType == ArmyType.Skirmisher)
             {
-                playerSkirmisher.PutInt(unitId.ToString(), num);
+                playerSkirmisher.PutInt(unitId.ToString(), quantity);
             }
             else if (armyType == ArmyType.Cavalry)
             {
-                playerCavalry.PutInt(unitId.ToString(), num);
+                playerCavalry.PutInt(unitId.ToString(), quantity);
             }
             else
             {

@@ -32,7 +32,7 @@ public class TowerInfoDialogAdapter : BaseInfoDialogAdapter
 	{
 		// Adds up bonus damage from every active defence rune that covers this building type, then
 		// shows it next to the base damage.
-		float num = 0f;
+		float rangedBonus = 0f;
 		Sfs2X.Entities.Data.ISFSObject activingRune = RuntimeCenterData.myDefenseRunes;
 		string[] arrRuneKey = activingRune.GetKeys();
 		Sfs2X.Entities.Data.ISFSObject currentActivingRune = null;
@@ -54,17 +54,17 @@ public class TowerInfoDialogAdapter : BaseInfoDialogAdapter
 				{
 					rune = RuneManager.getPercentStatsFromRunes(activingRune.GetSFSObject(arrRuneKey[i]));
 					// Each rune's bonus is the base damage times its percent. With damage 100 and
-					// two runes at 0.1 and 0.2, num is 10 + 20 = 30.
-					num += t.getDamage(false) * rune.GetFloat("ranged_atk_percent");
+					// two runes at 0.1 and 0.2, rangedBonus is 10 + 20 = 30.
+					rangedBonus += t.getDamage(false) * rune.GetFloat("ranged_atk_percent");
 				}
 			}
 		}
 		
 		// When no rune applies, only the plain damage is shown. Otherwise the bonus follows it in
 		// green, for example " 100 +30".
-		if (num == 0)
+		if (rangedBonus == 0)
 			return t.getDamage(false).ToString();
 		else
-			return String.Format(" {0} <color=#29FF00FF>+{1}</color>", t.getDamage(false).ToString(), num.ToString());
+			return String.Format(" {0} <color=#29FF00FF>+{1}</color>", t.getDamage(false).ToString(), rangedBonus.ToString());
 	}
 }

@@ -68,31 +68,31 @@ public class TrainingGroundBattleAdapter : BaseBattleAdapter
         string key = string.Empty;
         int unitId = 0;
         ArmyType armyType = ArmyType.None;
-        int num = 0;
+        int quantity = 0;
         for (int i = 0; i < unitDKeys.Length; i++)
         {
             key = unitDKeys[i];
             // Here the keys themselves are unit ids and the values are counts.
             unitId = int.Parse(key);
             armyType = UnitManager.armyTypeOf(unitId);
-            num = myUnitData.GetInt(unitId.ToString());
+            quantity = myUnitData.GetInt(unitId.ToString());
             //填充类型
-            playerUnits.PutInt(unitId.ToString(), num);
+            playerUnits.PutInt(unitId.ToString(), quantity);
             if (armyType == ArmyType.Infantry)
             {
-                playerInfantry.PutInt(unitId.ToString(), num);
+                playerInfantry.PutInt(unitId.ToString(), quantity);
             }
             else if (armyType == ArmyType.Supporter)
             {
-                playerSupporter.PutInt(unitId.ToString(), num);
+                playerSupporter.PutInt(unitId.ToString(), quantity);
             }
             else if (armyType == ArmyType.Skirmisher)
             {
-                playerSkirmisher.PutInt(unitId.ToString(), num);
+                playerSkirmisher.PutInt(unitId.ToString(), quantity);
             }
             else if (armyType == ArmyType.Cavalry)
             {
-                playerCavalry.PutInt(unitId.ToString(), num);
+                playerCavalry.PutInt(unitId.ToString(), quantity);
             }
             else
             {
