@@ -20,13 +20,11 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
     /// Always returns four slots. A null slot means no button in that position.
     /// </summary>
     public override string[] getButtonList() {
-        bool flag = HomeSceneController.instance.isSendingCommand2Server();
-        bool flag2 = flag;
         string[] array;
         // While a command to the server is still pending, only Information is offered, so no
         // second state-changing request can start. The pending state is also reported through
         // tracking.
-        if (flag2) {
+        if (HomeSceneController.instance.isSendingCommand2Server()) {
             new BuildingSlowMessageTracking().tracking();
             array = new string[] {
                 "Button-Build-Information-Normal",
@@ -68,10 +66,8 @@ public class GunshipMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // remainTime is widened to long before the multiply so the milliseconds value cannot
             // overflow int. For example, 90 becomes 90000 ms before conversion.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);

@@ -16,11 +16,9 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = this.building.buildingState == BuildingState.UpgradingHero;
-        bool flag2 = flag;
         string[] array;
         // While the hero upgrade runs, Cancel, the anvil (forge) dialog and speed-up are offered.
-        if (flag2) {
+        if (this.building.buildingState == BuildingState.UpgradingHero) {
             array = new string[] {
                 "Button-Cancel-Normal",
                 "Button-Anvil-Circle-Normal",
@@ -43,10 +41,8 @@ public class HeroItemMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // Widened to long before the multiply so the milliseconds value cannot overflow int.
             // For example, 120 becomes 120000 ms.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);

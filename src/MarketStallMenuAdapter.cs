@@ -16,12 +16,10 @@ public class MarketStallMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = HomeSceneController.instance.isSendingCommand2Server();
-        bool flag2 = flag;
         string[] array;
         // While a server command is pending, only Information is offered and the slow response is
         // tracked, so no conflicting request is sent.
-        if (flag2) {
+        if (HomeSceneController.instance.isSendingCommand2Server()) {
             new BuildingSlowMessageTracking().tracking();
             array = new string[] {
                 "Button-Build-Information-Normal",
@@ -60,10 +58,8 @@ public class MarketStallMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // Seconds are widened to long before conversion to ms so the value cannot overflow
             // int. For example, 3600 becomes 3600000.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);

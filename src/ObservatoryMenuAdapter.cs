@@ -16,12 +16,10 @@ public class ObservatoryMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = HomeSceneController.instance.isSendingCommand2Server();
-        bool flag2 = flag;
         string[] array;
         // While a server command is in flight, only Information is allowed and the delay is
         // tracked.
-        if (flag2) {
+        if (HomeSceneController.instance.isSendingCommand2Server()) {
             new BuildingSlowMessageTracking().tracking();
             array = new string[] {
                 "Button-Build-Information-Normal",
@@ -60,10 +58,8 @@ public class ObservatoryMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // The long cast comes before the ×1000, so large remaining times do not overflow int.
             // For example, 86400 s becomes 86400000 ms.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);

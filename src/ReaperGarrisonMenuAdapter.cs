@@ -15,12 +15,10 @@ public class ReaperGarrisonMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = HomeSceneController.instance.isSendingCommand2Server();
-        bool flag2 = flag;
         string[] array;
         // While a server command is pending, only Information is offered and tracking records the
         // slow response.
-        if (flag2) {
+        if (HomeSceneController.instance.isSendingCommand2Server()) {
             new BuildingSlowMessageTracking().tracking();
             array = new string[] {
                 "Button-Build-Information-Normal",
@@ -60,10 +58,8 @@ public class ReaperGarrisonMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // Widened to long before the multiply to keep the milliseconds within range. For
             // example, 300 s becomes 300000 ms.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);

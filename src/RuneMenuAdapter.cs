@@ -17,10 +17,8 @@ public class RuneMenuAdapter : BaseMenuAdapter {
     /// state gets Information only.
     /// </summary>
     public override string[] getButtonList() {
-        bool flag = this.rune.runeState == RuneState.Normal;
-        bool flag2 = flag;
         string[] array;
-        if (flag2) {
+        if (this.rune.runeState == RuneState.Normal) {
             array = new string[] {
                 "Button-Build-Information-Normal",
                 "Button-Reclaim-Normal",

@@ -13,12 +13,10 @@ public class SpellMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = this.academy.buildingState == BuildingState.UpgradingSpell;
-        bool flag2 = flag;
         string[] array;
         // During spell research, Research stays available next to Cancel and speed-up, so the
         // queue can still be viewed.
-        if (flag2) {
+        if (this.academy.buildingState == BuildingState.UpgradingSpell) {
             array = new string[] {
                 "Button-Cancel-Normal",
                 "Button-Research-Normal",
@@ -46,10 +44,8 @@ public class SpellMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // Widened to long before ×1000 so the milliseconds cannot overflow int. For example,
             // 600 s becomes 600000 ms.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.academy.remainTime * 1000L);

@@ -15,10 +15,8 @@ public class UnitMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = this.building.buildingState == BuildingState.UpgradingUnit;
-        bool flag2 = flag;
         string[] array;
-        if (flag2) {
+        if (this.building.buildingState == BuildingState.UpgradingUnit) {
             // During unit research, Research stays listed next to Cancel and speed-up.
             array = new string[] {
                 "Button-Cancel-Normal",
@@ -47,10 +45,8 @@ public class UnitMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // Widened to long before ×1000 to avoid int overflow. For example, 240 s becomes
             // 240000 ms.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);

@@ -15,12 +15,10 @@ public class VaultMenuAdapter : BaseMenuAdapter {
     }
 
     public override string[] getButtonList() {
-        bool flag = HomeSceneController.instance.isSendingCommand2Server();
-        bool flag2 = flag;
         string[] array;
         // While a server command is pending, only Information is offered and tracking records the
         // delay.
-        if (flag2) {
+        if (HomeSceneController.instance.isSendingCommand2Server()) {
             new BuildingSlowMessageTracking().tracking();
             array = new string[] {
                 "Button-Build-Information-Normal",
@@ -59,10 +57,8 @@ public class VaultMenuAdapter : BaseMenuAdapter {
     }
 
     public override string getText(string buttonType) {
-        bool flag = string.Equals("Button-Build-Instant-Normal", buttonType);
-        bool flag2 = flag;
         string result;
-        if (flag2) {
+        if (string.Equals("Button-Build-Instant-Normal", buttonType)) {
             // Widened to long before ×1000 so the milliseconds cannot overflow int. For example,
             // 900 s becomes 900000 ms.
             this.diamond = GameUtils.exchangeMiliSecond2Diamond((long)this.building.remainTime * 1000L);
