@@ -55,8 +55,8 @@ public class CanvasRuneBinder : MonoBehaviour
 				if (baseLanguageAdapter != null)
 				{
 					// Fury or elite enchantments show the percent value, others its integer form.
-					bool flag = value.mRune.containsFury || value.mRune.containsElite;
-					runeDescriptionText.text = string.Format(baseLanguageAdapter.getText(), flag ? value.runePercent : value.runePercentInt);
+					bool furyOrElite = value.mRune.containsFury || value.mRune.containsElite;
+					runeDescriptionText.text = string.Format(baseLanguageAdapter.getText(), furyOrElite ? value.runePercent : value.runePercentInt);
 				}
 				else
 				{
