@@ -107,11 +107,11 @@ public class FoodStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getInstantCost()
 	{
-		int a = GameUtils.exchangeMiliSecond2Diamond(b.buildTime);
-		int c = GameUtils.exchangeRes2Diamond(ResourceType.gold, this.b.upgradeCost);
+		int diamondForTime = GameUtils.exchangeMiliSecond2Diamond(b.buildTime);
+		int diamondForRes = GameUtils.exchangeRes2Diamond(ResourceType.gold, this.b.upgradeCost);
 		// 90% of the time value plus the gold value, in diamonds, rounded up. For example, (10 +
 		// 20) * 0.9 = 27.
-		instantCost = Mathf.CeilToInt(((float)a + (float)c) * 0.9f);
+		instantCost = Mathf.CeilToInt(((float)diamondForTime + (float)diamondForRes) * 0.9f);
 		return instantCost.ToString();
 	}
 

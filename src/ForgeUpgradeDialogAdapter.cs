@@ -81,11 +81,11 @@ public class ForgeUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getInstantCost()
 	{
-		int a = GameUtils.exchangeMiliSecond2Diamond(b.buildTime);
-		int c = GameUtils.exchangeRes2Diamond(ResourceType.gold, this.b.upgradeCost);
+		int diamondForTime = GameUtils.exchangeMiliSecond2Diamond(b.buildTime);
+		int diamondForRes = GameUtils.exchangeRes2Diamond(ResourceType.gold, this.b.upgradeCost);
 		// Diamond value of the time plus the gold, discounted to 90% and rounded up. For example,
 		// 9 diamonds gives 8.1, which is shown as 9.
-		instantCost = Mathf.CeilToInt(((float)a + (float)c) * 0.9f);
+		instantCost = Mathf.CeilToInt(((float)diamondForTime + (float)diamondForRes) * 0.9f);
 		return instantCost.ToString();
 	}
 

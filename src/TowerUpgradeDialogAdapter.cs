@@ -72,11 +72,11 @@ public class TowerUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getInstantCost ()
 	{
-		int buildTime = GameUtils.exchangeMiliSecond2Diamond (b.buildTime);
-		int str = GameUtils.exchangeRes2Diamond (ResourceType.gold, b.upgradeCost);
+		int diamondForTime = GameUtils.exchangeMiliSecond2Diamond (b.buildTime);
+		int diamondForRes = GameUtils.exchangeRes2Diamond (ResourceType.gold, b.upgradeCost);
 		// Instant price is 90% of the diamond value of the time plus the gold, rounded up: 40 and
 		// 60 diamonds give 90.
-		float diamond = ((float)buildTime + (float)str)*0.9f;
+		float diamond = ((float)diamondForTime + (float)diamondForRes)*0.9f;
 		instantCost = Mathf.CeilToInt (diamond);
 		return instantCost.ToString ();
 	}

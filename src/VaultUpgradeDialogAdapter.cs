@@ -178,11 +178,11 @@ public class VaultUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 
 	public override string getInstantCost ()
 	{
-		int buildTime = GameUtils.exchangeMiliSecond2Diamond (b.buildTime);
-		int str = GameUtils.exchangeRes2Diamond (ResourceType.gold, b.upgradeCost);
+		int diamondForTime = GameUtils.exchangeMiliSecond2Diamond (b.buildTime);
+		int diamondForRes = GameUtils.exchangeRes2Diamond (ResourceType.gold, b.upgradeCost);
 		// Same formula as the tower: (time diamonds + gold diamonds) × 0.9, rounded up; 10 and 5
 		// give 13.5, rounded up to 14.
-		float diamond = ((float)buildTime + (float)str)*0.9f;
+		float diamond = ((float)diamondForTime + (float)diamondForRes)*0.9f;
 		instantCost = Mathf.CeilToInt (diamond);
 		return instantCost.ToString ();
 	}
