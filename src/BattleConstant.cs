@@ -334,8 +334,8 @@ public class BattleConstant {
 
 			if (RuntimeCenterData.BATTLE_CONSTANT.ContainsKey(ACCESS_KEY))
 			{
-				// Casting to object before ToString turns whatever type Data holds into text.
-				return ((object) RuntimeCenterData.BATTLE_CONSTANT.GetData(ACCESS_KEY).Data).ToString();
+				// ToString turns whatever type Data holds into text.
+				return RuntimeCenterData.BATTLE_CONSTANT.GetData(ACCESS_KEY).Data.ToString();
 			}
 
 			return _defaults;

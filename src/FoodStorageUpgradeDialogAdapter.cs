@@ -17,7 +17,7 @@ public class FoodStorageUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 	public FoodStorageUpgradeDialogAdapter(BuildingV2 b)
 	{
 		// Yields null when the building is not a FoodStorageV2.
-		this.b = (object)b as FoodStorageV2;
+		this.b = b as FoodStorageV2;
 	}
 
 	public override string getInfoUpgrade0()

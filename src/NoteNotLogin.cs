@@ -5,11 +5,11 @@ public class NoteNotLogin : BaseLanguageAdapter
 {
     protected override string getEnglishText()
     {
-        return string.Format("Not signed in to {0}", (object)"Google Play");
+        return string.Format("Not signed in to {0}", "Google Play");
     }
 
     protected override string getVietNamText()
     {
-        return string.Format("Không đăng nhập vào {0}", (object)"Google Play");
+        return string.Format("Không đăng nhập vào {0}", "Google Play");
     }
 }

@@ -5,11 +5,11 @@ public class NoteSamePlatform : BaseLanguageAdapter
 {
     protected override string getEnglishText()
     {
-        return string.Format("Sync with a {0} account", (object)"Google");
+        return string.Format("Sync with a {0} account", "Google");
     }
 
     protected override string getVietNamText()
     {
-        return string.Format("Đồng bộ hóa với tài khoản {0}", (object)"Google");
+        return string.Format("Đồng bộ hóa với tài khoản {0}", "Google");
     }
 }

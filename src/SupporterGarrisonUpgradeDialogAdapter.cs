@@ -18,7 +18,7 @@ public class SupporterGarrisonUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 	{
 		// The "as" cast leaves b null if the building passed in is not a DefCamV2, and every later
 		// member then dereferences null.
-		this.b = (object)b as DefCamV2;
+		this.b = b as DefCamV2;
 	}
 
 	public override string getInfoUpgrade0()

@@ -5,11 +5,11 @@ public class TopButtonChoosePlatformLanguage : BaseLanguageAdapter
     /// </summary>
     protected override string getEnglishText()
     {
-        return string.Format("I want to link to an {0} device", (object)"Android");
+        return string.Format("I want to link to an {0} device", "Android");
     }
 
     protected override string getVietNamText()
     {
-        return string.Format("Tôi muốn link {0} thiết bị", (object)"Android");
+        return string.Format("Tôi muốn link {0} thiết bị", "Android");
     }
 }

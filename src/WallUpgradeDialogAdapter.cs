@@ -19,7 +19,7 @@ public class WallUpgradeDialogAdapter : BaseUpgradeDialogAdapter
 		this.b = b;
 		// g is null if b is not a GateV2, and the health rows and subclass rows then dereference
 		// null.
-		g = (object)b as GateV2;
+		g = b as GateV2;
 	}
 
 	public override string getNote()
