@@ -13,11 +13,11 @@ public class AskForHelpItem : TableViewCell
 
 	public void setData(ISFSObject data)
 	{
-		ISFSObject iSFSObject = SFSObject.NewFromJsonData(data.GetUtfString("bd"));
-		name_text.text = iSFSObject.GetUtfString("name");
+		ISFSObject battleData = SFSObject.NewFromJsonData(data.GetUtfString("bd"));
+		name_text.text = battleData.GetUtfString("name");
 		// Converts the difference between the entry's time and server time to seconds before
 		// formatting; older entries give a negative value.
-		time_text.text = GameUtils.formatDateTime((iSFSObject.GetInt("t") - SmartFoxConnection.serverTime) / 1000, isShowMs: false);
-		state_text.text = iSFSObject.GetInt("state").ToString();
+		time_text.text = GameUtils.formatDateTime((battleData.GetInt("t") - SmartFoxConnection.serverTime) / 1000, isShowMs: false);
+		state_text.text = battleData.GetInt("state").ToString();
 	}
 }

@@ -62,12 +62,12 @@ public class AskForHelpMessages
 
 		protected override ISFSObject createMessage()
 		{
-			ISFSObject iSFSObject = SFSObject.NewInstance();
-			iSFSObject.PutUtfString("u", playerTag);
-			iSFSObject.PutInt("v", battleVersion);
-			iSFSObject.PutUtfString("bd", battleData);
-			iSFSObject.PutUtfString("cost", costJson);
-			return iSFSObject;
+			ISFSObject o = SFSObject.NewInstance();
+			o.PutUtfString("u", playerTag);
+			o.PutInt("v", battleVersion);
+			o.PutUtfString("bd", battleData);
+			o.PutUtfString("cost", costJson);
+			return o;
 		}
 
 		protected override bool onExtensionResponse(string cmd, ISFSObject o)
@@ -122,11 +122,11 @@ public class AskForHelpMessages
 
 		protected override ISFSObject createMessage()
 		{
-			ISFSObject iSFSObject = SFSObject.NewInstance();
-			iSFSObject.PutUtfString("u", playerTag);
-			iSFSObject.PutInt("b", bucket);
-			iSFSObject.PutInt("limit", limit);
-			return iSFSObject;
+			ISFSObject o = SFSObject.NewInstance();
+			o.PutUtfString("u", playerTag);
+			o.PutInt("b", bucket);
+			o.PutInt("limit", limit);
+			return o;
 		}
 
 		protected override bool onExtensionResponse(string cmd, ISFSObject o)
@@ -165,13 +165,13 @@ public class AskForHelpMessages
 
 		protected override ISFSObject createMessage()
 		{
-			ISFSObject iSFSObject = SFSObject.NewInstance();
-			iSFSObject.PutUtfString("u", playerTag);
-			iSFSObject.PutInt("b", bucket);
-			iSFSObject.PutLong("t", time);
-			iSFSObject.PutUtfString("answer", answer);
-			iSFSObject.PutUtfString("reward", reward);
-			return iSFSObject;
+			ISFSObject o = SFSObject.NewInstance();
+			o.PutUtfString("u", playerTag);
+			o.PutInt("b", bucket);
+			o.PutLong("t", time);
+			o.PutUtfString("answer", answer);
+			o.PutUtfString("reward", reward);
+			return o;
 		}
 
 		protected override bool onExtensionResponse(string cmd, ISFSObject o)

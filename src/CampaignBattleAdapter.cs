@@ -382,11 +382,11 @@ public class CampaignBattleAdapter : MyBattleAdapter
 		{
 			// Only clan-group rooms are checked, and only this land's lock variable can end the
 			// wait.
-			string str2 = string.Empty;
+			string varName = string.Empty;
 			for (int j = 0; j < changedVars.Count; j++)
 			{
-				str2 = changedVars[j].ToString();
-				if (str2.Equals(prefix + "_" + landId + "_attacking"))
+				varName = changedVars[j].ToString();
+				if (varName.Equals(prefix + "_" + landId + "_attacking"))
 				{
 					if (checkLandIsAttacking())
 					{
