@@ -62,7 +62,7 @@ public class Projectile6400 : Projectile
 		if (to != Vector3.zero)
 		{
 			// Converts radians to degrees so the sprite faces along its flight path.
-			float z = Mathf.Atan2(to.y, to.x) * 57.29578f;
+			float z = Mathf.Atan2(to.y, to.x) * Mathf.Rad2Deg;
 			myTransform.rotation = Quaternion.AngleAxis(z, Vector3.forward);
 		}
 	}
