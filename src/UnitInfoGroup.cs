@@ -23,13 +23,16 @@ public class UnitInfoGroup : MonoBehaviour {
     private UnitInstantButton unitInstantButton;
 
     /// <summary>
-    /// Requires master data for unitIdWithLevel and unitIdWithLevel + 1. Attribute slots 0 to 5 are
-    /// fixed: size, melee, ranged, health, armor, more xp.
+    /// Requires master data for unitIdWithLevel, and in upgrade mode for unitIdWithLevel + 1.
+    /// Attribute slots 0 to 5 are fixed: size, melee, ranged, health, armor, more xp.
     /// </summary>
     public void setSFSUnit(SFSUnit sfsUnit, bool isUpgradeMode) {
 
         MUnit unitData = MasterDataController.instance.unitDatas[sfsUnit.unitIdWithLevel];
-        MUnit nextLevelUnit = MasterDataController.instance.unitDatas[sfsUnit.unitIdWithLevel + 1];
+        MUnit nextLevelUnit = null;
+        if (isUpgradeMode) {
+            nextLevelUnit = MasterDataController.instance.unitDatas[sfsUnit.unitIdWithLevel + 1];
+        }
 
 
         string atkGainPlus = null;
@@ -88,11 +91,15 @@ public class UnitInfoGroup : MonoBehaviour {
 
         
         unitAttributeGroups[5].gameObject.SetActive(isUpgradeMode);//More xp
-        unitAttributeGroups[5].setAttributeValue(UnitAttribute.MORE_XP, nextLevelUnit.xp.ToString(), null);
+        if (isUpgradeMode) {
+            unitAttributeGroups[5].setAttributeValue(UnitAttribute.MORE_XP, nextLevelUnit.xp.ToString(), null);
+        }
 
         unitSkillGroup.unitIdWithLevel = sfsUnit.unitIdWithLevel;
 
-        upgradeCommonBehaviour.withUnit(sfsUnit);
+        if (isUpgradeMode) {
+            upgradeCommonBehaviour.withUnit(sfsUnit);
+        }
 
         unitSkillGroup.gameObject.SetActive(!isUpgradeMode);
         upgradeCommonBehaviour.gameObject.SetActive(isUpgradeMode);

@@ -8,14 +8,14 @@ public class AcademyTests
     const string Menu = "HomeScene/Menu/myTransform/";
     const string Item = "OverlayCanvas/AcademyDialog(Clone)/contentTransform/prefab_AcademyItem(Clone)/";
 
-    static StringWriter Academy(string queues = "{}", string spells = "{}")
+    static StringWriter Academy(string queues = "{}", string spells = "{}", int unitLevel = 1)
     {
         var output = PlayerRun.Home(
             "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
             + "\"buildlimit\":{\"1\":{\"11\":1,\"81\":1}},\"academy\":{\"1\":{\"lv\":1}},\"troopupgrade\":{\"1\":{\"t11\":3,\"t3\":3}},\"spell\":{\"301\":{\"id\":301},\"302\":{\"id\":302,\"up_cost\":40,\"up_time\":60000},\"401\":{\"id\":401,\"atk\":20}},"
             + "\"infantry\":{\"1101\":{\"id\":1101,\"up_cost\":0,\"hp\":100},\"1102\":{\"id\":1102,\"up_cost\":100,\"up_time\":60000}},\"skirmisher\":{},\"supporter\":{},\"cavalry\":{}}",
             "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"81\":{\"bi\":81,\"bl\":1}},\"use\":{},\"queues\":" + queues + "}",
-            "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1}}}", "< sg {\"spells\":" + spells + "}");
+            "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":" + unitLevel + "}}}", "< sg {\"spells\":" + spells + "}");
         PlayerRun.Run(output, "add HomeScene/Menu MenuSelectedBuilding", "add HomeScene/Name SelectedBuildingName", "add HomeScene/Level LevelController", "add HomeScene/Gold GoldController",
             "vars {\"g\":1000,\"gq\":1000,\"d\":100,\"xp\":10}");
         return output;
@@ -34,6 +34,11 @@ public class AcademyTests
         output = Academy(spells: "{\"4\":{\"sti\":4,\"sli\":1}}");
         PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal", "tap " + Item + "ButtonInfo", "show");
         Assert.Contains("TroopInfoItem/spellInfoGroup/unitAttributeGroups0/unitAttributeValueText: 20%", output.ToString());
+
+        // So does a unit at its top level (no 1103 row).
+        output = Academy(unitLevel: 2);
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Academy_81", "tap " + Menu + "Button-Research-Normal", "tap " + Item + "ButtonInfo", "show");
+        Assert.Contains("TroopInfoItem/unitInfoGroup/unitLevelText: Lv.2", output.ToString());
     }
 
     [Fact]
