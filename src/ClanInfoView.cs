@@ -99,11 +99,15 @@ public class ClanInfoView : MonoBehaviour
     }
 
     /// <summary>
-    /// Every user-list reply rebuilds the whole member list; handleGetUserListMessage does not
-    /// check the request id, so any user-list reply received is drawn here.
+    /// The reply to this view's own request (its clan tag) rebuilds the whole member list; other
+    /// lists' user-list replies are left to them.
     /// </summary>
     private void handleGetUserListMessage(UserMessage.GetList.OutputMessage outputMessage)
     {
+        if (sfsClan == null || !sfsClan.clanTag.Equals(outputMessage.requestId))
+        {
+            return;
+        }
         clearAllClanMemberItem();
 
         foreach (var sfsUser in outputMessage.sfsUsers)

@@ -121,6 +121,11 @@ public class ClanTests
         var info = Object.Instantiate(Resources.Load<GameObject>("Prefabs/Clan/Info/ClanInfoView")).GetComponent<ClanInfoView>();
         PlayerRun.Run(output, "wait 0.1");
         info.setSFSClan(new SFSClan(SFSObject.NewFromJsonData(CLAN.Replace("\"P1\":100,", ""))));
+        // Another list's user-data reply lists no member here; the reply to its own (C1) does.
+        PlayerRun.Run(output, MEMBERS.Replace("\"C1\"", "\"get_my_clan\""));
+        Assert.Empty(info.GetComponentsInChildren<ClanMemberItem>());
+        PlayerRun.Run(output, MEMBERS);
+        Assert.Equal(2, info.GetComponentsInChildren<ClanMemberItem>().Length);
         PlayerRun.Run(output, "tap ClanInfoView(Clone)/joinButton");
         Assert.NotEqual("clanJoin", GameServer.Received.Last().Key);
         Confirm();
