@@ -48,6 +48,8 @@ public class ClanInfoView : MonoBehaviour
 
     private SFSClan sfsClan;
 
+    private bool editDoneHooked;
+
 
     /// <summary>
     /// Listeners are added in Awake and removed in OnDestroy, so server replies still reach this
@@ -232,8 +234,8 @@ public class ClanInfoView : MonoBehaviour
     }
 
     /// <summary>
-    /// Each edit click adds another listener to onEditDoneEvent, so one finished edit runs every
-    /// listener added so far.
+    /// The first edit click adds the one listener to onEditDoneEvent; each finished edit shows the
+    /// edited clan.
     /// </summary>
     private void doEditClan()
     {
@@ -242,12 +244,16 @@ public class ClanInfoView : MonoBehaviour
         if (createOrEditClanInfoView != null)
         {
             createOrEditClanInfoView.setSFSClan(sfsClan);
-            createOrEditClanInfoView.onEditDoneEvent.AddListener((editedClan) =>
+            if (!editDoneHooked)
             {
-                setSFSClan(editedClan);
-                createOrEditClanInfoView.gameObject.SetActive(false);
-                gameObject.SetActive(true);
-            });
+                editDoneHooked = true;
+                createOrEditClanInfoView.onEditDoneEvent.AddListener((editedClan) =>
+                {
+                    setSFSClan(editedClan);
+                    createOrEditClanInfoView.gameObject.SetActive(false);
+                    gameObject.SetActive(true);
+                });
+            }
 
             createOrEditClanInfoView.gameObject.SetActive(true);
             gameObject.SetActive(false);

@@ -380,5 +380,10 @@ public class ClanTests
         Assert.True(info.gameObject.activeSelf);
         Assert.False(edit.gameObject.activeSelf);
         Assert.Contains("clanNameValueText: Lions II", Shown(output));
+
+        // A second edit shows the clan once more: one member request.
+        var asked = GameServer.Received.Count(r => r.Key == "get_user_data");
+        PlayerRun.Run(output, "tap ClanInfoView(Clone)/editClanButton", "tap createOrEditClanInfoView/finishButton", "< clanProfileEdit " + CLAN);
+        Assert.Equal(asked + 1, GameServer.Received.Count(r => r.Key == "get_user_data"));
     }
 }
