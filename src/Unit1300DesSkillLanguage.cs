@@ -67,14 +67,14 @@ public class Unit1300DesSkillLanguage : BaseLanguageAdapter
     protected override string getChineseTradText()
     {
         setData();
-        return string.Format("狂人的健康在50％之下時會發瘋，\n造成額外的傷害（X2傷害）", hpRemainPercentCondition,
+        return string.Format("狂人的健康在{0}％之下時會發瘋，\n造成額外的傷害（x{1}傷害）", hpRemainPercentCondition,
             amplifyingOutgoingDamageRate);
     }
 
     protected override string getJapaneseText()
     {
-        // This text has no placeholders, so it does not call setData.
-        return "体力を50%以上失ったあと、ブルートはバーサーク状態になり、\n攻撃時に追加ダメージを与える";
+        setData();
+        return string.Format("体力を{0}%以上失ったあと、ブルートはバーサーク状態になり、\n攻撃時に追加ダメージを与える", hpRemainPercentCondition);
     }
 
     protected override string getGermanText()

@@ -73,7 +73,7 @@ public class Unit1400DesSkillLanguage : BaseLanguageAdapter
     {
         setData();
         return
-            string.Format("Der Ghul erhält zusätzliches Leben, indem er feindliche Einheiten angreift und Schaden zufügt. (Lebensentzug: 25%)",
+            string.Format("Der Ghul erhält zusätzliches Leben, indem er feindliche Einheiten angreift und Schaden zufügt. (Lebensentzug: {0}%)",
                 rateHealth);
     }
 

@@ -57,7 +57,7 @@ public class Unit2100DesSkillLanguage : BaseLanguageAdapter
     protected override string getChineseTradText()
     {
         setData();
-        return string.Format("步槍有75%機會射出一個通過敵方裝甲的子彈，造成全面傷害", breakArmor);
+        return string.Format("步槍有{0}%機會射出一個通過敵方裝甲的子彈，造成全面傷害", breakArmor);
     }
 
     protected override string getJapaneseText()

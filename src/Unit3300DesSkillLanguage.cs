@@ -21,12 +21,11 @@ public class Unit3300DesSkillLanguage : BaseLanguageAdapter {
 
 	protected override string getSpanishText() {
 		setData ();
-		// This text has no {2}, so the radius is fixed text and does not follow the setting.
-		return string.Format ("El TNT de Boombaz es devastador (daños en las puertas x{0}) pero son juguetes son inexactos (tasa de precisión del {1}%, radio 1,8). ¡Úselo siempre con cuidado, comandante!", rateAttackGate, Rate,radius);
+		return string.Format ("El TNT de Boombaz es devastador (daños en las puertas x{0}) pero son juguetes son inexactos (tasa de precisión del {1}%, radio {2}). ¡Úselo siempre con cuidado, comandante!", rateAttackGate, Rate,radius);
 	}
 	protected override string getRussianText() {
 		setData ();
-		return string.Format ("Подрывники играют с разрушительными (x{0} урона воротам), но опасными игрушками (точность {1}%, радиус 1,8). Будьте осторожны!", rateAttackGate, Rate,radius);
+		return string.Format ("Подрывники играют с разрушительными (x{0} урона воротам), но опасными игрушками (точность {1}%, радиус {2}). Будьте осторожны!", rateAttackGate, Rate,radius);
 	}
 	protected override string getEnglishText() {
 		setData ();
@@ -35,15 +34,15 @@ public class Unit3300DesSkillLanguage : BaseLanguageAdapter {
 	}
 	protected override string getItalianText() {
 		setData ();
-		return string.Format ("Le Bombe TNT sono devastanti (Danno x{0} sui portoni) ma inaccurate (tasso di accuratezza del {1}%, raggio 1,8). Da usare sempre con cura, comandante!", rateAttackGate, Rate,radius);
+		return string.Format ("Le Bombe TNT sono devastanti (Danno x{0} sui portoni) ma inaccurate (tasso di accuratezza del {1}%, raggio {2}). Da usare sempre con cura, comandante!", rateAttackGate, Rate,radius);
 	}
 	protected override string getChineseSimpleText() {
 		setData ();
-		return string.Format ("Boombaz'的TNT是毁灭性的（对门x{0}伤害）\n但玩具不准确（准确率{1}％，半径1.8）。指挥官,小心使用它!", rateAttackGate, Rate,radius);
+		return string.Format ("Boombaz'的TNT是毁灭性的（对门x{0}伤害）\n但玩具不准确（准确率{1}％，半径{2}）。指挥官,小心使用它!", rateAttackGate, Rate,radius);
 	}
 	protected override string getChineseTradText() {
 		setData ();
-		return string.Format ("Boombaz'的TNT是毀滅性的（對門x{0}傷害）\n但玩具不准確（準確率{1}％，半徑1.8）。指揮官，小心使用它！", rateAttackGate, Rate,radius);
+		return string.Format ("Boombaz'的TNT是毀滅性的（對門x{0}傷害）\n但玩具不准確（準確率{1}％，半徑{2}）。指揮官，小心使用它！", rateAttackGate, Rate,radius);
 	}
 	protected override string getJapaneseText() {
 		setData ();
@@ -52,11 +51,11 @@ public class Unit3300DesSkillLanguage : BaseLanguageAdapter {
 	}
 	protected override string getGermanText() {
 		setData ();
-		return string.Format ("Boombaz' TNT sind verheerende (x{0} Torschaden), aber ungenaue Spielzeuge (Genauigkeit {1}%, Radius 1.8). Immer vorsichtig vorgehen, Kommandant!", rateAttackGate, Rate,radius);
+		return string.Format ("Boombaz' TNT sind verheerende (x{0} Torschaden), aber ungenaue Spielzeuge (Genauigkeit {1}%, Radius {2}). Immer vorsichtig vorgehen, Kommandant!", rateAttackGate, Rate,radius);
 	}
 	protected override string getFrenchText() {
 		setData ();
-		return string.Format ("Les TNT'Boombaz'sont dévastateurs (x{0} dégâts sur les portails) mais des jouets imprécis (taux de précision {1}%, rayon 1.8) Toujours utiliser avec sollicitude, commandant!", rateAttackGate, Rate,radius);
+		return string.Format ("Les TNT'Boombaz'sont dévastateurs (x{0} dégâts sur les portails) mais des jouets imprécis (taux de précision {1}%, rayon {2}) Toujours utiliser avec sollicitude, commandant!", rateAttackGate, Rate,radius);
 	}
 	protected override string getVietNamText() {
 		setData ();
