@@ -185,11 +185,11 @@ public class TitleChooseTower : BaseLanguageAdapter {
     }
 
     protected override string getChineseSimpleText() {
-        return "选择门";
+        return "选择塔";
     }
 
     protected override string getChineseTradText() {
-        return "選擇門";
+        return "選擇塔";
     }
 
     protected override string getJapaneseText() {
@@ -197,7 +197,7 @@ public class TitleChooseTower : BaseLanguageAdapter {
     }
 
     protected override string getGermanText() {
-        return "Tor wählen";
+        return "Turm wählen";
     }
 
     protected override string getFrenchText() {
@@ -205,17 +205,17 @@ public class TitleChooseTower : BaseLanguageAdapter {
     }
 
     protected override string getVietNamText() {
-        return "Chọn Cổng";
+        return "Chọn Trụ";
     }
 
     protected override string getDutchText()
     {
-        return "Kies poort";
+        return "Kies toren";
     }
 
     protected override string getTurkishText()
     {
-        return "Kapıyı seç";
+        return "Kuleyi seç";
     }
 
 

@@ -12,42 +12,42 @@ public class ChangeLanguage : BaseLanguageAdapter {
 
     protected override string getSpanishText()
     {
-        return "Explorar";
+        return "Cambiar";
     }
 
     protected override string getRussianText()
     {
-        return "Исследовать";
+        return "Сменить";
     }
 
     protected override string getItalianText()
     {
-        return "Esplora";
+        return "Cambia";
     }
 
     protected override string getChineseSimpleText()
     {
-        return "探索";
+        return "改变";
     }
 
     protected override string getChineseTradText()
     {
-        return "探索";
+        return "改變";
     }
 
     protected override string getJapaneseText()
     {
-        return "探検";
+        return "変更";
     }
 
     protected override string getGermanText()
     {
-        return "Erkunden";
+        return "Wechseln";
     }
 
     protected override string getFrenchText()
     {
-        return "Explorer";
+        return "Changer";
     }
 
     protected override string getVietNamText()

@@ -67,8 +67,7 @@ public class ConfirmClanDemoteDialogAdapter : BaseTwoButtonDialogAdapter
 }
 
 /// <summary>
-/// Title text: several languages still carry kick wording rather than demote wording, and English
-/// reads "Demote Leader".
+/// Title text: "Demote Leader" in every language.
 /// </summary>
 public class DemoteMemberLAnguage : BaseLanguageAdapter
 {
@@ -80,42 +79,42 @@ public class DemoteMemberLAnguage : BaseLanguageAdapter
 
     protected override string getSpanishText()
     {
-        return "Echar miembro";
+        return "Degradar líder";
     }
 
     protected override string getRussianText()
     {
-        return "Выгнать члена";
+        return "Понизить лидера";
     }
 
     protected override string getItalianText()
     {
-        return "Caccia Membro";
+        return "Degrada Leader";
     }
 
     protected override string getChineseSimpleText()
     {
-        return "踢会员";
+        return "降级领导";
     }
 
     protected override string getChineseTradText()
     {
-        return "踢會員";
+        return "降級領導";
     }
 
     protected override string getJapaneseText()
     {
-        return "メンバーを追放する";
+        return "リーダーを降格する";
     }
 
     protected override string getGermanText()
     {
-        return "Mitglied kicken";
+        return "Führer degradieren";
     }
 
     protected override string getFrenchText()
     {
-        return "Expulser un Membre";
+        return "Rétrograder le chef";
     }
 
     protected override string getVietNamText()

@@ -24,48 +24,44 @@ public class OvertimeStartBattleNotificationAdapter : BaseNotificationAdapter
         return string.Format("Sorry {0}, out of time you can't start battle!", myName);
     }
 
-    /// <summary>
-    /// The Spanish, Russian, Italian, Chinese, Japanese, German and French texts here are word for
-    /// word the same as those of the out-of-turn notice.
-    /// </summary>
     protected override string getSpanishText()
     {
-        return string.Format("¡Perdón {0}, ahora estás fuera de turno!", myName);
+        return string.Format("¡Perdón {0}, se acabó el tiempo, no puedes iniciar la batalla!", myName);
     }
 
     protected override string getRussianText()
     {
-        return string.Format("Очень жаль, {0}, но у вас закончились ходы!", myName);
+        return string.Format("Очень жаль, {0}, но время вышло, вы не можете начать битву!", myName);
     }
 
     protected override string getItalianText()
     {
-        return string.Format("Ci dispiace {0}, sei fuori dal turno!", myName);
+        return string.Format("Ci dispiace {0}, il tempo è scaduto, non puoi iniziare la battaglia!", myName);
     }
 
     protected override string getChineseSimpleText()
     {
-        return string.Format("对不起{0}，你现在轮到了！", myName);
+        return string.Format("对不起{0}，时间已到，你无法开始战斗！", myName);
     }
 
     protected override string getChineseTradText()
     {
-        return string.Format("對不起{0} ，你現在輪到了！", myName);
+        return string.Format("對不起{0}，時間已到，你無法開始戰鬥！", myName);
     }
 
     protected override string getJapaneseText()
     {
-        return string.Format("申し訳ありません、{0}さん。現在、あなたのターンではありません！", myName);
+        return string.Format("申し訳ありません、{0}さん。時間切れのため、バトルを開始できません！", myName);
     }
 
     protected override string getGermanText()
     {
-        return string.Format("Sorry {0}, Deine Runde ist abgelaufen!", myName);
+        return string.Format("Sorry {0}, die Zeit ist abgelaufen, Du kannst keinen Kampf starten!", myName);
     }
 
     protected override string getFrenchText()
     {
-        return string.Format("Désolé {0}, vous n'avez plus de tentatives !", myName);
+        return string.Format("Désolé {0}, le temps est écoulé, vous ne pouvez pas lancer la bataille !", myName);
     }
 
     protected override string getVietNamText()

@@ -68,7 +68,6 @@ public class TitleDefCampSupporterInfo : BaseLanguageAdapter
 
 	override protected string getTurkishText()
 	{
-		// The Turkish override returns the same string as the Dutch one.
-		return string.Format ("Supporter garnizoen Niveau {0}", b.level);
+		return string.Format ("Seviye {0} Destekçi Garnizonu", b.level);
 	}
 }
