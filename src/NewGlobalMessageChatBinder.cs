@@ -12,15 +12,15 @@ public class NewGlobalMessageChatBinder : MonoBehaviour
 	/// </summary>
 	/// <value>The last message.</value>
 	SFSChatMessage lastMessage {
-		// Returns the first value the dictionary enumerates; which message that is depends on the
-		// dictionary's own ordering, not on this code.
+		// The dictionary runs oldest first, so the last value it enumerates is the newest.
 		get {
+			SFSChatMessage last = null;
 			foreach (var pair in SmartFoxConnection.getIns().globalChatMessages) {
-				return pair.Value;
+				last = pair.Value;
 			}
 			// Null when the dictionary is empty, which makes setLastMessage show the placeholder
 			// text.
-			return null;
+			return last;
 		}
 	}
 

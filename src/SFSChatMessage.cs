@@ -54,18 +54,27 @@ public class SFSChatMessage
     public class Utils
     {
         /// <summary>
-        /// Keyed by send time, so Add throws if two messages share a timestamp. Ascending order,
+        /// Keyed by send time; messages sent at the same time are all kept. Ascending order,
         /// oldest first.
         /// </summary>
         public static SortedDictionary<long, SFSChatMessage> toSortedDic(ISFSArray array)
         {
-            SortedDictionary<long, SFSChatMessage> dic = new SortedDictionary<long,SFSChatMessage>();
+            SortedDictionary<long, SFSChatMessage> dic = new SortedDictionary<long,SFSChatMessage>(new DuplicateKeyComparer());
             for (var i = 0; i < array.Count; i++)
             {
                 SFSChatMessage m = new SFSChatMessage(array.GetSFSObject(i));
                 dic.Add(m.time, m);
             }
             return dic;
+        }
+
+        private class DuplicateKeyComparer : IComparer<long>
+        {
+            public int Compare(long x, long y)
+            {
+                int result = x.CompareTo(y);
+                return result == 0 ? 1 : result;
+            }
         }
     }
 

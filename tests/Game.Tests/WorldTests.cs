@@ -89,6 +89,8 @@ public class WorldTests
     {
         var output = PlayerRun.Home();
         Assert.Contains(SmartFoxConnection.getConnection().JoinedRooms, r => r.Name == "lobby");
+        // The history has two messages sent in the same millisecond: the dialog lists both.
+        PlayerRun.Run(output, "< get_world_chat_messages {\"arr\":[{\"mid\":2,\"m\":\"hi\",\"t\":1700000000500,\"u\":\"A\",\"n\":\"Ann\"},{\"mid\":3,\"m\":\"yo\",\"t\":1700000000500,\"u\":\"B\",\"n\":\"Bob\"}]}");
         Open<GlobalChatBinder>("Prefabs/Dialogs/ChatDialog/ChatDialog");
         var last = Open<NewGlobalMessageChatBinder>("Prefabs/Home/LastGlobalMessage");
         PlayerRun.Run(output, "wait 0.2");
@@ -98,6 +100,8 @@ public class WorldTests
         var shown = Shown(output);
         Assert.Contains("ChatItem(Clone)", shown);
         Assert.Contains("LastGlobalMessage(Clone): hello", shown);
+        Assert.Contains(": hi", shown);
+        Assert.Contains(": yo", shown);
     }
 
     // The world map with region 11 (cloud 0, radar ring 1) and land 111, the player having this gold.
