@@ -59,13 +59,13 @@ public class ClanLandUtil  {
         }
         if (enemy.ContainsKey("hero")) {
             ISFSObject hero = enemy.GetSFSObject("hero");
-            if (hero.GetKeys().Length > 0) {
+            if (hero != null && hero.GetKeys().Length > 0) {
                 return false;
             }
         }
         if (enemy.ContainsKey("building")) {
             ISFSObject hero = enemy.GetSFSObject("building");
-            if (hero.GetKeys().Length > 0) {
+            if (hero != null && hero.GetKeys().Length > 0) {
                 return false;
             }
         }

@@ -209,6 +209,8 @@ public class BattleModeTests
         Assert.True(WasSent("war_end_battle"));
         Assert.Equal("{}", Sent("war_end_battle").GetUtfString("enemy"));
         Assert.True(WasSent("save_campaign_replay"));
+        // The land as the server then stores it: no unit left and a null hero.
+        Assert.DoesNotContain("Exception", Logged(output, "room C1 {\"atkland1\":" + Land.Replace("\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":3}}\"", "\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":0},\\\"hero\\\":null}\"") + "}", "wait 0.5"));
     }
 
     const string Arena = "{\"i\":0,\"type\":11,\"difficult\":2,\"back\":\"home\",\"environment\":{\"place\":\"Winter\"}," + Foe +
