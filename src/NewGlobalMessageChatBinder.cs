@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>
@@ -12,15 +13,10 @@ public class NewGlobalMessageChatBinder : MonoBehaviour
 	/// </summary>
 	/// <value>The last message.</value>
 	SFSChatMessage lastMessage {
-		// The dictionary runs oldest first, so the last value it enumerates is the newest.
+		// The dictionary runs oldest first, so its last value is the newest. Null when the
+		// dictionary is empty, which makes setLastMessage show the placeholder text.
 		get {
-			SFSChatMessage last = null;
-			foreach (var pair in SmartFoxConnection.getIns().globalChatMessages) {
-				last = pair.Value;
-			}
-			// Null when the dictionary is empty, which makes setLastMessage show the placeholder
-			// text.
-			return last;
+			return SmartFoxConnection.getIns().globalChatMessages.Values.LastOrDefault();
 		}
 	}
 

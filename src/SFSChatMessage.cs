@@ -59,22 +59,13 @@ public class SFSChatMessage
         /// </summary>
         public static SortedDictionary<long, SFSChatMessage> toSortedDic(ISFSArray array)
         {
-            SortedDictionary<long, SFSChatMessage> dic = new SortedDictionary<long,SFSChatMessage>(new DuplicateKeyComparer());
+            SortedDictionary<long, SFSChatMessage> dic = new SortedDictionary<long,SFSChatMessage>(new SFSUser.Utils.DuplicateKeyComparer<long>());
             for (var i = 0; i < array.Count; i++)
             {
                 SFSChatMessage m = new SFSChatMessage(array.GetSFSObject(i));
                 dic.Add(m.time, m);
             }
             return dic;
-        }
-
-        private class DuplicateKeyComparer : IComparer<long>
-        {
-            public int Compare(long x, long y)
-            {
-                int result = x.CompareTo(y);
-                return result == 0 ? 1 : result;
-            }
         }
     }
 

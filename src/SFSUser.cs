@@ -78,7 +78,7 @@ public class SFSUser
         /// </summary>
         public static SortedList<int, SFSUser> toVPSortedList(ISFSArray array)
         {
-            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>(new DuplicateKeyComparer());
+            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>(new DuplicateKeyComparer<int>());
             for (int i = 0; i < array.Count; i++)
             {
                 SFSUser sfsUser = new SFSUser(array.GetSFSObject(i));
@@ -92,7 +92,7 @@ public class SFSUser
         /// </summary>
         public static SortedList<int, SFSUser> toXPSortedList(ISFSArray array)
         {
-            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>(new DuplicateKeyComparer());
+            SortedList<int, SFSUser> sfsUsers = new SortedList<int, SFSUser>(new DuplicateKeyComparer<int>());
             for (int i = 0; i < array.Count; i++)
             {
                 SFSUser sfsUser = new SFSUser(array.GetSFSObject(i));
@@ -101,9 +101,12 @@ public class SFSUser
             return sfsUsers;
         }
 
-        private class DuplicateKeyComparer : IComparer<int>
+        /// <summary>
+        /// Never reports keys equal, so a sorted list or dictionary keeps every entry of an equal key.
+        /// </summary>
+        public class DuplicateKeyComparer<T> : IComparer<T> where T : System.IComparable<T>
         {
-            public int Compare(int x, int y)
+            public int Compare(T x, T y)
             {
                 int result = x.CompareTo(y);
                 return result == 0 ? 1 : result;

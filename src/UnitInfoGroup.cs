@@ -29,10 +29,7 @@ public class UnitInfoGroup : MonoBehaviour {
     public void setSFSUnit(SFSUnit sfsUnit, bool isUpgradeMode) {
 
         MUnit unitData = MasterDataController.instance.unitDatas[sfsUnit.unitIdWithLevel];
-        MUnit nextLevelUnit = null;
-        if (isUpgradeMode) {
-            nextLevelUnit = MasterDataController.instance.unitDatas[sfsUnit.unitIdWithLevel + 1];
-        }
+        MUnit nextLevelUnit = isUpgradeMode ? MasterDataController.instance.unitDatas[sfsUnit.unitIdWithLevel + 1] : null;
 
 
         string atkGainPlus = null;
