@@ -57,11 +57,11 @@ public class GoHomeLanguage : BaseLanguageAdapter {
 
 	protected override string getDutchText ()
 	{
-		return "Evine git";
+		return "Ga naar huis";
 	}
 
 	protected override string getTurkishText ()
 	{
-		return "Ga naar huis";
+		return "Evine git";
 	}
 }

@@ -21,5 +21,7 @@ public class LanguageTests
         Assert.Contains("messageText: Los constructores están ocupados", output.ToString());
         RuntimeCenterData.language = SystemLanguage.English;
         Assert.NotEqual("Los constructores están ocupados", new BuilderAreBusyNotificationAdapter().getText());
+        RuntimeCenterData.language = SystemLanguage.Dutch;
+        Assert.Equal("Ga naar huis", new GoHomeLanguage().getText());
     }
 }
