@@ -51,7 +51,7 @@ public class HeroAltarV2 : BuildingV2
     protected override void onSpriteLoaded()
     {
         base.onSpriteLoaded();
-        // On sprite load, id 132 reports to the supporter callback and id 133 to the skirmisher
+        // On sprite load, id 132 reports to the skirmisher callback and id 133 to the supporter
         // callback.
         if (id == 131)
         {
@@ -61,12 +61,12 @@ public class HeroAltarV2 : BuildingV2
         else if (id == 132)
         {
             if (HomeSceneController.instance != null)
-                HomeSceneController.instance.onSupporterAltarLoaded(this);
+                HomeSceneController.instance.onSkirmisherAltarLoaded(this);
         }
         else if (id == 133)
         {
             if (HomeSceneController.instance != null)
-                HomeSceneController.instance.onSkirmisherAltarLoaded(this);
+                HomeSceneController.instance.onSupporterAltarLoaded(this);
         }
         else if (id == 134)
         {

@@ -926,11 +926,11 @@ public class HomeSceneController : MonoBehaviour
         }
         else if (altar.id == 132)
         {
-            onSupporterAltarPositionChanged(altar);
+            onSkirmisherAltarPositionChanged(altar);
         }
         else if (altar.id == 133)
         {
-            onSkirmisherAltarPositionChanged(altar);
+            onSupporterAltarPositionChanged(altar);
         }
         else if (altar.id == 134)
         {
