@@ -276,11 +276,11 @@ public class HomeSceneController : MonoBehaviour
             // the land was replaced, so the entry is rewritten with the new id.
             if (newLandID == -1)
             {
-                PreferenceManager.saveTutorial4Land(t4Land.Replace(tutorialLand + ",", string.Empty));
+                PreferenceManager.saveTutorial4Land(t4Land = t4Land.Replace(tutorialLand + ",", string.Empty));
             }
             else if (newLandID != landID)
             {
-                PreferenceManager.saveTutorial4Land(t4Land.Replace(tutorialLand + ",", newLandID + "_" + position));
+                PreferenceManager.saveTutorial4Land(t4Land = t4Land.Replace(tutorialLand + ",", newLandID + "_" + position + ","));
             }
         }
     }

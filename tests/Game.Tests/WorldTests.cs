@@ -144,6 +144,11 @@ public class WorldTests
         Assert.Contains("WorldMapScene/btnRaid/text: " + new RaidLanguage().getText(), Shown(output));
         Assert.True(WorldMapSceneController.instance.btnRaid.content.gameObject.activeSelf);
         Assert.False(WorldMapSceneController.instance.btnExplore.content.gameObject.activeSelf);
+
+        // Back home, the stored guide entries of lands no longer on the map are all dropped.
+        PreferenceManager.saveTutorial4Land("7_2,12_5,111_1,");
+        PlayerRun.Run(output, "add WorldMapScene/MapButton Button", "call WorldMapScene clickOn MapButton", "wait 1.5");
+        Assert.Equal("111_1,", PreferenceManager.getTutorial4Land());
     }
 
     [Fact]
