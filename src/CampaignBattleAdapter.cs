@@ -245,17 +245,16 @@ public class CampaignBattleAdapter : MyBattleAdapter
 		for (int i = 0; i < unitKeys.Length; i++)
 		{
 			int unitId = int.Parse(unitKeys[i]);
-			int armyTypeInt = UnitManager.getArmyType(unitId);
-			// Units are counted by army type and not by exact id, so two ids of the same army type
-			// each receive the combined count.
-			int qtt = countQuantity(armyTypeInt, enemyUnit, isHero: false);
+			// Units are counted by their exact id, so two ids of the same army type keep their own
+			// counts.
+			int qtt = enemyUnit.FindAll(u => u.unitId == unitId && !u.isHero()).Count;
 			if (qtt == 0)
 			{
 				unitData.RemoveElement(unitKeys[i]);
 			}
 			else
 			{
-				// Example: with 3 live non-hero units of this army type, the entry becomes 3
+				// Example: with 3 live non-hero units of this id, the entry becomes 3
 				// whatever the stored count was.
 				unitData.PutInt(unitId.ToString(), qtt);
 			}

@@ -9,7 +9,7 @@ using Xunit;
 public class BattleModeTests
 {
     const string Master = "< get_master_data {\"userlevel\":{\"2\":{\"total_exp\":100}},\"battleconstant\":{\"Battle Scout Cool Down Controller\":30},\"buildlimit\":{\"1\":{}},\"blackfortress\":{},\"unlockcloud\":{\"0\":{\"price\":500}}," +
-        "\"barrack\":{\"1\":{\"lv\":1,\"capacity\":10}},\"infantry\":{\"1101\":{\"hp\":100,\"melee_atk\":30,\"power\":10,\"unit_size\":1}}," +
+        "\"barrack\":{\"1\":{\"lv\":1,\"capacity\":10}},\"infantry\":{\"1101\":{\"hp\":100,\"melee_atk\":30,\"power\":10,\"unit_size\":1},\"1201\":{\"hp\":9999,\"melee_atk\":999,\"power\":10,\"unit_size\":1}}," +
         "\"defense_rewards\":{\"1\":{\"kill_1\":0,\"reward_1\":5,\"kill_2\":9,\"kill_3\":99}}," +
         "\"puzzlelist\":{\"1\":{\"id\":1,\"name\":\"Camp\",\"puzzle_id\":[1001],\"land_id\":181,\"hq_training\":1}}," +
         "\"trainingpuzzle\":{\"1001\":{\"unlock_units\":{},\"tips_id\":[7]},\"1002\":{\"unlock_units\":{}}}}";
@@ -211,6 +211,13 @@ public class BattleModeTests
         Assert.True(WasSent("save_campaign_replay"));
         // The land as the server then stores it: no unit left and a null hero.
         Assert.DoesNotContain("Exception", Logged(output, "room C1 {\"atkland1\":" + Land.Replace("\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":3}}\"", "\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":0},\\\"hero\\\":null}\"") + "}", "wait 0.5"));
+
+        // Two infantry ids hold a land, and only the strong 1201 lives on: each id keeps its own survivors.
+        output = War();
+        PlayerRun.Run(output, "add Prefabs/Creep/1200/Red1200 MeleeSkill", "tap " + WarMap + "/scoutLandPopup/btn_Scout", "< war_scout_battle {\"i\":1,\"type\":12,\"back\":\"campaign\",\"environment\":{\"place\":\"Tomb\"}," + Foe +
+            ",\"o_unit\":{\"1101\":1,\"1201\":1},\"land_data\":{\"land_id\":1,\"fighting_end\":1700000100000,\"enemy\":\"{\\\"unit\\\":{\\\"1101\\\":1,\\\"1201\\\":1}}\"}}", "wait 0.5");
+        Fight(output, "{}", "war_start_battle", 40);
+        Assert.Equal("{\"unit\":{\"1201\":1}}", Sent("war_end_battle").GetUtfString("enemy"));
     }
 
     const string Arena = "{\"i\":0,\"type\":11,\"difficult\":2,\"back\":\"home\",\"environment\":{\"place\":\"Winter\"}," + Foe +
