@@ -1267,8 +1267,6 @@ public class TimeLevelUpTracking
 	public static void tracking(int level, long time)
 	{
 		var history = PreferenceManager.getHistoryLevel();
-		// The returned object is filled in here, but nothing in this method writes it back through
-		// PreferenceManager.
 		var data = SFSObject.NewFromJsonData(history);
 		var temp = level.ToString();
 		// Only the first time seen for a level is stored, so reaching the same level again keeps
@@ -1276,6 +1274,7 @@ public class TimeLevelUpTracking
 		if (data.IsNull(temp))
 		{
 			data.PutLong(temp, time);
+			PreferenceManager.saveHistoryLevel(data.ToJson());
 		}
 
 		// A duration is reported only when the previous level's time is stored. The first level

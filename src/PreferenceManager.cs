@@ -63,6 +63,7 @@ public class PreferenceManager {
     public static void saveViewAdsDate(int day) { setInt(VIEW_ADS_DATE, day); }
     /// <summary> JSON object of level -> time reached. </summary>
     public static string getHistoryLevel() { return PlayerPrefs.GetString(HISTORY_LEVEL, "{}"); }
+    public static void saveHistoryLevel(string history) { setString(HISTORY_LEVEL, history); }
     #endregion
 
     #region Tutorial

@@ -66,5 +66,10 @@ public class StartTests
             "vars {\"n\":\"Bob\",\"g\":250,\"gq\":1000}", "wait 2", "show");
         Assert.Contains("HomeScene/Nickname/nicknameText: Bob", output.ToString());
         Assert.Contains("HomeScene/Gold/text: 250", output.ToString());
+
+        // Past the next level's XP the player levels up, and the time the level was reached is kept.
+        PlayerRun.Run(output, "add HomeScene/Level LevelController", "vars {\"xp\":10}", "vars {\"xp\":150}", "wait 2");
+        Assert.Contains("> reset_user_pool {\"xp\":150}", output.ToString());
+        Assert.True(Sfs2X.Entities.Data.SFSObject.NewFromJsonData(PreferenceManager.getHistoryLevel()).ContainsKey("2"));
     }
 }
