@@ -72,6 +72,7 @@ namespace RevengeMessage.End
         {
             private InputMessage m = new InputMessage();
             public Builder withIsWin(bool isWin) { m.o.PutBool("is_win", isWin); return this; }
+            public Builder withRemainEnemy(ISFSObject remainEnemy) { m.o.PutUtfString(SFSCampaignLand.KEY_LAND_ENEMY_STRING, remainEnemy.ToJson()); return this; }
             public InputMessage build() { return m; }
         }
     }

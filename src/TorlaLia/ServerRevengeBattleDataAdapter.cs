@@ -78,8 +78,6 @@ namespace TorlaLia {
                 }
             }
 
-            // The end message built below takes only the win flag; the remaining enemy list passed
-            // in is not put into it.
             this.sendEndMessage (winSide == this.playerSide, builder.buildEnemy ());
             removeHandlers ();
         }
@@ -103,6 +101,7 @@ namespace TorlaLia {
         private void sendEndMessage (bool isWin, Sfs2X.Entities.Data.ISFSObject remainEnemy) {
             RevengeMessage.End.InputMessage inputMessage = RevengeMessage.End.InputMessage.builder ()
                 .withIsWin (isWin)
+                .withRemainEnemy (remainEnemy)
                 .build ();
             SmartFoxConnection.getIns ().sendRealMessage ("camp_end_battle", inputMessage, false);
         }
