@@ -188,7 +188,7 @@ public class RisingMonoBehaviour : MonoBehaviour {
 			}
 			else if (key.Equals (boost_key)) {
 				if (user.IsItMe) {
-					handleUserTimeBoostBonusReward (UserController.getTimeAtutoReinforce (user));
+					handleUserTimeBoostBonusReward (UserController.getTimeBoostBonusReward (user));
 				}
 			}else if(key.Equals(building)){
 					if (user.IsItMe) {
