@@ -20,7 +20,7 @@ public class TintColorComponent : MonoBehaviour
     {
         for(int i =0;i<this.tintColors.Count; i++)
         {
-            if (this.tintColors[i] == tintColor)
+            if (this.tintColors[i].go_TintColor == tintColor.go_TintColor)
             {
                 return true;
             }
@@ -29,7 +29,8 @@ public class TintColorComponent : MonoBehaviour
     }
 
     /// <summary>
-    /// Duplicates are judged by wrapper reference, not by the wrapped component.
+    /// Duplicates are judged by the wrapped object, so one tinted already keeps its first wrapper,
+    /// which holds its real colour.
     /// </summary>
     public void addData(List<TintColorObject> _tintColors)
     {
