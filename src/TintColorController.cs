@@ -65,6 +65,7 @@ public class TintColorController
         this.setTintColorTextMeshPro(ref tintColors);
         this.setTintColorImage(ref tintColors);
         this.setTintColorText(ref tintColors);
+        this.setTintColorTextMeshProUGUI(ref tintColors);
 
         GameObject tintColorGameObject = new GameObject();
         // Placed under the focus's root so it lives and dies with that hierarchy.
@@ -105,6 +106,7 @@ public class TintColorController
         this.setTintColorTextMeshPro(ref tintColors, textMeshs, isUI);
         this.setTintColorImage(ref tintColors, images, isUI);
         this.setTintColorText(ref tintColors, texts, isUI);
+        this.setTintColorTextMeshProUGUI(ref tintColors, textMeshProUGUIs, isUI);
 
         this.tintColorComponent.addData(tintColors);
         
@@ -262,6 +264,37 @@ public class TintColorController
             }
             TutTintColorText tutTintColorText = new TutTintColorText(colorTint, tm);
             tintColors.Add(tutTintColorText);
+        }
+    }
+    #endregion
+    #region TextMeshProUGUI
+    bool textMeshProUGUIIsChild(TextMeshProUGUI text)
+    {
+        for (int i = 0; i < this.touchableTextMeshProUGUIList.Count; i++)
+        {
+            if (this.touchableTextMeshProUGUIList[i] == text)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+    void setTintColorTextMeshProUGUI(ref List<TintColorObject> tintColors)
+    {
+        TextMeshProUGUI[] texts = GameObject.FindObjectsOfType<TextMeshProUGUI>();
+        this.setTintColorTextMeshProUGUI(ref tintColors, texts, isFocusObjectUI);
+    }
+
+    void setTintColorTextMeshProUGUI(ref List<TintColorObject> tintColors, TextMeshProUGUI[] texts, bool isUI)
+    {
+        for (int i = 0; i < texts.Length; i++)
+        {
+            // A UI text like Text: the focus's own are skipped only when the focus is UI.
+            if (isUI && this.textMeshProUGUIIsChild(texts[i]))
+            {
+                continue;
+            }
+            tintColors.Add(new TutTintColorTextMeshProWorld(colorTint, texts[i]));
         }
     }
     #endregion

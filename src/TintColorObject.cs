@@ -130,12 +130,15 @@ public class TutTintColorText : TintColorObject
     }
 }
 
+/// <summary>
+/// Wraps a TextMeshPro text, in the world or (TextMeshProUGUI) in the UI.
+/// </summary>
 public class TutTintColorTextMeshProWorld : TintColorObject
 {
-    private TMPro.TextMeshPro text;
+    private TMPro.TMP_Text text;
     Color originalColor;
 
-    public TutTintColorTextMeshProWorld(Color color, TMPro.TextMeshPro text)
+    public TutTintColorTextMeshProWorld(Color color, TMPro.TMP_Text text)
         : base(text.gameObject, color)
     {
         this.text = text;
