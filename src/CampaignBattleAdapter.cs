@@ -133,7 +133,9 @@ public class CampaignBattleAdapter : MyBattleAdapter
 			if (!tag.Equals(SmartFoxConnection.playerTag))
 			{
 				new LandIsAttackedNotifycationAdapter(nickName).show();
-				// The battle scene closes after 2 seconds so the notice can be read first.
+				// The battle scene closes after 2 seconds so the notice can be read first. The
+				// adapter stops listening first, as when the scout timer closes it.
+				onPlayerBack();
 				BattleTurnController.getIns().closeBattleSceneAfter(2f);
 				return true;
 			}

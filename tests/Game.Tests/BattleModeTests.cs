@@ -345,5 +345,22 @@ public class BattleModeTests
         PlayerRun.Run(output, "show", "< war_start_battle {}", "wait 1");
         Assert.Contains(": " + new OvertimeStartBattleNotificationAdapter("Unknown").getText(), output.ToString());
         Assert.Equal(BattleStep.UserReview, BattleTurnController.getIns().battleStep);
+
+        // Land 1 is refused, a clan mate holding it; on land 2's battle, the next lock on land 1 leaves that battle open.
+        output = Home();
+        const string Lands = "Prefabs/CampaignMap/ClanWar/2";
+        PlayerRun.Run(output, "vars {\"ts\":\"C1\",\"war_t\":1}", "room C1 {\"def_cam_id\":1,\"atk_cam_id\":2,\"atkland1\":" + Land + ",\"atkland2\":" + Land.Replace("\"land_id\":1", "\"land_id\":2") +
+            ",\"atkland_1_attacking\":{\"n\":\"Ann\",\"u\":\"P2\"}}", "add " + Lands + "/0 ClanWarLandSlot", "add " + Lands + "/0/Foots/1", "add " + Lands + "/0/Foots/2", "add " + Lands + "/1 ClanWarLandSlot landType=MERCENARY_CAMP",
+            "add " + Lands + "/2 ClanWarLandSlot landType=MERCENARY_CAMP", "add HomeScene/ClanWar ClanWarButton", "call HomeScene/ClanWar onClick", "wait 2.5");
+        foreach (var land in new[] { "1", "2" })
+        {
+            PlayerRun.Run(output, "call " + WarMap + "/" + land + "/LandUI(Clone) onClick", "tap " + WarMap + "/scoutLandPopup/btn_Scout", "< war_scout_battle {\"i\":" + land + ",\"type\":12,\"back\":\"campaign\",\"environment\":{}," + Foe +
+                ",\"land_data\":{\"land_id\":" + land + ",\"fighting_end\":1,\"enemy\":\"{}\"}}", "wait 0.5");
+            PlayerRun.Run(output, PlayerRun.BattleScene);
+            if (land == "1") PlayerRun.Run(output, "tap BattleScene/PreStart/button", "wait 4");
+        }
+        PlayerRun.Run(output, "room C1 {\"atkland_1_attacking\":{\"n\":\"Bob\",\"u\":\"P3\"}}", "wait 3");
+        Assert.Equal(2, Sent("war_scout_battle").GetInt("land_id"));
+        Assert.Equal("BattleScene", ScreenManager.currentSceneName);
     }
 }
