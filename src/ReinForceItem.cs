@@ -68,7 +68,7 @@ public class ReinForceItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 
     /// <summary>
     /// Removes one item: the first one not yet sent to the server if there is one, otherwise the
-    /// sent item with the latest client start time. The early return skips the price refresh.
+    /// sent item with the latest client start time.
     /// </summary>
     public void minusReinForce ()
     {
@@ -81,6 +81,7 @@ public class ReinForceItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
             if ( list [ i ].isNotSendToServer )
             {
                 dialog.reinforcement.removeReinforceInClientQueue ( list [ i ] );
+                dialog.updateUnitPriceCaculator ();
                 return;
             }
             else

@@ -34,6 +34,11 @@ public class HomeTests
         Assert.Contains("> update_reinforcement {\"army_type\":1,\"queue\":[{\"uti\":11,\"uftl\":0,\"train_time\":10}],\"gold\":-20}", output.ToString());
         PlayerRun.Run(output, "< update_reinforcement {\"current\":1700000000000,\"inf\":[\"{\\\"uti\\\":11,\\\"uftl\\\":1700000010000}\"]}");
         Assert.True(dialog.reinforcement.isRunning);
+        // One more, taken back off the queue: the price of all that is left counts it again.
+        UnityEngine.Object.FindObjectOfType<ReinforceUnitItem>().addMoreReinforce();
+        PlayerRun.Run(output, "wait 0.1");
+        UnityEngine.Object.FindObjectsOfType<ReinForceItem>().Last().minusReinForce();
+        Assert.Equal(40, dialog.unitPriceCaculator.getTotalGolds());
         PlayerRun.Run(output, "wait 11");
         Assert.Contains("> casualties {\"inf_ca\":{\"11\":2}", output.ToString());
         Assert.Equal(8, UnitManager.instance.getCurrentTotalUnitByUnitType(11));
