@@ -411,6 +411,8 @@ public class ReinForceDialog : BaseDialog
     public void reinforceAll ()
     {
         TutorialFlowController.Instance.reinforceInfantryWarship4 ( boost_panel );
+        // Priced again from the casualties and gold of now, as the list below is built.
+        updateUnitPriceCaculator ();
         ReinforceUnitItem obj;
         List<ReinforcementObject> list = new List<ReinforcementObject> ();
 

@@ -42,6 +42,17 @@ public class HomeTests
         PlayerRun.Run(output, "wait 11");
         Assert.Contains("> casualties {\"inf_ca\":{\"11\":2}", output.ToString());
         Assert.Equal(8, UnitManager.instance.getCurrentTotalUnitByUnitType(11));
+
+        // Short of gold, one unit is paid in diamonds; Reinforce All then charges the two left.
+        output = Fleet("{\"g\":10,\"gq\":1000,\"d\":100,\"xp\":10}");
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Warship_601", "tap HomeScene/Menu/myTransform/Button-Reinforce");
+        dialog = UnityEngine.Object.FindObjectOfType<ReinForceDialog>();
+        dialog.changeTap((int)ArmyType.Infantry);
+        PlayerRun.Run(output, "wait 0.1");
+        UnityEngine.Object.FindObjectOfType<ReinforceUnitItem>().addMoreReinforce();
+        PlayerRun.Run(output, "call " + Overlay + "SpendDiamondPanel(Clone) clickOn UpgradeButton", "vars {\"g\":1000}", "wait 0.1");
+        dialog.reinforceAll();
+        Assert.EndsWith("\"gold\":-40}", Sfs2X.GameServer.Received.Last(r => r.Key == "update_reinforcement").Value.ToJson());
     }
 
     // A castle and both statues, an attack rune type and 9 red gems.
