@@ -878,6 +878,13 @@ public class HomeSceneController : MonoBehaviour
         else if (cmd.Equals(RisingErrorCode.BUILDING_FINISH_SO_SOON.ToString()))
         {
             new BuildingFinishSoSoonNotificationAdapter().show();
+            // The reply names no building: the one whose finish was sent goes back to upgrading
+            // and reads its time again.
+            BuildingV2 sending = getByState(BuildingState.SendingFinishUpgrade);
+            if (sending != null)
+            {
+                serverErrorFinishUpgradeBuildingByCheatTime(sending.id);
+            }
         }
     }
 

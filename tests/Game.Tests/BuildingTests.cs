@@ -37,7 +37,10 @@ public class BuildingTests
 
         PlayerRun.Run(output, "< get_remain_time {\"remain_time\":2000,\"request_id\":\"22\"}");
         Assert.Equal(BuildingState.UpgradingBuilding, Building(22).buildingState);
-        PlayerRun.Run(output, "wait 3", "< bf {\"bi\":22,\"bl\":1,\"xp\":5,\"queues\":{}}", "wait 1");
+        // The server finds the finish too soon: the stall goes on upgrading, asks its time again and finishes then.
+        PlayerRun.Run(output, "wait 3", "< error {\"errorMessage\":\"BUILDING_FINISH_SO_SOON\",\"command\":\"bf\"}", "< get_remain_time {\"remain_time\":500,\"request_id\":\"22\"}");
+        Assert.Equal(BuildingState.UpgradingBuilding, Building(22).buildingState);
+        PlayerRun.Run(output, "wait 1", "< bf {\"bi\":22,\"bl\":1,\"xp\":5,\"queues\":{}}", "wait 1");
         Assert.Contains("> bf {\"bi\":22}", output.ToString());
         Assert.Equal(1, Building(22).level);
         Assert.Equal(BuildingState.Normal, Building(22).buildingState);
