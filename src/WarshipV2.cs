@@ -167,8 +167,11 @@ public class WarshipV2 : BuildingV2
 	public override void clientChangeUnit (int oldUnitId, int newUnitId)
 	{
 		// Hides the collider while the unit change waits for the server; serverChangeUnit shows it
-		// again.
-		b.showBoxCollider(false);
+		// again. A warship not built has no view (b is null), as serverChangeUnit allows for.
+		if (b != null)
+		{
+			b.showBoxCollider(false);
+		}
 	}
 
 	public override void serverChangeUnit (int oldUnitId, int newUnitId, int buildingId)

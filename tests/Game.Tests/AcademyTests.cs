@@ -164,14 +164,14 @@ public class AcademyTests
     }
 
     // The four warships and the infantry altar, infantry 11 on board (12 owned too) and hero 101 on the altar (102 owned too).
-    static StringWriter Harbour()
+    static StringWriter Harbour(string ships = ",\"602\":{\"bi\":602,\"bl\":1},\"603\":{\"bi\":603,\"bl\":1},\"604\":{\"bi\":604,\"bl\":1}")
     {
         var heroItems = string.Join(",", System.Linq.Enumerable.Range(101, 5).SelectMany(h => System.Linq.Enumerable.Range(1, 4).Select(t => "\"" + (h * 1000 + t * 100 + 11) + "\":{\"id\":" + (h * 1000 + t * 100 + 11) + "}")));
         var output = PlayerRun.Home(
             "< get_master_data {\"userlevel\":{\"1\":{\"total_exp\":0},\"2\":{\"total_exp\":100}},\"battleconstant\":{},"
             + "\"buildlimit\":{\"1\":{\"11\":1,\"131\":1,\"601\":1,\"602\":1,\"603\":1,\"604\":1}},\"barrack\":{\"1\":{\"lv\":1,\"capacity\":20}},\"weapon_infantry\":{" + heroItems + "},"
             + "\"infantry\":{\"1101\":{\"id\":1101,\"unit_size\":2},\"1201\":{\"id\":1201,\"unit_size\":4}},\"skirmisher\":{},\"supporter\":{},\"cavalry\":{}}",
-            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"131\":{\"bi\":131,\"bl\":1},\"601\":{\"bi\":601,\"bl\":1},\"602\":{\"bi\":602,\"bl\":1},\"603\":{\"bi\":603,\"bl\":1},\"604\":{\"bi\":604,\"bl\":1}},"
+            "< bg {\"buildings\":{\"11\":{\"bi\":11,\"bl\":1},\"131\":{\"bi\":131,\"bl\":1},\"601\":{\"bi\":601,\"bl\":1}" + ships + "},"
             + "\"use\":{\"herosuse\":{\"131\":101},\"unitsuse\":{\"601\":11},\"defbuse\":{}},\"queues\":{}}",
             "< ug {\"units\":{\"11\":{\"uti\":11,\"uli\":1},\"12\":{\"uti\":12,\"uli\":1}}}",
             "< heroGet {\"heroes\":{\"101\":{\"u\":\"P1\",\"hi\":101,\"hir\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1},\"hil\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1}},\"102\":{\"u\":\"P1\",\"hi\":102,\"hir\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1},\"hil\":{\"1\":1,\"2\":1,\"3\":1,\"4\":1}}}}");
@@ -198,5 +198,11 @@ public class AcademyTests
             "tap OverlayCanvas/ChooseTroopDialog(Clone)/contentTransform/ChooseTroopItem(Clone)/btnChoice#2", "< uchange {\"bi\":601,\"uti\":12}", "wait 0.5");
         Assert.Contains("> uchange {\"uti\":12,\"bi\":601}", output.ToString());
         Assert.Equal(1201, ((WarshipV2)HomeSceneController.instance.getById(601)).unitType);
+
+        // With only this warship built, the choice goes out and the dialog closes.
+        output = Harbour("");
+        PlayerRun.Run(output, "tap HomeScene/buildingParentTransform/Warship_601", "tap " + Menu + "Button-Training-Normal",
+            "tap OverlayCanvas/ChooseTroopDialog(Clone)/contentTransform/ChooseTroopItem(Clone)/btnChoice#2");
+        Assert.Null(UnityEngine.Object.FindObjectOfType<TroopDialog>());
     }
 }
