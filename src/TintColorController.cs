@@ -268,17 +268,6 @@ public class TintColorController
     }
     #endregion
     #region TextMeshProUGUI
-    bool textMeshProUGUIIsChild(TextMeshProUGUI text)
-    {
-        for (int i = 0; i < this.touchableTextMeshProUGUIList.Count; i++)
-        {
-            if (this.touchableTextMeshProUGUIList[i] == text)
-            {
-                return true;
-            }
-        }
-        return false;
-    }
     void setTintColorTextMeshProUGUI(ref List<TintColorObject> tintColors)
     {
         TextMeshProUGUI[] texts = GameObject.FindObjectsOfType<TextMeshProUGUI>();
@@ -290,7 +279,7 @@ public class TintColorController
         for (int i = 0; i < texts.Length; i++)
         {
             // A UI text like Text: the focus's own are skipped only when the focus is UI.
-            if (isUI && this.textMeshProUGUIIsChild(texts[i]))
+            if (isUI && this.touchableTextMeshProUGUIList.Contains(texts[i]))
             {
                 continue;
             }
